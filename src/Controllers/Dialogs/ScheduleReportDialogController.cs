@@ -1,0 +1,48 @@
+using log4net;
+
+using ManagementToolbox.Managers.Scheduling;
+using ManagementToolbox.Providers.Client;
+using ManagementToolbox.Providers.Data;
+
+namespace ManagementToolbox.Controllers.Dialogs
+{
+    /// <summary>
+    /// Contract for the schedule report dialog: site data, tree nodes and the scheduled reports
+    /// manager. Unlike the view controllers, it does not extend a base controller interface.
+    /// </summary>
+    public interface IScheduleReportDialogController
+    {
+        IMilestoneDataProvider Data { get; }
+        ITreeNodeProvider Nodes { get; }
+        IScheduledReportsManager Scheduler { get; }
+    }
+
+    /// <summary>
+    /// Holds the three services that the schedule report dialog needs, each fixed at construction.
+    /// </summary>
+    public class ScheduleReportDialogController : IScheduleReportDialogController
+    {
+        /// <summary>
+        /// The logger name is passed as written, so it selects whatever log4net logger
+        /// configuration carries that name.
+        /// </summary>
+        protected readonly ILog Logger = LogManager.GetLogger("PelvoRio");
+
+        /// <summary>
+        /// Every argument is stored as given, without null checks.
+        /// </summary>
+        public ScheduleReportDialogController(IMilestoneDataProvider data, ITreeNodeProvider nodes,
+                                            IScheduledReportsManager scheduler)
+        {
+            Data = data;
+            Nodes = nodes;
+            Scheduler = scheduler;
+        }
+
+        public IMilestoneDataProvider Data { get; }
+
+        public ITreeNodeProvider Nodes { get; }
+
+        public IScheduledReportsManager Scheduler { get; }
+    }
+}

@@ -1,0 +1,78 @@
+using ManagementToolbox.Controllers.Site;
+using ManagementToolbox.Managers.Cache;
+using ManagementToolbox.Managers.Hardwares;
+using ManagementToolbox.Managers.Passwords;
+using ManagementToolbox.Managers.Recorder;
+using ManagementToolbox.Managers.Report;
+using ManagementToolbox.Providers.Client;
+using ManagementToolbox.Providers.Data;
+
+namespace ManagementToolbox.Controllers.Global
+{
+    /// <summary>
+    /// Contract for the global view. Besides the shared data members, it gives access to the
+    /// notification, settings, site monitor and managed site monitor controllers, so the view can
+    /// open them without resolving them itself.
+    /// </summary>
+    public interface IGlobalViewController : IBaseController
+    {
+        IMilestoneDataProvider Data { get; }
+        ITreeNodeProvider Nodes { get; }
+        ICacheManager Cache { get; }
+        IHardwareManager Hardware { get; }
+        IRecorderManager Recorder { get; }
+        IPasswordManager Passwords { get; }
+        INotificationsController Notifications { get; }
+        IGlobalReport Report { get; }
+        ISiteLiveMonitorController SiteMonitor { get; }
+        ISettingsDialogController Settings { get; }
+        IManagedSiteMonitorController ManagedSiteMonitor { get; }
+    }
+
+    /// <summary>
+    /// Composes other controllers instead of their underlying services. Those controllers are
+    /// resolved by the container along with this one.
+    /// </summary>
+    public class GlobalViewController : IGlobalViewController
+    {
+        /// <summary>
+        /// Six dependencies arrive through the constructor and are stored as given. Because all
+        /// properties are get-only, swapping a child controller needs a new instance.
+        /// </summary>
+        public GlobalViewController(ISiteLiveMonitorController siteController, INotificationsController notificationCenter,
+                                    IMilestoneDataProvider data, IGlobalReport report, ISettingsDialogController settings,
+                                    IManagedSiteMonitorController managedSiteMonitor)
+        {
+            // The parameter names differ from the properties they fill, so siteController goes to
+            // SiteMonitor and notificationCenter goes to Notifications.
+            SiteMonitor = siteController;
+            Notifications = notificationCenter;
+            Data = data;
+            Report = report;
+            Settings = settings;
+            ManagedSiteMonitor = managedSiteMonitor;
+        }
+
+        public IMilestoneDataProvider Data { get; }
+
+        public ITreeNodeProvider Nodes { get; }
+
+        public ICacheManager Cache { get; }
+
+        public IHardwareManager Hardware { get; }
+
+        public IRecorderManager Recorder { get; }
+
+        public IPasswordManager Passwords { get; }
+
+        public INotificationsController Notifications { get; }
+
+        public IGlobalReport Report { get; }
+
+        public ISiteLiveMonitorController SiteMonitor { get; }
+
+        public ISettingsDialogController Settings { get; }
+
+        public IManagedSiteMonitorController ManagedSiteMonitor { get; }
+    }
+}

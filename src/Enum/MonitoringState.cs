@@ -1,0 +1,13 @@
+namespace ManagementToolbox.Enum
+{
+    /// <summary>
+    /// Connection states of monitoring; Connected is the default value, 0.
+    /// </summary>
+    public enum MonitoringState
+    {
+        Connected,
+        Connecting,
+        ConnectionFailed,
+        Error
+    }
+}

@@ -1,0 +1,24 @@
+using VideoOS.Platform.Messaging;
+using System;
+using System.Security.Principal;
+
+namespace ManagementToolbox.Managers.Audit
+{
+    /// <summary>
+    /// Accepts the service provider but records nothing; Log and Reset have no effect.
+    /// </summary>
+    public class UserLogger : ILogger
+    {
+        public UserLogger(IServiceProvider serviceProvider)
+        {
+        }
+
+        public void Log(AuditEntry entry)
+        {
+        }
+
+        public void Reset()
+        {
+        }
+    }
+}
