@@ -102,6 +102,7 @@ namespace ManagementToolbox
                     if (licenseForm.DialogResult != DialogResult.OK)
                     {
                         Application.Exit();
+                        CancelStartup();
                     }
                 }
 

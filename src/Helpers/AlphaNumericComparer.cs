@@ -4,7 +4,7 @@ using System.Collections;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
-using BoringLab.Models;
+using TaltaVo.Models;
 
 namespace ManagementToolbox.Helpers
 {

@@ -1,5 +1,5 @@
-using BoringLab.Models;
-using BoringLab.Models.Enum;
+using TaltaVo.Models;
+using TaltaVo.Models.Enum;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Models.Telerik;
 using System;

@@ -1,4 +1,4 @@
-using BoringLab.Models;
+using TaltaVo.Models;
 using VideoOS.ConfigurationAPI;
 using VideoOS.Platform;
 using VideoOS.Platform.ConfigurationItems;

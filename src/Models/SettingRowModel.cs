@@ -1,5 +1,5 @@
-using BoringLab.Models;
-using BoringLab.Models.Enum;
+using TaltaVo.Models;
+using TaltaVo.Models.Enum;
 using System.Collections.Generic;
 
 namespace ManagementToolbox.Models

@@ -1,4 +1,4 @@
-using BoringLab.Models;
+using TaltaVo.Models;
 using System.Collections.Generic;
 
 namespace ManagementToolbox.Models

@@ -11,7 +11,7 @@ namespace ManagementToolbox.Properties {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -274,6 +274,645 @@ namespace ManagementToolbox.Properties {
             get {
                 object obj = ResourceManager.GetObject(StringTable.Get(6703), resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No image selected.
+        /// </summary>
+        internal static string DefaultRecorderImageText {
+            get {
+                return ResourceManager.GetString("DefaultRecorderImageText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit device.
+        /// </summary>
+        internal static string EditDevice {
+            get {
+                return ResourceManager.GetString("EditDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to edit the settings of .
+        /// </summary>
+        internal static string EditDeviceMessage {
+            get {
+                return ResourceManager.GetString("EditDeviceMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ?.
+        /// </summary>
+        internal static string EditDeviceMessage2 {
+            get {
+                return ResourceManager.GetString("EditDeviceMessage2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device.
+        /// </summary>
+        internal static string ExportDevice {
+            get {
+                return ResourceManager.GetString("ExportDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Hardware.
+        /// </summary>
+        internal static string ExportHardware {
+            get {
+                return ResourceManager.GetString("ExportHardware", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP Address.
+        /// </summary>
+        internal static string ExportIpAddress {
+            get {
+                return ResourceManager.GetString("ExportIpAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to MAC Address.
+        /// </summary>
+        internal static string ExportMacAddress {
+            get {
+                return ResourceManager.GetString("ExportMacAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Model.
+        /// </summary>
+        internal static string ExportModel {
+            get {
+                return ResourceManager.GetString("ExportModel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Recording Server.
+        /// </summary>
+        internal static string ExportRecordingServer {
+            get {
+                return ResourceManager.GetString("ExportRecordingServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Site Name.
+        /// </summary>
+        internal static string ExportSiteName {
+            get {
+                return ResourceManager.GetString("ExportSiteName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Snapshot.
+        /// </summary>
+        internal static string ExportSnapShot {
+            get {
+                return ResourceManager.GetString("ExportSnapShot", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Notifications {0:yyyyMMdd-HHmmss}.
+        /// </summary>
+        internal static string FileEventReport {
+            get {
+                return ResourceManager.GetString("FileEventReport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to FilePreview.
+        /// </summary>
+        internal static string FilePreview {
+            get {
+                return ResourceManager.GetString("FilePreview", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string KeyName {
+            get {
+                return ResourceManager.GetString("KeyName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to backup servers.
+        /// </summary>
+        internal static string LabelBackupServers {
+            get {
+                return ResourceManager.GetString("LabelBackupServers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Confirmation.
+        /// </summary>
+        internal static string LabelConfirmation {
+            get {
+                return ResourceManager.GetString("LabelConfirmation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to HTTPS turned off.
+        /// </summary>
+        internal static string LabelServerHttpsUpdateDialogReset {
+            get {
+                return ResourceManager.GetString("LabelServerHttpsUpdateDialogReset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to HTTPS turned on.
+        /// </summary>
+        internal static string LabelServerHttpsUpdateDialogState {
+            get {
+                return ResourceManager.GetString("LabelServerHttpsUpdateDialogState", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reset server password.
+        /// </summary>
+        internal static string LabelsResetServerPassword {
+            get {
+                return ResourceManager.GetString("LabelsResetServerPassword", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to s.
+        /// </summary>
+        internal static string LabelsSuffixPlural {
+            get {
+                return ResourceManager.GetString("LabelsSuffixPlural", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to were.
+        /// </summary>
+        internal static string LabelsSuffixVerbPlural {
+            get {
+                return ResourceManager.GetString("LabelsSuffixVerbPlural", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to was.
+        /// </summary>
+        internal static string LabelsSuffixVerbSingular {
+            get {
+                return ResourceManager.GetString("LabelsSuffixVerbSingular", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to /c ipm.note /m .
+        /// </summary>
+        internal static string MailDisplay {
+            get {
+                return ResourceManager.GetString("MailDisplay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The device datasheets hold {0} files and the update holds {1}. Do you want to update them?.
+        /// </summary>
+        internal static string MessageDatabaseAlreadyExists {
+            get {
+                return ResourceManager.GetString("MessageDatabaseAlreadyExists", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} device datasheets were updated..
+        /// </summary>
+        internal static string MessageDatabaseUpdateWithValues {
+            get {
+                return ResourceManager.GetString("MessageDatabaseUpdateWithValues", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} password updates failed..
+        /// </summary>
+        internal static string MessagePasswordSettingsWithFailed {
+            get {
+                return ResourceManager.GetString("MessagePasswordSettingsWithFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password of {0} hardware device{1} was updated..
+        /// </summary>
+        internal static string MessagePasswordUpdateCompleteY {
+            get {
+                return ResourceManager.GetString("MessagePasswordUpdateCompleteY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Of {0} password updates requested, {1} completed..
+        /// </summary>
+        internal static string MessagePasswordUpdateCompleteY2 {
+            get {
+                return ResourceManager.GetString("MessagePasswordUpdateCompleteY2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} item{1} {2} renamed..
+        /// </summary>
+        internal static string MessageRenameCompleteWithInfo {
+            get {
+                return ResourceManager.GetString("MessageRenameCompleteWithInfo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} on {1} recording servers..
+        /// </summary>
+        internal static string MessageResetUpdateCompleteXServersX {
+            get {
+                return ResourceManager.GetString("MessageResetUpdateCompleteXServersX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The settings of {0} device{1} were updated..
+        /// </summary>
+        internal static string MessageUpdateSettingsCompleteWithXDevice {
+            get {
+                return ResourceManager.GetString("MessageUpdateSettingsCompleteWithXDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} updates failed..
+        /// </summary>
+        internal static string MessageUpdateSettingsWithFailed {
+            get {
+                return ResourceManager.GetString("MessageUpdateSettingsWithFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} settings were updated..
+        /// </summary>
+        internal static string MessageUpdateSettingsWithTotal {
+            get {
+                return ResourceManager.GetString("MessageUpdateSettingsWithTotal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  server settings were updated..
+        /// </summary>
+        internal static string MessageXServerSettingsUpdatedSuccessfully {
+            get {
+                return ResourceManager.GetString("MessageXServerSettingsUpdatedSuccessfully", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to camera.
+        /// </summary>
+        internal static string MsgCamera {
+            get {
+                return ResourceManager.GetString("MsgCamera", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The report could not be created. Please try again..
+        /// </summary>
+        internal static string MsgGeneralErrorPlayback {
+            get {
+                return ResourceManager.GetString("MsgGeneralErrorPlayback", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP address: {0}.
+        /// </summary>
+        internal static string MsgIpAddress {
+            get {
+                return ResourceManager.GetString("MsgIpAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} cameras are {1}.
+        /// </summary>
+        internal static string MsgNumberOfCamerasOccurred {
+            get {
+                return ResourceManager.GetString("MsgNumberOfCamerasOccurred", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} {1} events: {2}.
+        /// </summary>
+        internal static string MsgNumberOfEventsOccurred {
+            get {
+                return ResourceManager.GetString("MsgNumberOfEventsOccurred", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The notification report was saved.
+        /// </summary>
+        internal static string MsgReportSavedContent {
+            get {
+                return ResourceManager.GetString("MsgReportSavedContent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Report saved.
+        /// </summary>
+        internal static string MsgReportSavedSuccess {
+            get {
+                return ResourceManager.GetString("MsgReportSavedSuccess", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to server.
+        /// </summary>
+        internal static string MsgServer {
+            get {
+                return ResourceManager.GetString("MsgServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to site.
+        /// </summary>
+        internal static string MsgSite {
+            get {
+                return ResourceManager.GetString("MsgSite", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The report could not be saved. Check that the file is not open in another program and that the folder can be written to..
+        /// </summary>
+        internal static string MsgUnableToSaveFile {
+            get {
+                return ResourceManager.GetString("MsgUnableToSaveFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unable to save file.
+        /// </summary>
+        internal static string MsgUnableToSaveFileContent {
+            get {
+                return ResourceManager.GetString("MsgUnableToSaveFileContent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to outlook.exe.
+        /// </summary>
+        internal static string OutlookLink {
+            get {
+                return ResourceManager.GetString("OutlookLink", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The password was copied to the clipboard..
+        /// </summary>
+        internal static string PasswordCopiedToClipboard {
+            get {
+                return ResourceManager.GetString("PasswordCopiedToClipboard", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Results.
+        /// </summary>
+        internal static string ReportTitle {
+            get {
+                return ResourceManager.GetString("ReportTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enable.
+        /// </summary>
+        internal static string Seting_OnlyEnable {
+            get {
+                return ResourceManager.GetString("Seting_OnlyEnable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Disable.
+        /// </summary>
+        internal static string Setting_Disable {
+            get {
+                return ResourceManager.GetString("Setting_Disable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enable.
+        /// </summary>
+        internal static string Setting_Enable {
+            get {
+                return ResourceManager.GetString("Setting_Enable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Disable.
+        /// </summary>
+        internal static string Setting_OnlyDisable {
+            get {
+                return ResourceManager.GetString("Setting_OnlyDisable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Complete.
+        /// </summary>
+        internal static string StatusComplete {
+            get {
+                return ResourceManager.GetString("StatusComplete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Status.
+        /// </summary>
+        internal static string StatusOption {
+            get {
+                return ResourceManager.GetString("StatusOption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No recording server has an archive storage..
+        /// </summary>
+        internal static string Store_EmptyArchive {
+            get {
+                return ResourceManager.GetString("Store_EmptyArchive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No recording server has a live storage..
+        /// </summary>
+        internal static string Store_EmptyLive {
+            get {
+                return ResourceManager.GetString("Store_EmptyLive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No recording server has another kind of storage..
+        /// </summary>
+        internal static string Store_EmptyOther {
+            get {
+                return ResourceManager.GetString("Store_EmptyOther", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No recording server has storage to show..
+        /// </summary>
+        internal static string Store_EmptyRecorder {
+            get {
+                return ResourceManager.GetString("Store_EmptyRecorder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} recording server{1} with storage below the threshold.
+        /// </summary>
+        internal static string Store_LowStorage {
+            get {
+                return ResourceManager.GetString("Store_LowStorage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All recording servers have storage below the threshold.
+        /// </summary>
+        internal static string Store_LowStorageFull {
+            get {
+                return ResourceManager.GetString("Store_LowStorageFull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Storage with less than {0}% free.
+        /// </summary>
+        internal static string Store_NoStorage {
+            get {
+                return ResourceManager.GetString("Store_NoStorage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} recording server{1} with enough free storage.
+        /// </summary>
+        internal static string Store_OtherStorage {
+            get {
+                return ResourceManager.GetString("Store_OtherStorage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All recording servers have enough free storage.
+        /// </summary>
+        internal static string Store_OtherStorageFull {
+            get {
+                return ResourceManager.GetString("Store_OtherStorageFull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Updating {0}.
+        /// </summary>
+        internal static string TaskResetUpdateSettings {
+            get {
+                return ResourceManager.GetString("TaskResetUpdateSettings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Retrieving data from 1 device.
+        /// </summary>
+        internal static string TaskRetrievingDataFromDevice {
+            get {
+                return ResourceManager.GetString("TaskRetrievingDataFromDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Retrieving data from {0} devices.
+        /// </summary>
+        internal static string TaskRetrievingDataFromDevices {
+            get {
+                return ResourceManager.GetString("TaskRetrievingDataFromDevices", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Testing the connection to .
+        /// </summary>
+        internal static string TestHardwareMessage {
+            get {
+                return ResourceManager.GetString("TestHardwareMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ....
+        /// </summary>
+        internal static string TestHardwareMessageEnd {
+            get {
+                return ResourceManager.GetString("TestHardwareMessageEnd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do not update.
+        /// </summary>
+        internal static string Text_DoNotUpdateSetting {
+            get {
+                return ResourceManager.GetString("Text_DoNotUpdateSetting", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} of {1}.
+        /// </summary>
+        internal static string TotalXNewY {
+            get {
+                return ResourceManager.GetString("TotalXNewY", resourceCulture);
             }
         }
     }

@@ -12,6 +12,7 @@ using ManagementToolbox.Managers.Settings;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;
 using ManagementToolbox.Providers.Security;
+using System;
 
 namespace ManagementToolbox.Controllers.Application
 {
@@ -145,5 +146,14 @@ namespace ManagementToolbox.Controllers.Application
         /// Provides methods related to system health functionality.
         /// </summary>
         public IHealthController HealthController { get; set; }
+
+        /// <summary>
+        /// Forgets the data loaded for the site (its servers, hardware, devices and groups), so a
+        /// later login to it loads them afresh.
+        /// </summary>
+        public void Reset(Guid siteId)
+        {
+            _data.Sites.Remove(siteId);
+        }
     }
 }

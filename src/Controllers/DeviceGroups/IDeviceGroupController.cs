@@ -1,5 +1,5 @@
-using BoringLab.Models;
-using BoringLab.Models.Response;
+using TaltaVo.Models;
+using TaltaVo.Models.Response;
 using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Managers.Audit;

@@ -42,5 +42,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// Provides access to all methods relevant to hardware configuration data.
         /// </summary>
         public IHardwareManager Hardware => _hardware;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

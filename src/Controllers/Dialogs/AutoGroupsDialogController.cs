@@ -43,5 +43,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// Provides access to all methods relevant to device grouping functionality.
         /// </summary>
         public IDeviceGroupingManager Grouping => _grouping;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -14,26 +14,6 @@ using ManagementToolbox.Services.Logging;
 namespace ManagementToolbox.Controllers.Dialogs
 {
     /// <summary>
-    /// Contract for the add hardware dialog. It covers address scanning, the add operation,
-    /// drivers, recorders, passwords, settings and the nested add members dialog.
-    /// </summary>
-    public interface IHardwareAddDialogController : IBaseDialogController
-    {
-        IAddressScanProvider AddressScan { get; }
-
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        IHardwareAddManager HardwareAdd { get; }
-
-        IAddMembersDialogController AddMembersDialog { get; }
-
-        IPrivoRio Settings { get; }
-        IPasswordManager Password { get; }
-        IRecorderManager Recorder { get; }
-        IDriverConfiguration Driver { get; }
-    }
-
-    /// <summary>
     /// Bundles nine services for the add hardware dialog. All are fixed at construction, so a
     /// dialog instance always works against the same recorder and driver configuration.
     /// </summary>
@@ -84,5 +64,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         public IRecorderManager Recorder { get; }
 
         public IDriverConfiguration Driver { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

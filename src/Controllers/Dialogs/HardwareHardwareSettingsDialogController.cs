@@ -59,5 +59,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// Properties that interface with target system XML configuration files that are shared between both systems.
         /// </summary>
         public IPrivoRio Settings => _settings;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

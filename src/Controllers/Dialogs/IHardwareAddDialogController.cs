@@ -1,6 +1,6 @@
-using BoringLab.API.Client;
-using BoringLab.Models;
-using BoringLab.Models.Response;
+using TaltaVo.API.Client;
+using TaltaVo.Models;
+using TaltaVo.Models.Response;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Global;

@@ -1,4 +1,4 @@
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Managers;
 using ManagementToolbox.Managers.Login;

@@ -82,5 +82,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// Handles all email communication to various parties.
         /// </summary>
         public IEmailProvider Email => _email;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -26,5 +26,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// Handles all functionality for password management, maintenance and temp password usage.
         /// </summary>
         public IPasswordManager Passwords => _passwords;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -59,5 +59,12 @@ namespace ManagementToolbox.Controllers.Dialogs
         /// lifetime.
         /// </summary>
         public IDeviceGroupUpdateManager Update => _update;
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -7,17 +7,6 @@ using ManagementToolbox.Providers.Data;
 namespace ManagementToolbox.Controllers.Dialogs
 {
     /// <summary>
-    /// Contract for the schedule report dialog: site data, tree nodes and the scheduled reports
-    /// manager. Unlike the view controllers, it does not extend a base controller interface.
-    /// </summary>
-    public interface IScheduleReportDialogController
-    {
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        IScheduledReportsManager Scheduler { get; }
-    }
-
-    /// <summary>
     /// Holds the three services that the schedule report dialog needs, each fixed at construction.
     /// </summary>
     public class ScheduleReportDialogController : IScheduleReportDialogController

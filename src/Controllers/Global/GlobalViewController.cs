@@ -10,26 +10,6 @@ using ManagementToolbox.Providers.Data;
 namespace ManagementToolbox.Controllers.Global
 {
     /// <summary>
-    /// Contract for the global view. Besides the shared data members, it gives access to the
-    /// notification, settings, site monitor and managed site monitor controllers, so the view can
-    /// open them without resolving them itself.
-    /// </summary>
-    public interface IGlobalViewController : IBaseController
-    {
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        ICacheManager Cache { get; }
-        IHardwareManager Hardware { get; }
-        IRecorderManager Recorder { get; }
-        IPasswordManager Passwords { get; }
-        INotificationsController Notifications { get; }
-        IGlobalReport Report { get; }
-        ISiteLiveMonitorController SiteMonitor { get; }
-        ISettingsDialogController Settings { get; }
-        IManagedSiteMonitorController ManagedSiteMonitor { get; }
-    }
-
-    /// <summary>
     /// Composes other controllers instead of their underlying services. Those controllers are
     /// resolved by the container along with this one.
     /// </summary>
@@ -74,5 +54,12 @@ namespace ManagementToolbox.Controllers.Global
         public ISettingsDialogController Settings { get; }
 
         public IManagedSiteMonitorController ManagedSiteMonitor { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -1,4 +1,4 @@
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using ManagementToolbox.Contracts;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Managers.Settings;

@@ -9,21 +9,6 @@ using ManagementToolbox.Providers.Data;
 namespace ManagementToolbox.Controllers.Global
 {
     /// <summary>
-    /// Contract for the notifications controller. It shares the data members of the other view
-    /// controllers and adds the notification report.
-    /// </summary>
-    public interface INotificationsController : IBaseController
-    {
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        ICacheManager Cache { get; }
-        IHardwareManager Hardware { get; }
-        IRecorderManager Recorder { get; }
-        IPasswordManager Passwords { get; }
-        INotificationReport Report { get; }
-    }
-
-    /// <summary>
     /// Only data and the notification report are taken from the container. Everything is fixed once
     /// constructed.
     /// </summary>
@@ -52,5 +37,12 @@ namespace ManagementToolbox.Controllers.Global
         public IPasswordManager Passwords { get; }
 
         public INotificationReport Report { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -10,24 +10,6 @@ using ManagementToolbox.Providers.Security;
 namespace ManagementToolbox.Controllers.Global
 {
     /// <summary>
-    /// Contract for the settings dialog. Licence, mail, the IPrivoRio settings and encryption sit
-    /// beside the shared data members.
-    /// </summary>
-    public interface ISettingsDialogController : IBaseController
-    {
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        ICacheManager Cache { get; }
-        IHardwareManager Hardware { get; }
-        IRecorderManager Recorder { get; }
-        IPasswordManager Passwords { get; }
-        ILicenseProvider License { get; }
-        IEmailProvider Email { get; }
-        IPrivoRio Settings { get; }
-        IEncryptionProvider Encryption { get; }
-    }
-
-    /// <summary>
     /// Stores the five services passed in. The properties are get-only, so the dialog cannot change
     /// which services it talks to.
     /// </summary>
@@ -67,5 +49,12 @@ namespace ManagementToolbox.Controllers.Global
         public IPrivoRio Settings { get; }
 
         public IEncryptionProvider Encryption { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

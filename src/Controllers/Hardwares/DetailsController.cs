@@ -78,5 +78,12 @@ namespace ManagementToolbox.Controllers.Hardwares
             Passwords = passwordManager;
             EdgeControl = edgeControl;
         }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -17,7 +17,6 @@ using MacAddressVendorLookup;
 using Telerik.WinControls;
 using VideoOS.Platform;
 using VideoOS.Platform.ConfigurationItems;
-using VideoOS.Platform.SDK.Environment;
 using static ManagementToolbox.Models.HardwareSettings;
 
 namespace ManagementToolbox.Controllers.Hardwares
@@ -164,6 +163,13 @@ namespace ManagementToolbox.Controllers.Hardwares
             Settings = settings;
             HardwareAdd = hardwareAdd;
             Connector = connector;
+        }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
         }
     }
 }

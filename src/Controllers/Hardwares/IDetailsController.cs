@@ -1,4 +1,4 @@
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using ManagementToolbox.Managers.Edge;
 using ManagementToolbox.Managers.Hardwares;
 using ManagementToolbox.Models;

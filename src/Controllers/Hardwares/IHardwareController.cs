@@ -1,4 +1,4 @@
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Managers.Connector;
 using ManagementToolbox.Managers.Hardwares;

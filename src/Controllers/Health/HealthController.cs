@@ -10,21 +10,6 @@ using ManagementToolbox.Providers.Data;
 namespace ManagementToolbox.Controllers.Health
 {
     /// <summary>
-    /// Contract for the health view. It exposes site data and service control, plus the cache,
-    /// hardware, recorder and password members shared with the other view controllers.
-    /// </summary>
-    public interface IHealthController : IBaseController
-    {
-        IMilestoneDataProvider Data { get; }
-        ITreeNodeProvider Nodes { get; }
-        ICacheManager Cache { get; }
-        IHardwareManager Hardware { get; }
-        IRecorderManager Recorder { get; }
-        IPasswordManager Passwords { get; }
-        IServiceManager ServiceManager { get; }
-    }
-
-    /// <summary>
     /// Only data and the service manager come through the constructor. The members are get-only, so
     /// they are fixed once construction ends.
     /// </summary>
@@ -52,5 +37,12 @@ namespace ManagementToolbox.Controllers.Health
         public IPasswordManager Passwords { get; }
 
         public IServiceManager ServiceManager { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace ManagementToolbox.Controllers.Site
     /// </summary>
     public interface ISiteDialogController : IBaseDialogController
     {
+        IPrivoRio Settings { get; }
         ILoginFormSettings LoginSettings { get; }
         ILoginManager Login { get; }
         IEmailProvider Email { get; }

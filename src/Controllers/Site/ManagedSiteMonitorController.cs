@@ -62,5 +62,12 @@ namespace ManagementToolbox.Controllers.Site
             this.Data = data;
             this.MonitoringService = monitoringService;
         }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -14,33 +14,6 @@ using VideoOS.Platform.ConfigurationItems;
 namespace ManagementToolbox.Controllers.Site
 {
     /// <summary>
-    /// Contract for the site dialog. It bundles the login, settings, mail, licence, encryption,
-    /// site data and connection services that the dialog reaches through one object.
-    /// </summary>
-    public interface ISiteDialogController : IBaseDialogController
-    {
-        IPrivoRio Settings { get; }
-
-        ILoginFormSettings LoginSettings { get; }
-
-        ILoginManager Login { get; }
-
-        IEmailProvider Email { get; }
-
-        ILicenseProvider License { get; }
-
-        IEncryptionProvider Encryption { get; }
-        
-        IMilestoneDataSourceManager MilestoneDataSource { get; }
-
-        ISiteConfigurationManager SiteConfiguration { get; }
-        
-        IConnectionProvider Connection { get; }
-        
-        IMilestoneDataProvider Data { get; }
-    }
-
-    /// <summary>
     /// Holds the services handed in by the container. Each one is set once in the constructor and
     /// can't be replaced afterwards, because every property is get-only.
     /// </summary>
@@ -87,5 +60,12 @@ namespace ManagementToolbox.Controllers.Site
         public IConnectionProvider Connection { get; }
 
         public IMilestoneDataProvider Data { get; }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -80,5 +80,12 @@ namespace ManagementToolbox.Controllers.Site
             MonitoringService = monitoringService;
             License = license;
         }
+
+        /// <summary>
+        /// Nothing to clear. All dependencies are fixed at construction.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BoringLab.API.Client;
-using BoringLab.Models;
-using BoringLab.Models.Enum;
+using TaltaVo.API.Client;
+using TaltaVo.Models;
+using TaltaVo.Models.Enum;
 using ManagementToolbox.Classes;
 using ManagementToolbox.Classes.Config;
 using ManagementToolbox.Components;

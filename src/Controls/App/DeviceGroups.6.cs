@@ -1,5 +1,5 @@
-using BoringLab.API.Client.Extensions;
-using BoringLab.Models;
+using TaltaVo.API.Client.Extensions;
+using TaltaVo.Models;
 using ManagementToolbox.Components;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Extensions;

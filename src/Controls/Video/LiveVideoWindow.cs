@@ -1,4 +1,4 @@
-using BoringLab.Models;
+using TaltaVo.Models;
 
 using log4net;
 

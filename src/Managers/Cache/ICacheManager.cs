@@ -1,4 +1,4 @@
-using BoringLab.Models;
+using TaltaVo.Models;
 using ManagementToolbox.Models;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using ManagementToolbox.Models.Integration;
 using System;
 using System.Collections.Generic;

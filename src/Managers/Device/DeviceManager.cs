@@ -457,5 +457,12 @@ namespace ManagementToolbox.Managers.Device
 			consolStreams = consolStreams.OrderBy(x => x.Name).ToList();
 			return consolStreams;
 		}
+
+		/// <summary>
+		/// Nothing to clear: each save starts from fresh counters and results.
+		/// </summary>
+		public void Reset()
+		{
+		}
 	}
 }

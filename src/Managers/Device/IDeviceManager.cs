@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using VideoOS.Platform.ConfigurationItems;
 using System;
-using BoringLab.Models;
+using TaltaVo.Models;
 using ManagementToolbox.Models.Integration;
 
 namespace ManagementToolbox.Managers.Device

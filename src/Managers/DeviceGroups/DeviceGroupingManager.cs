@@ -464,5 +464,14 @@ namespace ManagementToolbox.Managers.DeviceGroups
         }
 
         #endregion group preview
+
+        /// <summary>
+        /// Drops the last preview of camera groups and the count of members added.
+        /// </summary>
+        public void Reset()
+        {
+            CameraGroups = new ConcurrentDictionary<string, List<DeviceModel>>();
+            _lastTotalAdded = 0;
+        }
     }
 }

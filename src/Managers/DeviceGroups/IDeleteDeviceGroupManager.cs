@@ -1,10 +1,10 @@
-using BoringLab.Models.FilterOptions;
+using TaltaVo.Models.FilterOptions;
 using ManagementToolbox.Models;
 using System.Collections.Generic;
 using System.ComponentModel;
 using VideoOS.Platform;
 using VideoOS.Platform.ConfigurationItems;
-using BoringLab.Models;
+using TaltaVo.Models;
 
 namespace ManagementToolbox.Managers.DeviceGroups
 {

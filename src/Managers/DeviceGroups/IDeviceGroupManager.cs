@@ -2,7 +2,7 @@ using ManagementToolbox.Models;
 using System;
 using System.Collections.Generic;
 using VideoOS.Platform.ConfigurationItems;
-using BoringLab.Models;
+using TaltaVo.Models;
 
 namespace ManagementToolbox.Managers.DeviceGroups
 {

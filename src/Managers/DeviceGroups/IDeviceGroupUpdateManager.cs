@@ -1,7 +1,7 @@
 using ManagementToolbox.Models;
 using System;
 using VideoOS.Platform.ConfigurationItems;
-using BoringLab.Models;
+using TaltaVo.Models;
 
 namespace ManagementToolbox.Managers.DeviceGroups
 {

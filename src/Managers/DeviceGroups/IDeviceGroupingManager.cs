@@ -1,5 +1,5 @@
-using BoringLab.Models;
-using BoringLab.Models.Request;
+using TaltaVo.Models;
+using TaltaVo.Models.Request;
 using ManagementToolbox.Models;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-using BoringLab.API.Client;
-using BoringLab.Models;
-using BoringLab.Models.Request;
+using TaltaVo.API.Client;
+using TaltaVo.Models;
+using TaltaVo.Models.Request;
 
 namespace ManagementToolbox.Managers.Edge
 {

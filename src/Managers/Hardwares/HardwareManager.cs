@@ -619,5 +619,12 @@ namespace ManagementToolbox.Managers.Hardwares
 			Logger.Debug($"myValueCalc value = {value}");
 			BoringEventMessenger.RaiseHardwareInitProgressChanged(new ProgressValueChangedArgs(value));
 		}
+
+		/// <summary>
+		/// Nothing to clear: each update starts from fresh counters and results.
+		/// </summary>
+		public void Reset()
+		{
+		}
 	}
 }

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using log4net;
 using ManagementToolbox.Managers.Login;
 using ManagementToolbox.Models.Site;
@@ -325,6 +325,13 @@ namespace ManagementToolbox.Managers.Milestone
                 ParentSourceId = (dataSource.ParentSourceId == null || dataSource.ParentSourceId.Equals(Guid.Empty)) ? null : dataSource.ParentSourceId,
                 ParentName = dataSource.ParentName
             };
+        }
+
+        /// <summary>
+        /// Nothing to clear: no state is kept between calls.
+        /// </summary>
+        public void Reset()
+        {
         }
     }
 }

@@ -258,5 +258,12 @@ namespace ManagementToolbox.Managers.Settings
         }
 
         #endregion
+
+        /// <summary>
+        /// Nothing to clear: the saved login settings stay loaded.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

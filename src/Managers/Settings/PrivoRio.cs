@@ -285,5 +285,12 @@ namespace ManagementToolbox.Managers.Settings
         }
 
         #endregion
+
+        /// <summary>
+        /// Nothing to clear: the user settings stay loaded.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

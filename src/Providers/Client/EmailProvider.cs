@@ -717,5 +717,13 @@ namespace ManagementToolbox.Providers.Client
                 email.Bcc.Add(new MailboxAddress(blindCarbonCopy.Trim()));
             }
         }
+
+        /// <summary>
+        /// Forgets which cameras were already notified, so they can be notified again.
+        /// </summary>
+        public void Reset()
+        {
+            _sentNotifications.Clear();
+        }
     }
 }

@@ -276,5 +276,12 @@ namespace ManagementToolbox.Providers.Connection
 
 
         #endregion
+
+        /// <summary>
+        /// Nothing to clear: no state is kept between calls.
+        /// </summary>
+        public void Reset()
+        {
+        }
     }
 }

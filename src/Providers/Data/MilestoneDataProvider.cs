@@ -4,14 +4,14 @@ namespace ManagementToolbox.Providers.Data
 	using System.Collections.Generic;
 	using System.Linq;
 
-	using BoringLab.Models;
-	using BoringLab.Models.Enum;
-	using BoringLab.Models.Request;
-	using BoringLab.Models.Response;
+	using TaltaVo.Models;
+	using TaltaVo.Models.Enum;
+	using TaltaVo.Models.Request;
+	using TaltaVo.Models.Response;
 
 	using log4net;
 
-	using ManagementToolbox.BoringLabService;
+	using ManagementToolbox.TaltaVoService;
 	using ManagementToolbox.Helpers;
 	using ManagementToolbox.Managers.Settings;
 	using ManagementToolbox.Models;

@@ -6,7 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Windows.Forms;
-using BoringLab.API.Client;
+using TaltaVo.API.Client;
 using log4net;
 using ManagementToolbox.Components;
 using ManagementToolbox.Controllers.Scheduling.Reports;

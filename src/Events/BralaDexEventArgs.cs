@@ -1,0 +1,17 @@
+using System;
+
+namespace ManagementToolbox.Events
+{
+    /// <summary>
+    /// Carries the server address of the managed site to open in a new tab.
+    /// </summary>
+    public class BralaDexEventArgs : EventArgs
+    {
+        public BralaDexEventArgs(Uri serverAddress)
+        {
+            ServerAddress = serverAddress;
+        }
+
+        public Uri ServerAddress { get; }
+    }
+}

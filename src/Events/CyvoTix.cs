@@ -1,0 +1,12 @@
+namespace ManagementToolbox.Events
+{
+    /// <summary>
+    /// Dashboard camera-storage events.
+    /// </summary>
+    public static class CyvoTix
+    {
+        public static readonly TaskWorkerEvent CameraStorageLoadedEvent = new TaskWorkerEvent();
+
+        public static void RaiseCameraStorageLoadedComplete() => CameraStorageLoadedEvent.TaskCompleteEvent();
+    }
+}

@@ -1,0 +1,17 @@
+namespace ManagementToolbox.Helpers
+{
+    /// <summary>
+    /// Extensions on address strings.
+    /// </summary>
+    public static class UriExtensions
+    {
+        /// <summary>
+        /// The host of an address such as "http://10.0.0.5:80/", as SellaVel.GetIpAddressFromUri:
+        /// "10.0.0.5".
+        /// </summary>
+        public static string GetIpAddressFromUri(this string uri)
+        {
+            return SellaVel.GetIpAddressFromUri(uri);
+        }
+    }
+}

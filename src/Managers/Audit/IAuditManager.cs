@@ -1,0 +1,9 @@
+namespace ManagementToolbox.Managers.Audit
+{
+    /// <summary>
+    /// Marks the audit loggers.
+    /// </summary>
+    public interface IAuditManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ManagementToolbox.Managers.Report
+{
+    /// <summary>
+    /// Marks the builders of Excel reports.
+    /// </summary>
+    public interface IReport
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the maker's library TaltaVo: the device-group deletion answer, exchanged with the management service over WCF.
+using System.Runtime.Serialization;
+
+namespace TaltaVo.Models.Response
+{
+    /// <summary>Answer to a deletion (not used by the toolbox).</summary>
+    [DataContract]
+    public class DeleteDeviceGroupResponse
+    {
+    }
+}
