@@ -6,6 +6,7 @@ namespace ManagementToolbox.Enum
     public enum LicenseType
     {
        Paid,
-       Trial
+       Trial,
+       Service
     }
 }

@@ -8,6 +8,10 @@ namespace ManagementToolbox.Enum
         Connected,
         Connecting,
         ConnectionFailed,
-        Error
+        Error,
+        /// <summary>
+        /// Same value as Connected.
+        /// </summary>
+        CONNECTED = Connected
     }
 }

@@ -24,6 +24,8 @@ namespace ManagementToolbox.Events
 
         #region Raise
 
+        public static void RaiseInitServerContentEvent() => InitServerContentEvent.TaskCompleteEvent();
+
         public static void RaiseConnectingEvent() => Connecting?.Invoke(null, EventArgs.Empty);
 
         public static void RaiseConnectedEvent() => Connected?.Invoke(null, EventArgs.Empty);

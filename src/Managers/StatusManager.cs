@@ -2,17 +2,17 @@ using System;
 using System.Linq;
 using log4net;
 using ManagementToolbox.Helpers;
-using ManagementToolbox.Managers.Recorder;
+using ManagementToolbox.Managers.Login;
 using ManagementToolbox.Models;
-using ManagementToolbox.Providers.Data;
+using ManagementToolbox.Providers.Client;
 using VideoOS.ConfigurationAPI;
 using VideoOS.Platform.ConfigurationItems;
 
 namespace ManagementToolbox.Managers
 {
     /// <summary>
-    /// Writes the enabled state of hardware and devices, the HTTPS setting of hardware, and
-    /// driver-setting values, through the VMS SDK.
+    /// Writes the enabled state of hardware and devices (SDK items), the HTTPS setting of
+    /// hardware and driver-setting values (Configuration API), to the VMS.
     /// </summary>
     public class StatusManager : IStatusManager
     {
@@ -24,17 +24,17 @@ namespace ManagementToolbox.Managers
         private const string SettingOn = "Yes";
         private const string SettingOff = "No";
 
-        private readonly IMilestoneDataProvider _data;
-        private readonly IRecorderManager _recorder;
+        private readonly IConfigApiClientProvider _config;
+        private readonly ILoginManager _login;
 
         #endregion
 
         #region Constructor
 
-        public StatusManager(IMilestoneDataProvider data, IRecorderManager recorder)
+        public StatusManager(IConfigApiClientProvider config, ILoginManager login)
         {
-            _data = data;
-            _recorder = recorder;
+            _config = config;
+            _login = login;
         }
 
         #endregion
@@ -138,39 +138,30 @@ namespace ManagementToolbox.Managers
         }
 
         /// <summary>
-        /// Turns the HTTPS driver setting of the row's hardware (Id) on or off and saves it.
+        /// Turns the HTTPS driver setting of the row's hardware (Id) on or off and saves it
+        /// through the site's Configuration API.
         /// </summary>
         public bool SaveHttpsStatus(SettingUpdateRowModel hardware, bool isEnabled)
         {
-            if (hardware == null || !_data.Sites.ContainsKey(hardware.SiteId))
+            if (hardware == null || !_login.Sessions.ContainsKey(hardware.SiteId))
             {
                 return false;
             }
 
             try
             {
-                var device = _data.Sites[hardware.SiteId].Devices
-                    .FirstOrDefault(d => string.Equals(d.HardwareId, hardware.Id, StringComparison.InvariantCultureIgnoreCase));
-                var serverId = device?.ServerId ?? hardware.ParentId;
-                var item = _recorder.GetHardware(hardware.SiteId, serverId, hardware.Id).Value;
-                if (item == null)
+                var client = _config.GetApiClient(_login.Sessions[hardware.SiteId].MasterSite);
+                var settings = client.GetItem("HardwareDriverSettings[" + hardware.Id + "]");
+                var property = settings?.Properties?.FirstOrDefault(p => IsHttpsKey(p.Key));
+                if (property == null)
                 {
-                    Logger.Warn($"Hardware {hardware.Id} not found on server {serverId}");
+                    Logger.Warn($"Hardware {hardware.Name} ({hardware.Id}) has no HTTPS setting");
                     return false;
                 }
 
-                var settings = item.HardwareDriverSettingsFolder.HardwareDriverSettings.FirstOrDefault();
-                var properties = settings?.HardwareDriverSettingsChildItems.FirstOrDefault()?.Properties;
-                var key = properties?.Keys.FirstOrDefault(IsHttpsKey);
-                if (key == null)
-                {
-                    Logger.Warn($"Hardware {item.Name} has no HTTPS setting");
-                    return false;
-                }
-
-                properties.SetValue(key, isEnabled ? SettingOn : SettingOff);
-                settings.Save();
-                Logger.Info($"HTTPS of {item.Name} turned {(isEnabled ? "on" : "off")}");
+                property.Value = isEnabled ? SettingOn : SettingOff;
+                client.SetItem(settings);
+                Logger.Info($"HTTPS of {hardware.Name} turned {(isEnabled ? "on" : "off")}");
                 return true;
             }
             catch (Exception e)

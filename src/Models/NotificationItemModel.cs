@@ -14,7 +14,8 @@ namespace ManagementToolbox.Models
         {
             Site,
             Server,
-            Camera
+            Camera,
+            Device
         }
 
         public enum EventStatus
@@ -30,7 +31,8 @@ namespace ManagementToolbox.Models
         {
             New,
             Resolved,
-            Unresolved
+            Unresolved,
+            Pending
         }
 
         /// <summary>

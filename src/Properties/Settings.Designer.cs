@@ -11,5 +11,14 @@ namespace ManagementToolbox.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ManagementToolbox")]
+        public string ApplicationId {
+            get {
+                return ((string)(this["ApplicationId"]));
+            }
+        }
     }
 }

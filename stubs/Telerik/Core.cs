@@ -356,4 +356,3 @@ namespace Telerik.WinControls.UI.Data
 namespace Telerik.WinControls.UI.Localization { internal static class NamespaceMarker { } }
 namespace Telerik.WinControls.GridView { internal static class NamespaceMarker { } }
 namespace Telerik.WinControls.ChartView { internal static class NamespaceMarker { } }
-namespace Telerik.WinControls.Data { internal static class NamespaceMarker { } }

@@ -102,15 +102,16 @@ namespace Telerik.WinControls.UI
             return !args.Cancel;
         }
 
-        internal void OnTabRemoved(RadTabbedFormControlTab tab, int index)
+        /// <summary>Detaches a removed tab; when it was selected, selects its left neighbour (none while clearing).</summary>
+        internal void OnTabRemoved(RadTabbedFormControlTab tab, int index, bool selectNeighbour)
         {
             tab.Owner = null;
             Controls.Remove(tab);
             if (_selectedTab == tab)
             {
                 _selectedTab = null;
-                SelectedTab = Tabs.Count == 0 ? null : Tabs[Math.Max(0, Math.Min(index - 1, Tabs.Count - 1))];
-                if (Tabs.Count == 0) SelectedTabChanged?.Invoke(this, new RadTabbedFormControlEventArgs(_selectedTab));
+                if (selectNeighbour && Tabs.Count > 0) SelectedTab = Tabs[Math.Max(0, Math.Min(index - 1, Tabs.Count - 1))];
+                else SelectedTabChanged?.Invoke(this, new RadTabbedFormControlEventArgs(null));
             }
             Invalidate();
             TabRemoved?.Invoke(this, new RadTabbedFormControlEventArgs(tab));
@@ -254,14 +255,16 @@ namespace Telerik.WinControls.UI
             _owner.OnTabInserted(item);
         }
 
-        protected override void RemoveItem(int index)
+        protected override void RemoveItem(int index) => Remove(index, true);
+
+        private void Remove(int index, bool selectNeighbour)
         {
             var tab = this[index];
             if (!_owner.CanRemove(tab)) return;
             index = IndexOf(tab);
             if (index < 0) return;
             base.RemoveItem(index);
-            _owner.OnTabRemoved(tab, index);
+            _owner.OnTabRemoved(tab, index, selectNeighbour);
         }
 
         protected override void SetItem(int index, RadTabbedFormControlTab item)
@@ -272,7 +275,7 @@ namespace Telerik.WinControls.UI
 
         protected override void ClearItems()
         {
-            for (var i = Count - 1; i >= 0; i--) RemoveItem(i);
+            for (var i = Count - 1; i >= 0; i--) Remove(i, false);
         }
 
         internal void Move(int from, int to)
@@ -289,6 +292,7 @@ namespace Telerik.WinControls.UI
         public RadTabbedFormControlTab()
         {
             Item = new RadTabbedFormControlItem { TextOwner = this };
+            BackColor = Color.White;
         }
 
         public RadTabbedFormControlTab(string text) : this() { Text = text; }

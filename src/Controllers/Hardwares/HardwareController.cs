@@ -17,7 +17,6 @@ using MacAddressVendorLookup;
 using Telerik.WinControls;
 using VideoOS.Platform;
 using VideoOS.Platform.ConfigurationItems;
-using static ManagementToolbox.Models.HardwareSettings;
 
 namespace ManagementToolbox.Controllers.Hardwares
 {

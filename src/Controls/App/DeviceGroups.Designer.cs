@@ -667,7 +667,7 @@ namespace ManagementToolbox.Controls.App
             this.DropDownButton_ExpandNodes.FlatAppearance.BorderColor = System.Drawing.Color.Gainsboro;
             this.DropDownButton_ExpandNodes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.DropDownButton_ExpandNodes.Font = new System.Drawing.Font("Segoe MDL2 Assets", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.DropDownButton_ExpandNodes.Image = global::QuaneBex.Properties.Resources.ExpandAll_16x16;
+            this.DropDownButton_ExpandNodes.Image = global::ManagementToolbox.Properties.Resources.ExpandAll_16x16;
             this.DropDownButton_ExpandNodes.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.DropDownButton_ExpandNodes.Location = new System.Drawing.Point(77, 27);
             this.DropDownButton_ExpandNodes.Menu = this.ContextMenuStrip_DevicesExpand;

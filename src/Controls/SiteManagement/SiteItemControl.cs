@@ -3,6 +3,7 @@ using log4net;
 using ManagementToolbox.Controllers.Site;
 using ManagementToolbox.Events;
 using ManagementToolbox.Models.Site;
+using ManagementToolbox.Properties;
 using ManagementToolbox.Res;
 using ManagementToolbox.Providers.Utils;
 using ManagementToolbox.Themes;

@@ -2,6 +2,7 @@ using TaltaVo.API.Client;
 using log4net;
 using ManagementToolbox.Contracts;
 using ManagementToolbox.Models.Site;
+using ManagementToolbox.Properties;
 using ManagementToolbox.Providers.Connection;
 using ManagementToolbox.Providers.Data;
 using ManagementToolbox.Providers.Security;

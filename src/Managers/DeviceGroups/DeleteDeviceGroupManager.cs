@@ -14,7 +14,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
 {
     public class DeleteDeviceGroupManager : IDeleteDeviceGroupManager
     {
-        protected readonly log4net.ILog Logger = log4net.LogManager.GetLogger(Settings.Default.ApplicationId);
+        protected readonly log4net.ILog Logger = log4net.LogManager.GetLogger(Properties.Settings.Default.ApplicationId);
         private ManualResetEvent _doneEvent;
         private int _maxFiles;
         private int _leftFiles;

@@ -31,7 +31,7 @@ namespace ManagementToolbox.Managers.Service
             try
             {
                 // Service name, used only in the log output.
-                var service = Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
+                var service = System.Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
 
                 Logger.Debug($"Get Service Status, {service}, Site Id: {managedSite.DataSource.SiteId}");
 
@@ -79,7 +79,7 @@ namespace ManagementToolbox.Managers.Service
 
         public ServiceStatus Start(ManagedSiteModel managedSite, ServiceTypeId serviceTypeId)
         {
-            var service = Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
+            var service = System.Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
 
             try
             {
@@ -112,7 +112,7 @@ namespace ManagementToolbox.Managers.Service
 
         public ServiceStatus Stop(ManagedSiteModel managedSite, ServiceTypeId serviceTypeId)
         {
-            var service = Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
+            var service = System.Enum.GetName(typeof(ServiceTypeId), serviceTypeId);
 
             try
             {

@@ -17,7 +17,7 @@ namespace ManagementToolbox.Managers.Settings
     {
         private const string JSON_FILE_NAME = "user.json";
 
-        protected readonly ILog Logger = LogManager.GetLogger(Constants.LOGGER_CLIENT);
+        protected readonly ILog Logger = LogManager.GetLogger(Constants.Application.LOGGER_CLIENT);
 
         private string SettingsFilePath;
         private readonly IEncryptionProvider _provider;

@@ -18,7 +18,7 @@ namespace ManagementToolbox.Managers.Settings
     {
         private readonly ILicenseProvider _license;
 
-        protected readonly ILog Logger = LogManager.GetLogger(Constants.LOGGER_CLIENT);
+        protected readonly ILog Logger = LogManager.GetLogger(Constants.Application.LOGGER_CLIENT);
         private const string SETTINGS_ROOT_FOLDER = @"C:\ProgramData\The TaltaVo\QuaneBex\Config\";
         private const string JSON_FILE_NAME = "settings.json";
 

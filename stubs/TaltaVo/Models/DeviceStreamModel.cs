@@ -8,12 +8,15 @@ namespace TaltaVo.Models
     public class DeviceStreamModel
     {
         [DataMember] public string Name { get; set; }
-        /// <summary>Ids of the devices (comma-joined) the stream belongs to.</summary>
+        /// <summary>The driver's stream id; streams merged by name join theirs with commas.</summary>
         [DataMember] public string Hwid { get; set; }
         [DataMember] public int StreamId { get; set; }
         [DataMember] public string Codec { get; set; }
         [DataMember] public string Fps { get; set; }
         [DataMember] public string Resolution { get; set; }
+        /// <summary>The resolution as the driver setting holds it (e.g. "1920x1080").</summary>
+        [DataMember] public string ResolutionValue { get; set; }
+        [DataMember] public string StreamingMode { get; set; }
         [DataMember] public bool Enabled { get; set; }
         [DataMember] public bool DefaultLiveStream { get; set; }
 

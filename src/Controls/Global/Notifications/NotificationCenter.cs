@@ -14,11 +14,12 @@ using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Controls.Menu;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Events;
-using ManagementToolbox.Events.LiveStatusMessenger;
+using static ManagementToolbox.Events.LiveStatusMessenger;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Models;
 using ManagementToolbox.Models.Site;
+using ManagementToolbox.Properties;
 
 namespace ManagementToolbox.Controls.Global.Notifications
 {

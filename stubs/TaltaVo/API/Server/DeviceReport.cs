@@ -37,7 +37,7 @@ namespace TaltaVo.API.Server
                             ? device.Streams.Where(s => StreamFits(options, s)).ToList()
                             : null;
                         if (streams != null && streams.Count == 0 && StreamFiltered(options)) continue;
-                        foreach (var stream in streams != null && streams.Count > 0 ? streams.Cast<SiteStore.Stream>() : new SiteStore.Stream[] { null })
+                        foreach (var stream in streams != null && streams.Count > 0 ? streams : new List<SiteStore.Stream> { null })
                         {
                             var values = new List<object> { site.Name, server.Name, hardware.Name, hardware.Enabled, hardware.Address, hardware.MacAddress, hardware.Brand, hardware.Model, hardware.Firmware, device.Name, device.Kind.ToString(), device.Enabled };
                             if (options.IncludeCameraStorage) values.Add(device.UsedSpace);
