@@ -7,7 +7,6 @@ using Telerik.WinControls.UI;
 using ManagementToolbox.Components;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using ManagementToolbox.Helper;
 using ClosedXML;
 using Telerik.WinControls.GridView;
 using Telerik.WinControls;

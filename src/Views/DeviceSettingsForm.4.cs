@@ -2,7 +2,6 @@ using TaltaVo.Helpers;
 using TaltaVo.Models;
 using TaltaVo.Models.Enum;
 using log4net;
-using ManagementToolbox.Configurations;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Helpers;
@@ -15,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ManagementToolbox.Managers.Device;
 using ManagementToolbox.Controllers;
-using ManagementToolbox.Common;
 
 namespace ManagementToolbox.Views
 {

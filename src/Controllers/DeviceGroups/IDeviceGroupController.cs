@@ -1,13 +1,11 @@
 using TaltaVo.Models;
 using TaltaVo.Models.Response;
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Managers.Audit;
 using ManagementToolbox.Managers.DeviceGroups;
 using ManagementToolbox.Models;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;
-using ManagementToolbox.WorkerContracts;
 using System;
 using VideoOS.Platform.ConfigurationItems;
 

@@ -1,15 +1,12 @@
 using log4net;
 
-using ManagementToolbox.Core.Constants;
 using ManagementToolbox.Managers.Drivers;
 using ManagementToolbox.Managers.Hardwares;
 using ManagementToolbox.Managers.Passwords;
 using ManagementToolbox.Managers.Recorder;
 using ManagementToolbox.Managers.Settings;
-using ManagementToolbox.Models.Hardwares;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;
-using ManagementToolbox.Services.Logging;
 
 namespace ManagementToolbox.Controllers.Dialogs
 {

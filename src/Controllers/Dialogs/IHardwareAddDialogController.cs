@@ -2,13 +2,11 @@ using TaltaVo.API.Client;
 using TaltaVo.Models;
 using TaltaVo.Models.Response;
 using ManagementToolbox.Controllers.Dialogs;
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Managers;
 using ManagementToolbox.Managers.Audit;
-using ManagementToolbox.Managers.Data;
 using ManagementToolbox.Managers.DeviceGroups;
 using ManagementToolbox.Managers.Drivers;
 using ManagementToolbox.Managers.Edge;
@@ -16,14 +14,12 @@ using ManagementToolbox.Managers.Hardwares;
 using ManagementToolbox.Managers.Passwords;
 using ManagementToolbox.Managers.Recorder;
 using ManagementToolbox.Managers.Settings;
-using ManagementToolbox.Managers.Settings.HardwaresForm.EventListener;
 using ManagementToolbox.Models;
 using ManagementToolbox.Managers.Device;
 using ManagementToolbox.Models.Integration;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Connection;
 using ManagementToolbox.Providers.Data;
-using ManagementToolbox.WorkerContracts;
 using VideoOS.Platform.ConfigurationItems;
 
 namespace ManagementToolbox.Controllers.Dialogs

@@ -1,7 +1,6 @@
 using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Managers.Hardwares;
 using ManagementToolbox.Managers.Passwords;
-using ManagementToolbox.Managers.Validation;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;
 

@@ -1,4 +1,3 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Managers.DeviceGroups;
 using ManagementToolbox.Managers.Rename;
 using ManagementToolbox.Providers.Data;

@@ -1,4 +1,3 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Managers.Scheduling;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;

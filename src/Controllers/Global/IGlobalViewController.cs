@@ -1,4 +1,3 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Site;
 using ManagementToolbox.Managers.Report;
 using ManagementToolbox.Managers.Settings;

@@ -1,4 +1,3 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Managers.Report;
 
 namespace ManagementToolbox.Controllers.Global

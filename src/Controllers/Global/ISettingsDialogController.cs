@@ -1,5 +1,4 @@
 using TaltaVo.API.Client;
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Managers.Settings;
 using ManagementToolbox.Providers.Client;

@@ -1,6 +1,4 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Managers.Audit;
-using ManagementToolbox.Models.Events;
 using ManagementToolbox.Models.Site;
 using ManagementToolbox.Providers.Monitoring;
 

@@ -1,7 +1,6 @@
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Managers.Milestone;
 using ManagementToolbox.Managers.Service;
-using ManagementToolbox.Models.Microsoft.Hardwares;
 using ManagementToolbox.Providers.Data;
 
 namespace ManagementToolbox.Controllers.Site

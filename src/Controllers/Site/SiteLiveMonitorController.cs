@@ -1,13 +1,10 @@
-using ManagementToolbox.Libraries;
 using ManagementToolbox.Managers.Cache;
 using ManagementToolbox.Managers.Hardwares;
 using ManagementToolbox.Managers.Passwords;
 using ManagementToolbox.Managers.Recorder;
-using ManagementToolbox.Models.Microsoft.Hardwares;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;
 using ManagementToolbox.Providers.Monitoring;
-using ManagementToolbox.Providers.Network;
 using ManagementToolbox.Managers.Settings;
 using ManagementToolbox.Providers.Security;
 using ManagementToolbox.Models;

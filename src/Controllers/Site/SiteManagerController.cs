@@ -1,8 +1,6 @@
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Managers.Configuration;
 using ManagementToolbox.Managers.Milestone;
-using ManagementToolbox.Models.Microsoft.Hardwares;
-using ManagementToolbox.Models.Microsoft.Sites;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Connection;
 using ManagementToolbox.Providers.Data;

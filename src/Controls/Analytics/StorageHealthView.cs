@@ -13,7 +13,6 @@ using TaltaVo.Models;
 using ManagementToolbox.Controllers;
 using ManagementToolbox.Controllers.Dashboard;
 using ManagementToolbox.CustomSettings;
-using ManagementToolbox.Data;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Events;
 using ManagementToolbox.Helpers;

@@ -4,7 +4,6 @@ using ManagementToolbox.Components;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Helpers;
-using ManagementToolbox.Models.Menu;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using TaltaVo.API.Client;
 using log4net;
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Models.Site;
 using ManagementToolbox.Properties;
 using ManagementToolbox.Providers.Connection;

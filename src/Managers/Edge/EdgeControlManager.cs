@@ -1,6 +1,5 @@
 using TaltaVo.Models;
 using log4net;
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Models.Login;
 using ManagementToolbox.Providers.Client;
 using System;

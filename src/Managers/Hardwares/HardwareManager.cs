@@ -6,7 +6,6 @@ using ManagementToolbox.Helpers;
 using ManagementToolbox.Managers.Recorder;
 using ManagementToolbox.Managers.Settings;
 using ManagementToolbox.Models;
-using ManagementToolbox.Models.Enum;
 using ManagementToolbox.Models.Site;
 using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Data;

@@ -149,7 +149,11 @@ namespace ManagementToolbox.Managers.Report
 
             var passwords = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
             var rows = new List<CameraExportModel>();
-            foreach (var device in devices.OrderBy(d => d.ServerName).ThenBy(d => d.HardwareName).ThenBy(d => d.Name))
+            // Natural order, so "Cam2" comes before "Cam10".
+            var natural = Comparer<string>.Create(new AlphaNumericComparer().Compare);
+            foreach (var device in devices.OrderBy(d => d.ServerName ?? string.Empty, natural)
+                                          .ThenBy(d => d.HardwareName ?? string.Empty, natural)
+                                          .ThenBy(d => d.Name ?? string.Empty, natural))
             {
                 var model = new CameraExportModel
                 {
@@ -439,7 +443,7 @@ namespace ManagementToolbox.Managers.Report
             var server = _data.Sites[siteId].Servers.FirstOrDefault(s => s.Name == serverName);
             if (server?.ServerDiskDetails == null) return string.Empty;
             return string.Join(Environment.NewLine, server.ServerDiskDetails.Select(d =>
-                $"{d.DriveName} {d.FreeDiskSize.GetBytesReadable()}free of {d.TotalDiskSize.GetBytesReadable()}"));
+                $"{d.DriveName} {d.FreeDiskSize.GetBytesReadable()} free of {d.TotalDiskSize.GetBytesReadable()}"));
         }
 
         private static void StyleHeaderRow(IXLRange headerRow)

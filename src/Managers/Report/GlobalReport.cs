@@ -9,7 +9,6 @@ using TaltaVo.Models;
 using ClosedXML.Excel;
 using log4net;
 using ManagementToolbox.Models.Site;
-using ManagementToolbox.Managers.Report.Interface;
 using ManagementToolbox.Providers.Data;
 
 #endregion

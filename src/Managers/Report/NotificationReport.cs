@@ -2,7 +2,6 @@
 
 using ClosedXML.Excel;
 using log4net;
-using ManagementToolbox.Base;
 using ManagementToolbox.Models;
 using System;
 using System.Collections.Generic;

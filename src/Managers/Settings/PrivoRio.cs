@@ -4,8 +4,6 @@ using Newtonsoft.Json;
 
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Models.Email;
-using ManagementToolbox.Models.Notification;
-using ManagementToolbox.Models.SystemInfo;
 using ManagementToolbox.Models.UserSettings;
 using ManagementToolbox.Providers.Security;
 

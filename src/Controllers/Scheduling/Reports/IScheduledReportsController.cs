@@ -1,4 +1,3 @@
-using ManagementToolbox.Contracts;
 using ManagementToolbox.Controllers.Dialogs;
 using ManagementToolbox.Managers.Scheduling;
 using ManagementToolbox.Providers.Client;

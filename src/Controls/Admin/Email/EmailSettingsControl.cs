@@ -1,5 +1,4 @@
 using MailKit.Security;
-using ManagementToolbox.Decorators;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Models.Email;

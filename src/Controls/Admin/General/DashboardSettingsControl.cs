@@ -1,7 +1,6 @@
 using ManagementToolbox.Constants;
 using ManagementToolbox.Enum;
 using ManagementToolbox.Helpers;
-using ManagementToolbox.Interfaces;
 using ManagementToolbox.Models.UserSettings;
 using System;
 using System.Collections.Generic;

@@ -1,12 +1,8 @@
 using System;
 using System.Drawing;
-using ManagementToolbox.Config;
 using ManagementToolbox.Controllers.Site;
-using ManagementToolbox.Delegates;
 using ManagementToolbox.Events;
 using ManagementToolbox.Helpers;
-using ManagementToolbox.Models.Camera;
-using ManagementToolbox.Models.Server;
 using ManagementToolbox.Models.Site;
 using ManagementToolbox.Providers.Utils;
 using VideoOS.Platform.Live;
