@@ -349,6 +349,8 @@ namespace ManagementToolbox.Controls.App
             // progress percentage in InitGroup, so it must equal the number of groups queued
             // below.
             _groupCount = _deviceGroupController.Data.Sites[_siteId].GroupNodes.Count;
+            _progressCounter = _groupCount;
+            _mre = new ManualResetEvent(_groupCount == 0);
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += (senderObj, e) =>
             {
@@ -357,7 +359,7 @@ namespace ManagementToolbox.Controls.App
                     // Each group is handed to the thread pool, so this DoWork returns as soon as
                     // everything is queued. Its RunWorkerCompleted therefore fires before the
                     // groups have necessarily finished loading.
-                    ThreadPool.QueueUserWorkItem(InitGroup, groupNode);
+                    ThreadPool.QueueUserWorkItem(InitGroup, _deviceGroupController.Data.Sites[_siteId].GroupNodes.IndexOf(groupNode));
                 }
             };
             bw.RunWorkerCompleted += (senderObj, e) =>

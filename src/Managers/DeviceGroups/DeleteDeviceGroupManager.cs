@@ -96,9 +96,9 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _deviceGroupModelsCache = new Dictionary<string, List<DeviceGroupModel>>();
             foreach (DeviceGroupModel group in cameraGroups)
             {
-                // The family key is the first non-empty path segment. For example, "/A/B/C" groups
+                // The family key is the first non-empty path segment. For example, "\A\B\C" groups
                 // under "A". A path with no segments throws here.
-                string groupFather = group.Path.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries)[0];
+                string groupFather = group.Path.Split(new string[] { @"\" }, StringSplitOptions.RemoveEmptyEntries)[0];
                 // The key comparison is case-sensitive, unlike the lowercase keys used for the
                 // member cache.
                 if (_deviceGroupModelsCache.Any(x => x.Key.Equals(groupFather)))

@@ -139,7 +139,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
                 }
 
                 // create sub group under a path
-                var currentFolderPath = group.Path.Split(new[] { "||" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                var currentFolderPath = group.Path.Split(new[] { @"\" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 var rootPath = currentFolderPath[0];
                 var rootFolder = _milestone.GetCameraGroupModels(group.SiteId).FirstOrDefault(r => r.Id.Equals(rootPath, StringComparison.InvariantCultureIgnoreCase));
                
@@ -182,7 +182,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
                 // Reset on each call, so TotalMembersAdded only reflects the most recent group.
                 _lastTotalAdded = 0;
 
-                var currentFolderPath = group.Path.Split(new[] { "||" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                var currentFolderPath = group.Path.Split(new[] { @"\" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 var rootPath = currentFolderPath[0];
                 var rootFolder = _milestone.GetCameraGroupModels(group.SiteId).FirstOrDefault(r => r.Id.Equals(rootPath, StringComparison.InvariantCultureIgnoreCase));
                 var target = _dgManager.GetCameraGroup(rootFolder, currentFolderPath);
@@ -239,7 +239,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
         private CameraGroup GetTargetRecdursive(DeviceGroupModel group)
         {
 
-            var currentFolderPath = group.Path.Split(new[] { "||" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var currentFolderPath = group.Path.Split(new[] { @"\" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             var rootPath = currentFolderPath[0];
             var rootFolder = _milestone.GetCameraGroupModels(group.SiteId).FirstOrDefault(r => r.Id.Equals(rootPath, StringComparison.InvariantCultureIgnoreCase));
             var target = _dgManager.GetCameraGroup(rootFolder, currentFolderPath);

@@ -21,6 +21,7 @@ using ManagementToolbox.Providers.Security;
 using Newtonsoft.Json;
 using VideoOS.Platform;
 using VideoOS.Platform.ConfigurationItems;
+using Set = ManagementToolbox.Models.Drivers.Halo.Set;
 
 namespace ManagementToolbox.Managers.Hardwares
 {
@@ -354,7 +355,7 @@ namespace ManagementToolbox.Managers.Hardwares
                         }
                     }
 
-                    deviceGroupingManager.UpdateGroupMembers(grouping);
+                    deviceGroupingManager.UpdateGroupMembers(grouping, null);
                 }
             }
             catch(Exception e)

@@ -154,7 +154,7 @@ namespace ManagementToolbox.Managers.Import
 
         private bool ValidateColumnOne(IXLColumn column)
         {
-            var macRegex = new Regex(@"^([0-9A-Fa-f]{2}[\.:-]){5}([0-9A-Fa-f]{2})$");
+            var macRegex = new Regex(@"^([0-9A-Fa-f]{2}[\.:-]?){5}([0-9A-Fa-f]{2})$");
             var cells = column.Cells(true).Skip(1).ToList();
             int row = 2;
 
@@ -254,7 +254,7 @@ namespace ManagementToolbox.Managers.Import
             var sites = _data.Sites.Select(x => x.Value);
 
             // This searches the devices of every loaded site, not only the site being validated.
-            return sites.Any(site => site.Devices.Any(dev => dev.MacAddress.Equals(mac, StringComparison.InvariantCultureIgnoreCase)));
+            return sites.Any(site => site.Devices.Any(dev => dev.MacAddress.Replace(":", "").Replace("-", "").Equals(mac, StringComparison.InvariantCultureIgnoreCase)));
         }
 
         private void AddResultItem(string key, string value)

@@ -215,8 +215,7 @@ namespace ManagementToolbox.Managers.Report {
                         model.MacAddress;
                     // The picture goes in the column after the MAC address, which is the snapshot
                     // header column.
-                    var address = _worksheet.Cell ( String.Format ( "{0}{1}" , rowName , rowIndex ) )
-                                            .Address;
+                    var address = _worksheet.Cell ( String.Format ( "{0}{1}" , rowName , rowIndex ) );
 
                     if ( !String.IsNullOrEmpty ( model.Image ) ) {
                         // Pictures move and size with their cell. A found snapshot is 800x600 and

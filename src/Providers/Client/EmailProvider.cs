@@ -199,7 +199,7 @@ namespace ManagementToolbox.Providers.Client
                 var recepientList = _settings.Config.AddressTo.Replace(',', ';').Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var recepient in recepientList)
                 {
-                    email.To.Add(new MailboxAddress(recepient.Trim()));
+                    email.To.Add(new MailboxAddress(string.Empty, recepient.Trim()));
                 }
 
                 // Custom SMTP
@@ -680,7 +680,7 @@ namespace ManagementToolbox.Providers.Client
             // Set 'from' address from custom SMTP address
             if (_settings.Config.CustomSmtpServer)
             {
-                email.From.Add(new MailboxAddress(_settings.Config.AddressFrom.Trim()));
+                email.From.Add(new MailboxAddress(string.Empty, _settings.Config.AddressFrom.Trim()));
             }
             // Under custom SMTP a From address was already added above, so this fallback sender
             // only applies on the hosted path.
@@ -694,7 +694,7 @@ namespace ManagementToolbox.Providers.Client
             var receipientList = _settings.Config.AddressTo.Replace(',', ';').Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var receipient in receipientList)
             {
-                email.To.Add(new MailboxAddress(receipient.Trim()));
+                email.To.Add(new MailboxAddress(string.Empty, receipient.Trim()));
             }
 
             // Make sure we've set receipient fallback
@@ -707,14 +707,14 @@ namespace ManagementToolbox.Providers.Client
             var carbonCopyList = _settings.Config.AddressCc.Replace(',', ';').Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var carbonCopy in carbonCopyList)
             {
-                email.Cc.Add(new MailboxAddress(carbonCopy.Trim()));
+                email.Cc.Add(new MailboxAddress(string.Empty, carbonCopy.Trim()));
             }
 
             // Add receipients from BCC address (split by ";" and ",")
             var blindCarbonCopyList = _settings.Config.AddressBcc.Replace(',', ';').Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var blindCarbonCopy in blindCarbonCopyList)
             {
-                email.Bcc.Add(new MailboxAddress(blindCarbonCopy.Trim()));
+                email.Bcc.Add(new MailboxAddress(string.Empty, blindCarbonCopy.Trim()));
             }
         }
 

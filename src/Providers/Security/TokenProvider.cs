@@ -70,6 +70,11 @@ namespace ManagementToolbox.Providers.Security
 
         private void OnTokenChanged(object sender, EventArgs e)
         {
+            // The SDK renewed the token inside the cached settings, so GetToken already hands out
+            // the new one; a warning or expiry raised before no longer holds.
+            _isTokenRenewWarningRaised = false;
+            _isSessionExpired = false;
+            Logger.Info($"Login token renewed, valid until {(sender as LoginSettings)?.TokenTimeToLive:u}");
         }
 
         private void ConfigureTokenRenewTimer(Guid siteId)
