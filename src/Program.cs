@@ -40,7 +40,6 @@ using ManagementToolbox.Providers.Monitoring;
 using ManagementToolbox.Providers.Security;
 using ManagementToolbox.Providers.Utils;
 using ManagementToolbox.Views;
-using ManagementToolbox.Views.General;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Engines;
 using SimpleInjector;

@@ -280,9 +280,7 @@ namespace ManagementToolbox
                 case MenuSidebarItem.HardwareListing:
                     return new HardwareListing();
                 case MenuSidebarItem.PasswordManager:
-                    // TO DO (screen not written yet): Controls.App.PasswordManagement, initialised
-                    // with _controller.PasswordController. Until then the pane stays empty.
-                    return null;
+                    return new PasswordManagement();
                 case MenuSidebarItem.CameraReport:
                     return new CameraReport();
                 case MenuSidebarItem.ScheduledReports:
@@ -310,6 +308,9 @@ namespace ManagementToolbox
                     break;
                 case MenuSidebarItem.HardwareListing:
                     ((HardwareListing)screen).LoadHardware(SiteId, _controller.HardwareController);
+                    break;
+                case MenuSidebarItem.PasswordManager:
+                    ((PasswordManagement)screen).Initialize(SiteId, _controller.PasswordController);
                     break;
                 case MenuSidebarItem.CameraReport:
                     ((CameraReport)screen).Initialize(SiteId, _controller.CameraReportController);
@@ -343,6 +344,9 @@ namespace ManagementToolbox
                         break;
                     case MenuSidebarItem.HardwareListing:
                         ((HardwareListing)screen).CancelActiveProcesses();
+                        break;
+                    case MenuSidebarItem.PasswordManager:
+                        ((PasswordManagement)screen).Reset();
                         break;
                     case MenuSidebarItem.CameraReport:
                         ((CameraReport)screen).Reset();

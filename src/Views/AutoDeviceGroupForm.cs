@@ -281,14 +281,13 @@ namespace ManagementToolbox.Views
         private void LoadTemplateNodes()
         {
             this.ddTemplate.Items.Clear();
-            this.ddTemplate.Items.Add(GetDateTimeSortItem("One Node Group", GroupingTemplate.NODE_GROUP));
-            this.ddTemplate.Items.Add(GetDateTimeSortItem("Two Nodes: Primary like Parent", GroupingTemplate.TWO_NODE_LIKE_PARENT));
-            this.ddTemplate.Items.Add(GetDateTimeSortItem("Split Nodes: Primary before Secondary", GroupingTemplate.SPLIT_NODE_PARENT_FIRST));
-            this.ddTemplate.Items.Add(GetDateTimeSortItem("Split Nodes: Secondary before Primary", GroupingTemplate.SPLIT_NODE_CHILD_FIRST));
-            this.ddTemplate.Items.Add(GetDateTimeSortItem("Clone Parents: Parent before Primary before Secondary", GroupingTemplate.CLONE_PARENTS));
+            this.ddTemplate.Items.Add(GetDateTimeSortItem("Model", GroupingTemplate.Server_Model));
+            this.ddTemplate.Items.Add(GetDateTimeSortItem("Model and firmware", GroupingTemplate.Model_Firmware));
+            this.ddTemplate.Items.Add(GetDateTimeSortItem("Model and product", GroupingTemplate.Model));
+            this.ddTemplate.Items.Add(GetDateTimeSortItem("Model, product and firmware", GroupingTemplate.Model_Model_Firmware));
+            this.ddTemplate.Items.Add(GetDateTimeSortItem("Server and storage", GroupingTemplate.Server_Storage));
 
-            // Picks the first template so the dropdown matches the request's default of
-            // NODE_GROUP.
+            // Picks the first template; the selection change hands it to the request.
             this.ddTemplate.Text = this.ddTemplate.Items[0].Text;
             this.ddTemplate.ShowItemToolTips = true;
         }
@@ -338,9 +337,9 @@ namespace ManagementToolbox.Views
             // NEW_GROUP_NAME.
             if (this.parentFolderTree.SelectedNode == null || this.parentFolderTree.SelectedNode.Level == 0)
                 return;
-            // Drops the first 14 characters of the full path, so the box shows the path below the
-            // root.
-            this.cbxParentGroups.Text = this.parentFolderTree.SelectedNode.FullPath.Remove(0,14);
+            // Drops the root's name and separator from the full path, so the box shows the path
+            // below the root.
+            this.cbxParentGroups.Text = this.parentFolderTree.SelectedNode.FullPath.Substring(NEW_GROUP_NAME.Length + 1);
             this._previewRequest.ParentId = this.parentFolderTree.SelectedNode.Name;
             // The stored path is re-rooted under NEW_GROUP_NAME so LoadPreviewData can match it
             // against node FullPath values.
@@ -425,7 +424,7 @@ namespace ManagementToolbox.Views
             Boolean isParent = true;
             // A missing parent path means the preview hangs under a freshly created group, which
             // is only attached to the tree after the loop.
-            if (!flattenedData.Any(c => c.FullPath.Equals(this._previewRequest.ParentPath, StringComparison.InvariantCultureIgnoreCase)))
+            if (!flattenedData.Any(c => ((RadTreeNode)c).FullPath.Equals(this._previewRequest.ParentPath, StringComparison.InvariantCultureIgnoreCase)))
             {
                 isParent = false;
                 groupNode = new CustomRadTreeNode()
@@ -439,7 +438,7 @@ namespace ManagementToolbox.Views
             }
             else
             {
-                groupNode = flattenedData.FirstOrDefault(c => c.FullPath.Equals(this._previewRequest.ParentPath, StringComparison.InvariantCultureIgnoreCase));
+                groupNode = flattenedData.FirstOrDefault(c => ((RadTreeNode)c).FullPath.Equals(this._previewRequest.ParentPath, StringComparison.InvariantCultureIgnoreCase));
             }
 
             groupNode.VisibleInQuery = true;

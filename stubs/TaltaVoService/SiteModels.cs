@@ -182,13 +182,22 @@ namespace TaltaVoService
                 DeviceType = NodeType.Hardware,
                 Username = hardware.UserName,
                 SerialNumber = hardware.SerialNumber,
-                Streams = hardware.Devices.SelectMany(d => d.Streams).GroupBy(s => s.Name).Select(g =>
+                Streams = hardware.Devices.SelectMany(d => d.Streams).GroupBy(s => s.Name).Select(g => new StreamDefinition
                 {
-                    DeviceStreamModel stream = Stream(g.First());
-                    stream.Hwid = string.Join(",", g.Select(s => s.Hwid).Distinct());
-                    return stream;
+                    Name = g.Key,
+                    CodecTypeList = Options(g, g.Key, s => s.Codec),
+                    FpsList = Options(g, g.Key, s => s.Fps),
+                    ResolutionTypeList = Options(g, g.Key, s => s.Resolution),
+                    StreamingModeList = Options(g, g.Key, s => s.StreamingMode)
                 }).ToList()
             };
+        }
+
+        /// <summary>The values a stream setting takes on the hardware's devices, as its options.</summary>
+        private static List<SettingDefinition> Options(IEnumerable<SiteStore.Stream> streams, string streamName, Func<SiteStore.Stream, string> value)
+        {
+            return streams.Select(value).Where(v => !string.IsNullOrEmpty(v)).Distinct()
+                .Select(v => new SettingDefinition { Name = v, DisplayName = v, SettingValue = v, StreamName = streamName }).ToList();
         }
 
         private static DeviceStreamModel Stream(SiteStore.Stream stream)

@@ -18,6 +18,7 @@ namespace Telerik.WinControls.UI
         private bool _enabled = true;
         private int _imageIndex = -1;
         private Color _foreColor;
+        private Color _backColor;
 
         #endregion
 
@@ -108,6 +109,13 @@ namespace Telerik.WinControls.UI
         {
             get => _foreColor;
             set { if (_foreColor == value) return; _foreColor = value; Changed(false); }
+        }
+
+        /// <summary>Background colour of the node's text; empty for none.</summary>
+        public Color BackColor
+        {
+            get => _backColor;
+            set { if (_backColor == value) return; _backColor = value; Changed(false); }
         }
 
         #endregion

@@ -413,6 +413,11 @@ namespace Telerik.WinControls.UI
 
             var textRect = new Rectangle(x, row.Top, Math.Max(0, row.Right - x), row.Height);
             var textSize = TextRenderer.MeasureText(g, node.Text, Font);
+            if (!node.BackColor.IsEmpty)
+            {
+                using (var brush = new SolidBrush(node.BackColor))
+                    g.FillRectangle(brush, x - 1, row.Top + 1, Math.Min(textSize.Width + 2, textRect.Width + 1), row.Height - 2);
+            }
             if (_selectedNodes.Contains(node))
             {
                 using (var brush = new SolidBrush(Color.FromArgb(204, 232, 255)))

@@ -66,7 +66,7 @@ namespace ManagementToolbox.Controls.Analytics
             AllServers = new ObservableCollection<ServerModel>();
             serversScannedCount = 0;
             serverFilter = string.Empty;
-            typeof(Panel).InvokeMember("", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.SetProperty, null, cameraStorageFlowLayoutPanel, new object[] { true });
+            typeof(Panel).InvokeMember("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.SetProperty, null, cameraStorageFlowLayoutPanel, new object[] { true });
             GlyphLabelFormatter.SetGlyphIcon(statusLabelServers, "", "", 11);
             sortDirection = ListSortDirection.Descending;
             ignoreOfflineAndDisabledDevices = true;

@@ -152,12 +152,12 @@ namespace ManagementToolbox.Controls.Analytics
                 if ((isSystemDisk ? _systemDiskCount : _archiveDiskCount) == 0)
                 {
                     var label = isSystemDisk ? Configuration.Localization.ManagementToolbox_StorageInformation_SystemDisk : string.Empty;
-                    entry = new RecorderStorageEntry(serverDiskDetail, label, details.Count, style: _style, threshold: _threshold);
+                    entry = new RecorderStorageEntry(serverDiskDetail, label, details.Count, diskNameDock: _style, threshold: _threshold);
                     
                 }
                 else
                 {
-                    entry = new RecorderStorageEntry(serverDiskDetail, style: _style, threshold: _threshold);
+                    entry = new RecorderStorageEntry(serverDiskDetail, diskNameDock: _style, threshold: _threshold);
                 }
 
                 _systemDiskCount++;

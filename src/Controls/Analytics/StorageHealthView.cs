@@ -120,9 +120,10 @@ namespace ManagementToolbox.Controls.Analytics
 
         public void Reset()
         {
-            // Reset only clears the threshold items. A later Initialize adds them again, and
-            // without this they would appear twice.
+            // Reset clears the filter items. A later Initialize adds them again, and without this
+            // they would appear twice.
             cbxThreshold.Items.Clear();
+            cbxStorageType.Items.Clear();
 
             _threshold = _dashboardViewManager.Settings.Config.StorageHealthDefaultThreshold;
         }

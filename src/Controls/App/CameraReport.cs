@@ -210,8 +210,8 @@ namespace ManagementToolbox.Controls.App
             comboxBoxRecorderToDisplay.DropDownStyle = RadDropDownStyle.DropDownList;
 
             // Set values
-            comboxBoxRecorderToDisplay.ValueMember = "DeviceGroupId";
-            comboxBoxRecorderToDisplay.DisplayMember = "DeviceGroupName";
+            comboxBoxRecorderToDisplay.ValueMember = "Id";
+            comboxBoxRecorderToDisplay.DisplayMember = "Name";
             // The site's servers come from the controller's data. The indexer requires _siteId to
             // be a key in Sites.
             comboxBoxRecorderToDisplay.DataSource = DorreVia.ServerList(_cameraReportController.Data.Sites[_siteId].Servers);
@@ -401,7 +401,7 @@ namespace ManagementToolbox.Controls.App
                         saveFileDialog.CreatePrompt = false;
                         saveFileDialog.AddExtension = true;
                         saveFileDialog.DefaultExt = ".xlsx";
-                        saveFileDialog.Filter = ".xlsx";
+                        saveFileDialog.Filter = "Excel files (*.xlsx)|*.xlsx";
                         saveFileDialog.CheckFileExists = false;
                         saveFileDialog.FileName = filename;
                         if (saveFileDialog.ShowDialog(this) == DialogResult.OK)

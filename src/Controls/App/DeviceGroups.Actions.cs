@@ -406,7 +406,7 @@ namespace ManagementToolbox.Controls.App
             UpdateSelection();
         }
 
-        private void NewAutoDeviceGroup_Click(object sender, EventArgs e)
+        private void AutoGroupsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (var form = new AutoDeviceGroupForm())
             {
@@ -457,12 +457,12 @@ namespace ManagementToolbox.Controls.App
             btn_Sort.Text = ascending ? "A-Z" : "Z-A";
         }
 
-        private void ExpandAll_Click(object sender, EventArgs e)
+        private void ExpandAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (RadTreeNode node in treeDeviceGroup.Nodes) node.ExpandAll();
         }
 
-        private void CollapseAll_Click(object sender, EventArgs e)
+        private void CollapseAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             treeDeviceGroup.CollapseAll();
         }
@@ -527,7 +527,7 @@ namespace ManagementToolbox.Controls.App
 
         #region Export
 
-        private void Export_Click(object sender, EventArgs e)
+        private void ExportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var groups = _deletedGroupCollection.Any() ? _deletedGroupCollection.ToList() : SiteGroups();
             using (var dialog = new SaveFileDialog { Filter = "Csv File(*.csv)|*.csv", FileName = "DeviceGroups.csv" })

@@ -329,13 +329,13 @@ namespace ManagementToolbox.Controls.App
             this.CopyToolStripMenuItem.Text = "Copy";
             this.undoAllToolStripMenuItem.Text = "Undo all";
             this.ExpandAllToolStripMenuItem.Text = "Expand all";
-            this.ExpandAllToolStripMenuItem.Click += new System.EventHandler(this.ExpandAll_Click);
+            this.ExpandAllToolStripMenuItem.Click += new System.EventHandler(this.ExpandAllToolStripMenuItem_Click);
             this.CollapseAllToolStripMenuItem.Text = "Collapse all";
-            this.CollapseAllToolStripMenuItem.Click += new System.EventHandler(this.CollapseAll_Click);
+            this.CollapseAllToolStripMenuItem.Click += new System.EventHandler(this.CollapseAllToolStripMenuItem_Click);
             this.AutoGroupsToolStripMenuItem.Text = "New auto groups...";
-            this.AutoGroupsToolStripMenuItem.Click += new System.EventHandler(this.NewAutoDeviceGroup_Click);
+            this.AutoGroupsToolStripMenuItem.Click += new System.EventHandler(this.AutoGroupsToolStripMenuItem_Click);
             this.ExportToolStripMenuItem.Text = "Export to CSV...";
-            this.ExportToolStripMenuItem.Click += new System.EventHandler(this.Export_Click);
+            this.ExportToolStripMenuItem.Click += new System.EventHandler(this.ExportToolStripMenuItem_Click);
             // 
             // DeviceGroups
             // 

@@ -351,15 +351,19 @@ namespace ManagementToolbox.Controls.App
                     }
                     break;
                 case NodeType.Input:
+                case NodeType.InputEvent:
                     node.ImageIndex = (int)(node.IsEnabled ? Icons.InputEnabled : Icons.InputDisabled);
                     break;
                 case NodeType.MetaData:
+                case NodeType.Metadata:
                     node.ImageIndex = (int)(node.IsEnabled ? Icons.MetaDataEnabled : Icons.MetaDataDisabled);
                     break;
                 case NodeType.AudioInput:
+                case NodeType.Microphone:
                     node.ImageIndex = (int)(node.IsEnabled ? Icons.AudioInputEnabled : Icons.AudioInputDisabled);
                     break;
                 case NodeType.AudioOutput:
+                case NodeType.Speaker:
                     node.ImageIndex = (int)(node.IsEnabled ? Icons.AudioOutputEnabled : Icons.AudioOutputDisabled);
                     break;
                 case NodeType.Output:

@@ -126,7 +126,7 @@ namespace ManagementToolbox.Controls.SiteManagement
             {
                 worker.DoWork += new DoWorkEventHandler((s, e) =>
                 {
-                    var hostServiceStatus = m_Controller.ServiceManager.GetStatus(m_SiteModel, ServiceTypeId.Host);
+                    var hostServiceStatus = m_Controller.ServiceManager.GetStatus(m_SiteModel, ServiceTypeId.ServiceHost);
                     var liveServiceStatus = m_Controller.ServiceManager.GetStatus(m_SiteModel, ServiceTypeId.LiveMonitoring);
 
                     // A hard load blocks this worker thread, not the UI, for m_EventWaitTime

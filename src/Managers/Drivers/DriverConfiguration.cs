@@ -166,7 +166,7 @@ namespace ManagementToolbox.Managers.Drivers
 				},
 				VmsHardwareDriver = new VmsHardwareDriver
 				{
-					Id = Guid.Parse(A.c773970c8e197a8a30934ae19a159a77c.c83f5721d5147d03f18f4e975898e3d62(96168)),
+					Id = Guid.TryParse(A.c773970c8e197a8a30934ae19a159a77c.c83f5721d5147d03f18f4e975898e3d62(96168), out var driverId) ? driverId : Guid.Empty,
 					Name = A.c773970c8e197a8a30934ae19a159a77c.c83f5721d5147d03f18f4e975898e3d62(96241),
 					DisplayName = A.c773970c8e197a8a30934ae19a159a77c.c83f5721d5147d03f18f4e975898e3d62(96241),
 					GroupName = A.c773970c8e197a8a30934ae19a159a77c.c83f5721d5147d03f18f4e975898e3d62(96294),

@@ -29,9 +29,7 @@ namespace ManagementToolbox.Managers.Report {
         public XLWorkbook CreateReport() {
             try {
                 Logger.Info("Starting the creation of the Global Report");
-                using (var xLWorkbook = new XLWorkbook()) {
-                    _excel = xLWorkbook;
-                }
+                _excel = new XLWorkbook();
 
                 WorkOnGlobalReport();
                 Logger.Info("Global Report Done");

@@ -41,10 +41,7 @@ namespace ManagementToolbox.Managers.Report
             {
                 Logger.Info("Create report started");
 
-                using (var workbook = new XLWorkbook())
-                {
-                    _workbook = workbook;
-                }
+                _workbook = new XLWorkbook();
 
                 _notifications = notifications;
 

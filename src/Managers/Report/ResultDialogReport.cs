@@ -11,6 +11,7 @@ using ManagementToolbox.Extensions;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Models;
 using ManagementToolbox.Models.Report;
+using ManagementToolbox.Providers;
 using ManagementToolbox.Providers.Data;
 
 namespace ManagementToolbox.Managers.Report {
@@ -40,7 +41,7 @@ namespace ManagementToolbox.Managers.Report {
         public XLWorkbook Process ( ResultModel result ) {
             try {
                 _results = result;
-                using ( var excel = new XLWorkbook () ) {
+                var excel = new XLWorkbook (); {
                     // Starts at 1 so the first Interlocked.Increment in a snapshot worker hands
                     // out row 2, just under the header.
                     _globalCount = 1;

@@ -237,9 +237,10 @@ namespace ManagementToolbox.Providers.Client
         };
             item.Start();
             string input = item.StandardOutput.ReadToEnd();
-            // Expects each line to hold an IPv4 address followed by a dash-separated six-part MAC;
-            // lines in other formats produce no entry.
-            string pattern = "(?<ip>[0-9]*?\\.[0-9]*?.[0-9]*?.[0-9]*?) *?(?<mac>[0-9A-Fa-f]*?-[0-9A-Fa-f]*?-[0-9A-Fa-f]*?-[0-9A-Fa-f]*?-[0-9A-Fa-f]*?-[0-9A-Fa-f]*?) *?([\\w]*)";
+            // Expects each line to hold an IPv4 address followed by a six-part MAC separated by
+            // dashes (Windows) or, after ") at", by colons (Linux); lines in other formats produce
+            // no entry.
+            string pattern = "(?<ip>[0-9]{1,3}(?:\\.[0-9]{1,3}){3})\\)?(?: at)? +(?<mac>[0-9A-Fa-f]{2}(?:[-:][0-9A-Fa-f]{2}){5})";
             foreach (Match match in Regex.Matches(input, pattern, RegexOptions.IgnoreCase))
             {
                 instance.Add(new ArpTableEntry

@@ -13,6 +13,7 @@ using ManagementToolbox.Managers.Settings;
 using TaltaVo.Models;
 using TaltaVo.Models.Enum;
 using TaltaVo.Models.Request;
+using TaltaVo.Models.Response;
 using VideoOS.Platform.Messaging;
 
 namespace ManagementToolbox.Providers.Monitoring

@@ -452,7 +452,8 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
             var value = currHour + ":" + currMin;
 
-            cboTimeOfDay.SelectedValue = value;
+            // The list values read "h:mm tt" (for example "1:30 AM"), so "01:30" is matched without its leading zero.
+            cboTimeOfDay.SelectedItem = cboTimeOfDay.Items.FirstOrDefault(i => i.Value.ToString().StartsWith(value.TrimStart('0') + " "));
 
             // If the time is not in the list (the list is built from DorreVia.TimeOfDay(30)), the
             // selection falls back to the first entry.
@@ -492,9 +493,10 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         private void PopulateTimezones()
         {
             var timeZones = DorreVia.TimezoneList();
-            // First() throws if the local time zone id is missing from the list returned by
-            // DorreVia.TimezoneList().
-            var mapping = timeZones.First(x => x.Value.ToString().Equals(TimeZoneInfo.Local.Id));
+            // When the local time zone id is missing from the list (Mono lists no "Etc/..." zones),
+            // the first zone with the local offset is chosen.
+            var mapping = timeZones.FirstOrDefault(x => x.Value.ToString().Equals(TimeZoneInfo.Local.Id))
+                ?? timeZones.First(x => TimeZoneInfo.FindSystemTimeZoneById(x.Value.ToString()).BaseUtcOffset == TimeZoneInfo.Local.BaseUtcOffset);
 
             cboTimeZone.DisplayMember = "Description";
             cboTimeZone.ValueMember = "Value";
@@ -1136,9 +1138,9 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         /// </summary>
         private TimeSpan GetTimeSpan()
         {
-            // Assumes the selected value has the form "h:mm". If it has no ':', indexing [1]
-            // throws.
-            var currentTime = cboTimeOfDay.SelectedItem.Value.ToString().Split(new[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+            // The selected value has the form "h:mm tt"; the space ends the minutes. If it has no
+            // ':', indexing [1] throws.
+            var currentTime = cboTimeOfDay.SelectedItem.Value.ToString().Split(new[] { ":", " " }, StringSplitOptions.RemoveEmptyEntries);
 
             var hour = 0;
             var min = 0;

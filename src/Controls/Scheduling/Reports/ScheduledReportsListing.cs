@@ -513,8 +513,9 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 								$@"{_controller.Data.Sites[SiteId].Name}-{download.ExportFileName}";
 							saveFileDialog.CreatePrompt = false;
 							saveFileDialog.AddExtension = true;
-							saveFileDialog.DefaultExt = @"pdf";
-							saveFileDialog.Filter = @"pdf";
+							// A run is downloaded as an Excel file.
+							saveFileDialog.DefaultExt = @"xlsx";
+							saveFileDialog.Filter = @"Excel files (*.xlsx)|*.xlsx";
 							saveFileDialog.CheckFileExists = false;
 							saveFileDialog.FileName = tempActionName;
 							if (saveFileDialog.ShowDialog(this) == DialogResult.OK)

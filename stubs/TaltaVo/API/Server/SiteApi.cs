@@ -17,8 +17,6 @@ namespace TaltaVo.API.Server
         /// <summary>Runs a call as the server would: on another thread, failures fault the task.</summary>
         internal static Task<T> Call<T>(Func<T> work) => Task.Run(work);
 
-        internal static Task Call(Action work) => Task.Run(work);
-
         /// <summary>Id of the site answering at the client's base address; fails as an unreachable host would.</summary>
         internal static Guid SiteId(HttpClient http)
         {
