@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using log4net;
 using ManagementToolbox.Controllers.Application;
 using ManagementToolbox.Controls.App;
+using ManagementToolbox.Controls.Health;
 using ManagementToolbox.Controls.Scheduling.Reports;
 using ManagementToolbox.Controls.SiteManagement;
 using ManagementToolbox.Enum;
@@ -224,48 +225,51 @@ namespace ManagementToolbox
         private Control GetScreen(MenuSidebarItem item) =>
             _screens.TryGetValue(ScreenKey(item), out var screen) ? screen : null;
 
+        /// <summary>
+        /// A screen that fails to open is logged and reported, and the toolbox stays usable.
+        /// </summary>
         private void ShowScreen(MenuSidebarItem item)
         {
             item = ScreenKey(item);
             if (item == _currentItem) return;
             _currentItem = item;
 
-            var screen = GetScreen(item);
-            if (screen == null)
+            try
             {
-                screen = CreateScreen(item);
-                if (screen != null)
+                var screen = GetScreen(item);
+                if (screen == null)
                 {
-                    screen.Dock = DockStyle.Fill;
-                    pnlContent.Controls.Add(screen);
-                    _screens[item] = screen;
+                    screen = CreateScreen(item);
+                    if (screen != null)
+                    {
+                        screen.Dock = DockStyle.Fill;
+                        pnlContent.Controls.Add(screen);
+                        _screens[item] = screen;
+                    }
                 }
-            }
 
-            foreach (Control other in pnlContent.Controls)
-            {
-                other.Visible = other == screen;
-            }
+                foreach (Control other in pnlContent.Controls)
+                {
+                    other.Visible = other == screen;
+                }
 
-            if (screen == null) return;
-            screen.BringToFront();
+                if (screen == null) return;
+                screen.BringToFront();
 
-            if (!_initialized.Contains(item))
-            {
-                try
+                if (!_initialized.Contains(item))
                 {
                     InitializeScreen(item, screen);
                     _initialized.Add(item);
                 }
-                catch (Exception ex)
+                else if (item == MenuSidebarItem.SystemOverview)
                 {
-                    Logger.Error($"Could not open {item} for site {SiteId}", ex);
-                    this.ShowDialog(Notification.Title_Error_Message_Confirmation, Notification.Content_Error_Message_Confirmation, NotificationType.MessageError);
+                    ((Dashboard)screen).UpdateStats();
                 }
             }
-            else if (item == MenuSidebarItem.SystemOverview)
+            catch (Exception ex)
             {
-                ((Dashboard)screen).UpdateStats();
+                Logger.Error($"Could not open {item} for site {SiteId}", ex);
+                this.ShowDialog(Notification.Title_Error_Message_Confirmation, Notification.Content_Error_Message_Confirmation, NotificationType.MessageError);
             }
         }
 
@@ -288,9 +292,7 @@ namespace ManagementToolbox
                 case MenuSidebarItem.ManageSites:
                     return new SiteManagement();
                 case MenuSidebarItem.BoringServices:
-                    // TO DO (screen not written yet): the services view, initialised with
-                    // _controller.HealthController. Until then the pane stays empty.
-                    return null;
+                    return new BoringServices();
                 default:
                     return null;
             }
@@ -320,6 +322,9 @@ namespace ManagementToolbox
                     break;
                 case MenuSidebarItem.ManageSites:
                     ((SiteManagement)screen).Initialize(SiteId, _controller.SiteManagerController);
+                    break;
+                case MenuSidebarItem.BoringServices:
+                    ((BoringServices)screen).Initialize(SiteId, _controller.HealthController);
                     break;
             }
         }

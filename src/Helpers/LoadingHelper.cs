@@ -37,7 +37,8 @@ namespace ManagementToolbox.Helpers
 
         /// <summary>
         /// Shows the loading dialog over the owner's window, or updates it when one is already
-        /// open for that owner.
+        /// open for that owner. The dialog is modal: the callers start their work first and carry on
+        /// once the work's completion hides it.
         /// </summary>
         /// <param name="owner">Control the work is done for; it is disabled while the dialog is open.</param>
         /// <param name="title">Dialog title; null shows "Please wait".</param>
@@ -48,7 +49,11 @@ namespace ManagementToolbox.Helpers
             bool cancellable = false, bool showAsProgress = false)
         {
             if (owner == null) return;
-            if (RunOnUiThread(owner, () => ShowLoadingDialog(owner, title, message, cancellable, showAsProgress))) return;
+            if (owner.IsHandleCreated && owner.InvokeRequired)
+            {
+                owner.BeginInvoke((Action)(() => ShowLoadingDialog(owner, title, message, cancellable, showAsProgress)));
+                return;
+            }
 
             if (_dialogs.TryGetValue(owner, out var open))
             {
@@ -76,11 +81,11 @@ namespace ManagementToolbox.Helpers
             owner.Enabled = false;
             if (window != null && window.Visible && window != dialog)
             {
-                dialog.Show(window);
+                dialog.ShowDialog(window);
             }
             else
             {
-                dialog.Show();
+                dialog.ShowDialog();
             }
         }
 

@@ -9,12 +9,16 @@ namespace ManagementToolbox.Models
     /// </summary>
     public class DeviceSettingRowModel
     {
-        public DeviceSettingRowModel(SettingRowModel row, DeviceModel device, string group)
+        /// <summary>original: the row shows the current value, not the new one.</summary>
+        public DeviceSettingRowModel(SettingRowModel row, DeviceModel device, string group, bool original = false)
         {
             Row = row;
             Device = device;
             Group = group;
+            _original = original;
         }
+
+        private readonly bool _original;
 
         public SettingRowModel Row { get; }
         public DeviceModel Device { get; }
@@ -34,7 +38,7 @@ namespace ManagementToolbox.Models
         /// <summary>The value to write: the new value, or the current one while unchanged.</summary>
         public string Value
         {
-            get => Row.UpdatedValue ?? Row.CurrentValue;
+            get => _original ? Row.CurrentValue : Row.UpdatedValue ?? Row.CurrentValue;
             set
             {
                 Row.UpdatedValue = value == Row.CurrentValue ? null : value;

@@ -309,7 +309,7 @@ namespace ManagementToolbox.Views
             btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnCancel.DialogResult = DialogResult.Cancel;
             panelButtons.Dock = DockStyle.Bottom;
-            panelButtons.Height = 48;
+            panelButtons.Size = new Size(990, 48);
             panelButtons.Controls.AddRange(new Control[] { btnResetAll, btnExportSettings, btnSave, btnCancel });
 
             panelMain.Dock = DockStyle.Fill;

@@ -260,7 +260,7 @@ namespace ManagementToolbox.Views
             _dataStreamSettingRows.Concat(_hardwareSettingRows).Concat(_motionSettingRows).Concat(_recordingSettingRows);
 
         /// <summary>
-        /// Binds the grid to the rows (grouped by device stream, or by server for hardware), fills
+        /// Binds the grid to the rows (grouped by device stream, or by hardware), fills
         /// the setting filter with the settings present (type None: all) and remembers the tab's
         /// controls as the selected ones.
         /// </summary>
@@ -268,13 +268,16 @@ namespace ManagementToolbox.Views
             ComboBox filter, List<SettingDefinition> definitions, SettingType type)
         {
             _ignoreChanges = true;
+            // The grids fill their place in the window: one sizing itself to its rows would lay
+            // the whole window out again for every row.
+            grid.AutoSize = dgOriginalSettings.AutoSize = false;
             if (grid.Columns["Setting"] == null)
             {
                 grid.Columns.Insert(3, new DataGridViewTextBoxColumn { DataPropertyName = "Setting", Name = "Setting", ReadOnly = true, Width = 110 });
             }
 
             _views[grid] = rows.Select(r => new DeviceSettingRowModel(r, _rowDevices[r],
-                r.SettingType == SettingType.Device ? r.RecordingServer : $"{r.Name} - {r.StreamName}")).ToList();
+                r.SettingType == SettingType.Device ? $"{r.Name} - {r.RecordingServer}" : $"{r.Name} - {r.StreamName}")).ToList();
             grid.DataSource = _views[grid];
 
             var kinds = rows.Select(r => r.SettingType).Distinct().Where(k => type == SettingType.None || k == type);
@@ -333,7 +336,10 @@ namespace ManagementToolbox.Views
         private void RefreshGrids()
         {
             foreach (var grid in _views.Keys) grid.Invalidate();
-            dgOriginalSettings.DataSource = _settingsToReset.Select(r => new DeviceSettingRowModel(r, _rowDevices[r], r.StreamName ?? r.RecordingServer)).ToList();
+            dgOriginalSettings.DataSource = _settingsToReset.Select(r => new DeviceSettingRowModel(r, _rowDevices[r],
+                $"{r.Name} - {(r.SettingType == SettingType.Device ? "Address" : r.StreamName + " - " + r.SettingType)}", true)).ToList();
+            if (dgOriginalSettings.Tag is DataGridViewGrouper grouper) grouper.SetGroupOn(dgOriginalSettings.Columns["Group"]);
+            else ApplyGrouping(dgOriginalSettings);
             lblSettingsCount.Text = $"{_settingsToReset.Count} settings changed";
         }
 

@@ -194,7 +194,7 @@ namespace ManagementToolbox.Views
 
             var nameCol = new DataGridViewTextBoxColumn
             {
-                DataPropertyName = "Name",
+                DataPropertyName = nameof(PasswordUpdateModel.RecordingServer),
                 Name = "Hardware Name",
                 Visible = false
             };

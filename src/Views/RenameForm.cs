@@ -157,8 +157,8 @@ namespace ManagementToolbox.Views
                 DialogResult = DialogResult.OK;
                 Close();
             };
-            LoadingHelper.ShowLoadingDialog(this, "Renaming", null);
             worker.RunWorkerAsync();
+            LoadingHelper.ShowLoadingDialog(this, "Renaming", null);
         }
 
         /// <summary>Why a row's new name can't be used, or null when it can.</summary>

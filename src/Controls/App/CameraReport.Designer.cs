@@ -261,7 +261,7 @@ namespace ManagementToolbox.Controls.App
             // 
             // radioButtonHardwareAll
             // 
-            this.radioButtonHardwareAll.AutoSize = true;
+            this.radioButtonHardwareAll.Size = new Size(80, 20);
             this.radioButtonHardwareAll.Checked = true;
             this.radioButtonHardwareAll.Location = new Point(0, 4);
             this.radioButtonHardwareAll.Name = "radioButtonHardwareAll";
@@ -270,14 +270,14 @@ namespace ManagementToolbox.Controls.App
             // 
             // radioButtonHardwareEnabled
             // 
-            this.radioButtonHardwareEnabled.AutoSize = true;
+            this.radioButtonHardwareEnabled.Size = new Size(90, 20);
             this.radioButtonHardwareEnabled.Location = new Point(90, 4);
             this.radioButtonHardwareEnabled.Name = "radioButtonHardwareEnabled";
             this.radioButtonHardwareEnabled.Text = "Enabled";
             // 
             // radioButtonHardwareDisabled
             // 
-            this.radioButtonHardwareDisabled.AutoSize = true;
+            this.radioButtonHardwareDisabled.Size = new Size(100, 20);
             this.radioButtonHardwareDisabled.Location = new Point(190, 4);
             this.radioButtonHardwareDisabled.Name = "radioButtonHardwareDisabled";
             this.radioButtonHardwareDisabled.Text = "Disabled";
@@ -300,7 +300,7 @@ namespace ManagementToolbox.Controls.App
             // 
             // radioButtonDeviceAll
             // 
-            this.radioButtonDeviceAll.AutoSize = true;
+            this.radioButtonDeviceAll.Size = new Size(80, 20);
             this.radioButtonDeviceAll.Checked = true;
             this.radioButtonDeviceAll.Location = new Point(0, 4);
             this.radioButtonDeviceAll.Name = "radioButtonDeviceAll";
@@ -309,14 +309,14 @@ namespace ManagementToolbox.Controls.App
             // 
             // radioButtonDeviceEnabled
             // 
-            this.radioButtonDeviceEnabled.AutoSize = true;
+            this.radioButtonDeviceEnabled.Size = new Size(90, 20);
             this.radioButtonDeviceEnabled.Location = new Point(90, 4);
             this.radioButtonDeviceEnabled.Name = "radioButtonDeviceEnabled";
             this.radioButtonDeviceEnabled.Text = "Enabled";
             // 
             // radioButtonDeviceDisabled
             // 
-            this.radioButtonDeviceDisabled.AutoSize = true;
+            this.radioButtonDeviceDisabled.Size = new Size(100, 20);
             this.radioButtonDeviceDisabled.Location = new Point(190, 4);
             this.radioButtonDeviceDisabled.Name = "radioButtonDeviceDisabled";
             this.radioButtonDeviceDisabled.Text = "Disabled";

@@ -251,7 +251,8 @@ namespace ManagementToolbox.Controls.App
             }));
         }
 
-        private void SearchInput_TextChanged(object sender, EventArgs e)
+        /// <summary>The search text changed: filters once typing stops.</summary>
+        private void SearchInput_Click(object sender, EventArgs e)
         {
             _typeAssistant?.TextChanged();
         }

@@ -674,8 +674,8 @@ namespace ManagementToolbox.Controls.Global
             
             if (e.Result is ClosedXML.Excel.XLWorkbook report)
             {
-                // The default name embeds the current date and time in the user's culture format.
-                var fileName = $"Management Toolbox Report {DateTime.Now}";
+                // The default name embeds the current date and time in a form a file name can hold.
+                var fileName = $"Management Toolbox Report {DateTime.Now:yyyyMMdd-HHmmss}";
                 _sfdExcelReport.CreatePrompt = false;
                 _sfdExcelReport.AddExtension = true;
                 _sfdExcelReport.DefaultExt = ".xlsx";

@@ -182,7 +182,7 @@ namespace ManagementToolbox.Managers.Settings
 
         private string GetDefaultFrom()
         {
-            return "" + _license.FullName.Trim().Replace("'", "") + "";
+            return "" + _license.FullName?.Trim().Replace("'", "") + "";
         }
 
         private string GetDefaultTo()

@@ -56,6 +56,11 @@ namespace ManagementToolbox.Providers.Monitoring
         /// </summary>
         private readonly List<DateTime> _mailTimes = new List<DateTime>();
 
+        /// <summary>
+        /// The context of the thread that started the watcher, or null.
+        /// </summary>
+        private readonly SynchronizationContext _context;
+
         private bool _maxNoticeSent;
         private bool? _siteOnline;
         private int _polling;
@@ -72,6 +77,7 @@ namespace ManagementToolbox.Providers.Monitoring
             _settings = controller.Settings;
             _email = controller.Email;
             _license = controller.License;
+            _context = SynchronizationContext.Current;
         }
 
         #endregion
@@ -80,7 +86,7 @@ namespace ManagementToolbox.Providers.Monitoring
 
         /// <summary>
         /// Starts watching the site, unless it is watched already. The site must have been added to
-        /// the data provider.
+        /// the data provider. Called on the UI thread, which then receives the events.
         /// </summary>
         public static void Start(Guid siteId, IBriroVan controller)
         {
@@ -120,7 +126,8 @@ namespace ManagementToolbox.Providers.Monitoring
             {
                 if (!_data.Sites.TryGetValue(_siteId, out var site)) return;
 
-                GetHardwareListResponse response;
+                GetHardwareListResponse response = null;
+                string failure = null;
                 try
                 {
                     response = site.ServiceClient.GetHardwareList(new HardwareListingRequest
@@ -133,14 +140,26 @@ namespace ManagementToolbox.Providers.Monitoring
                 }
                 catch (Exception ex)
                 {
+                    failure = ex.Message;
                     Logger.Error($"Site {_siteId} did not answer the live status request: {ex.Message}");
-                    SetSiteState(site, false, ex.Message);
-                    return;
                 }
 
-                SetSiteState(site, true, null);
-                var onlineServers = UpdateServers(site, response.ServerModels ?? new List<ServerModel>());
-                UpdateCameras(site, response.DeviceModels ?? new List<DeviceModel>(), onlineServers);
+                List<ServerModel> stopped = null;
+                List<DeviceModel> notResponding = null;
+                OnStartingThread(() =>
+                {
+                    SetSiteState(site, response != null, failure);
+                    if (response == null) return;
+
+                    var servers = response.ServerModels ?? new List<ServerModel>();
+                    var onlineServers = UpdateServers(site, servers, out stopped);
+                    notResponding = UpdateCameras(site, response.DeviceModels ?? new List<DeviceModel>(), onlineServers);
+                });
+
+                if (stopped != null && stopped.Any() && MailAllowed())
+                    _email.SendNotification(stopped, EmailProvider.EmailNotificationType.ServerStopped);
+                if (notResponding != null)
+                    MailCameras(notResponding);
             }
             catch (Exception ex)
             {
@@ -150,6 +169,18 @@ namespace ManagementToolbox.Providers.Monitoring
             {
                 Interlocked.Exchange(ref _polling, 0);
             }
+        }
+
+        /// <summary>
+        /// The lists change and the events go out on the thread that started the watcher (the UI
+        /// thread), as the managed-site monitor raises its own events.
+        /// </summary>
+        private void OnStartingThread(Action action)
+        {
+            if (_context == null)
+                action();
+            else
+                _context.Send(_ => action(), null);
         }
 
         /// <summary>
@@ -182,9 +213,9 @@ namespace ManagementToolbox.Providers.Monitoring
 
         /// <summary>
         /// A recording server responds while its web service is online. Returns the ids of the
-        /// servers that respond.
+        /// servers that respond, and gives the servers that have just stopped.
         /// </summary>
-        private HashSet<Guid> UpdateServers(SiteModel site, List<ServerModel> servers)
+        private HashSet<Guid> UpdateServers(SiteModel site, List<ServerModel> servers, out List<ServerModel> stoppedServers)
         {
             var responding = new List<Guid>();
             var notResponding = new List<Guid>();
@@ -196,6 +227,7 @@ namespace ManagementToolbox.Providers.Monitoring
 
             var started = responding.Where(id => site.ServersNotRespondingList.Contains(id)).ToList();
             var stopped = notResponding.Where(id => !site.ServersNotRespondingList.Contains(id)).ToList();
+            stoppedServers = servers.Where(s => Guid.TryParse(s.Id, out var id) && stopped.Contains(id)).ToList();
 
             site.ServersRespondingList = responding;
             site.ServersNotRespondingList = notResponding;
@@ -203,23 +235,17 @@ namespace ManagementToolbox.Providers.Monitoring
             if (started.Any())
                 LiveStatusMessenger.ServerStartedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = started });
             if (stopped.Any())
-            {
                 LiveStatusMessenger.ServerStoppedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = stopped });
-                if (MailAllowed())
-                {
-                    _email.SendNotification(servers.Where(s => Guid.TryParse(s.Id, out var id) && stopped.Contains(id)).ToList(), EmailProvider.EmailNotificationType.ServerStopped);
-                }
-            }
-
             LiveStatusMessenger.ServerStateUpdatedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId });
+
             return new HashSet<Guid>(responding);
         }
 
         /// <summary>
         /// Enabled cameras of enabled hardware are watched. A camera responds while it provides
-        /// video and its recording server responds.
+        /// video and its recording server responds. Returns the cameras that do not respond.
         /// </summary>
-        private void UpdateCameras(SiteModel site, List<DeviceModel> devices, HashSet<Guid> onlineServers)
+        private List<DeviceModel> UpdateCameras(SiteModel site, List<DeviceModel> devices, HashSet<Guid> onlineServers)
         {
             var now = DateTime.UtcNow;
             var threshold = TimeSpan.FromMilliseconds(_settings.CameraOfflineThresholdMs());
@@ -262,23 +288,24 @@ namespace ManagementToolbox.Providers.Monitoring
                 LiveStatusMessenger.CameraNotRespondingEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = wentOffline });
             LiveStatusMessenger.CameraStateUpdatedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId });
 
-            MailCameras(notResponding, cameras);
+            return notResponding.Select(id => cameras[id]).ToList();
         }
 
         /// <summary>
         /// Cameras not yet named in an e-mail go out in one e-mail once there are at least the
         /// configured minimum of them.
         /// </summary>
-        private void MailCameras(List<Guid> notResponding, Dictionary<Guid, DeviceModel> cameras)
+        private void MailCameras(List<DeviceModel> notResponding)
         {
-            _camerasMailed.RemoveWhere(id => !notResponding.Contains(id));
+            var ids = new HashSet<Guid>(notResponding.Select(c => Guid.Parse(c.DeviceId)));
+            _camerasMailed.RemoveWhere(id => !ids.Contains(id));
 
-            var pending = notResponding.Where(id => !_camerasMailed.Contains(id)).ToList();
+            var pending = notResponding.Where(c => !_camerasMailed.Contains(Guid.Parse(c.DeviceId))).ToList();
             if (!pending.Any() || pending.Count < Math.Max(1, _settings.Config.MinConcurrentEmailNotifications) || !MailAllowed())
                 return;
 
-            _email.SendNotification(pending.Select(id => cameras[id]).ToList(), EmailProvider.EmailNotificationType.CameraNotResponding);
-            _camerasMailed.UnionWith(pending);
+            _email.SendNotification(pending, EmailProvider.EmailNotificationType.CameraNotResponding);
+            _camerasMailed.UnionWith(pending.Select(c => Guid.Parse(c.DeviceId)));
         }
 
         /// <summary>

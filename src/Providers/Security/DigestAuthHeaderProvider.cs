@@ -162,8 +162,9 @@ namespace ManagementToolbox.Providers.Security
             {
                 httpRequest.Headers.Add("Authorization", digestHeader);
             }
-            var httpResponse = (HttpWebResponse)httpRequest.GetResponse();
-            return new StreamReader(httpResponse.GetResponseStream()).ReadToEnd();
+            using (var httpResponse = (HttpWebResponse)httpRequest.GetResponse())
+            using (var reader = new StreamReader(httpResponse.GetResponseStream()))
+                return reader.ReadToEnd();
         }
 
         private string Md5Hash(string input)

@@ -622,7 +622,7 @@ namespace ManagementToolbox.Controls.Global.Notifications
 						saveFileDialog1.CreatePrompt = false;
 						saveFileDialog1.AddExtension = true;
 						saveFileDialog1.DefaultExt = ".xlsx";
-						saveFileDialog1.Filter = ".xlsx";
+						saveFileDialog1.Filter = "Excel Workbook (*.xlsx)|*.xlsx";
 						saveFileDialog1.CheckFileExists = false;
 						saveFileDialog1.FileName = fileName;
 

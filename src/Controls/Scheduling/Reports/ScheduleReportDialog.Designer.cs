@@ -630,21 +630,21 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             // 
             // rbtnHard_ShowAll
             // 
-            this.rbtnHard_ShowAll.AutoSize = true;
+            this.rbtnHard_ShowAll.Size = new System.Drawing.Size(85, 20);
             this.rbtnHard_ShowAll.Location = new System.Drawing.Point(0, 3);
             this.rbtnHard_ShowAll.Name = "rbtnHard_ShowAll";
             this.rbtnHard_ShowAll.Text = "Show all";
             // 
             // rbtnHard_HideEnabled
             // 
-            this.rbtnHard_HideEnabled.AutoSize = true;
+            this.rbtnHard_HideEnabled.Size = new System.Drawing.Size(105, 20);
             this.rbtnHard_HideEnabled.Location = new System.Drawing.Point(90, 3);
             this.rbtnHard_HideEnabled.Name = "rbtnHard_HideEnabled";
             this.rbtnHard_HideEnabled.Text = "Hide enabled";
             // 
             // rbtn_Hard_HideDisabled
             // 
-            this.rbtn_Hard_HideDisabled.AutoSize = true;
+            this.rbtn_Hard_HideDisabled.Size = new System.Drawing.Size(110, 20);
             this.rbtn_Hard_HideDisabled.Location = new System.Drawing.Point(200, 3);
             this.rbtn_Hard_HideDisabled.Name = "rbtn_Hard_HideDisabled";
             this.rbtn_Hard_HideDisabled.Text = "Hide disabled";
@@ -667,21 +667,21 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             // 
             // rbtnDev_ShowAll
             // 
-            this.rbtnDev_ShowAll.AutoSize = true;
+            this.rbtnDev_ShowAll.Size = new System.Drawing.Size(85, 20);
             this.rbtnDev_ShowAll.Location = new System.Drawing.Point(0, 3);
             this.rbtnDev_ShowAll.Name = "rbtnDev_ShowAll";
             this.rbtnDev_ShowAll.Text = "Show all";
             // 
             // rbtnDev_HideEnabled
             // 
-            this.rbtnDev_HideEnabled.AutoSize = true;
+            this.rbtnDev_HideEnabled.Size = new System.Drawing.Size(105, 20);
             this.rbtnDev_HideEnabled.Location = new System.Drawing.Point(90, 3);
             this.rbtnDev_HideEnabled.Name = "rbtnDev_HideEnabled";
             this.rbtnDev_HideEnabled.Text = "Hide enabled";
             // 
             // rbtnDev_HideDisabled
             // 
-            this.rbtnDev_HideDisabled.AutoSize = true;
+            this.rbtnDev_HideDisabled.Size = new System.Drawing.Size(110, 20);
             this.rbtnDev_HideDisabled.Location = new System.Drawing.Point(200, 3);
             this.rbtnDev_HideDisabled.Name = "rbtnDev_HideDisabled";
             this.rbtnDev_HideDisabled.Text = "Hide disabled";

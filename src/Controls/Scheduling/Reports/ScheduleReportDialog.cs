@@ -498,7 +498,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             var mapping = timeZones.FirstOrDefault(x => x.Value.ToString().Equals(TimeZoneInfo.Local.Id))
                 ?? timeZones.First(x => TimeZoneInfo.FindSystemTimeZoneById(x.Value.ToString()).BaseUtcOffset == TimeZoneInfo.Local.BaseUtcOffset);
 
-            cboTimeZone.DisplayMember = "Description";
+            cboTimeZone.DisplayMember = "Text";
             cboTimeZone.ValueMember = "Value";
             cboTimeZone.DataSource = timeZones;
             cboTimeZone.SelectedIndex = timeZones.IndexOf(mapping);
@@ -508,7 +508,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         {
             var data = DorreVia.DaysOfMonth();
 
-            cboWeeklyDaysOfMonth.DisplayMember = "Description";
+            cboWeeklyDaysOfMonth.DisplayMember = "Text";
             cboWeeklyDaysOfMonth.ValueMember = "Value";
             cboWeeklyDaysOfMonth.DataSource = data;
             cboWeeklyDaysOfMonth.SelectedIndex = 0;
@@ -518,7 +518,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         {
             var data = DorreVia.TimeOfDay(30);
 
-            cboTimeOfDay.DisplayMember = "Description";
+            cboTimeOfDay.DisplayMember = "Text";
             cboTimeOfDay.ValueMember = "Value";
             cboTimeOfDay.DataSource = data;
             cboTimeOfDay.SelectedIndex = 0;
@@ -541,7 +541,6 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             rddl_MultiSelect_DeviceType.DropDownListElement.ItemHeight = 25;
             rddl_MultiSelect_DeviceType.DropDownStyle = RadDropDownStyle.DropDownList;
             rddl_MultiSelect_DeviceType.DisplayMember = "Description";
-            rddl_MultiSelect_DeviceType.ValueMember = "Value";
             rddl_MultiSelect_DeviceType.DataSource = DorreVia.DeviceTypeList();
             rddl_MultiSelect_DeviceType.AddMultipleSelectionElement("Select Device Type", ALL_DEVICE_TYPE_LBL);
         }

@@ -4,16 +4,11 @@ using System;
 namespace TaltaVo.API.Client
 {
     /// <summary>A managed site of a site.</summary>
-    public class MilestoneDataSourceResource
+    public class MilestoneDataSourceResource : MilestoneDataSourceModel
     {
-        public Guid SiteId { get; set; }
         public Guid SourceId { get; set; }
-        public string Name { get; set; }
-        public Uri ServerAddress { get; set; }
         public string Username { get; set; }
         public string EncryptedPassword { get; set; }
         public bool IsBasicUser { get; set; }
-        public Guid? ParentSourceId { get; set; }
-        public string ParentName { get; set; }
     }
 }
