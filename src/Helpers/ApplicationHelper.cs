@@ -22,12 +22,19 @@ namespace ManagementToolbox.Helpers
         }
 
         /// <summary>
-        /// Disconnects every site and closes the application.
+        /// Disconnects every site and closes the application, once the message loop it is called from (a modal
+        /// dialog's, for one) has returned: Mono's Application.Exit ends only the innermost loop.
         /// </summary>
         public static void CloseApplication()
         {
             Cleanup();
-            Program.Exit();
+            var exitTimer = new System.Windows.Forms.Timer { Interval = 1 };
+            exitTimer.Tick += (sender, args) =>
+            {
+                exitTimer.Dispose();
+                Program.Exit();
+            };
+            exitTimer.Start();
         }
     }
 }

@@ -154,6 +154,10 @@ namespace ManagementToolbox.Views
         private void OnFormLoad(object sender, EventArgs e)
         {
             LoadingHelper.HideLoadingDialog(this, true);
+            // Mono's grid repaints without end while its icon column keeps the width given before the
+            // grid had a handle (and draws no text in cells padded above and below, hence the
+            // side-only cell padding); sizing the column again here ends that.
+            _dgvHardwares.Columns[2].Width = 24;
         }
 
         private void OnTypeAssistantIdled(object sender, EventArgs e)
@@ -1722,7 +1726,7 @@ namespace ManagementToolbox.Views
             dataGridViewCellStyle1.BackColor = SystemColors.Window;
             dataGridViewCellStyle1.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = SystemColors.ControlText;
-            dataGridViewCellStyle1.Padding = new Padding(3);
+            dataGridViewCellStyle1.Padding = new Padding(3, 0, 3, 0);
             dataGridViewCellStyle1.SelectionBackColor = Color.White;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
@@ -1734,14 +1738,14 @@ namespace ManagementToolbox.Views
             _dgvHardwares.Name = "_dgvHardwares";
             _dgvHardwares.ReadOnly = true;
             dataGridViewCellStyle2.BackColor = Color.White;
-            dataGridViewCellStyle2.Padding = new Padding(3);
+            dataGridViewCellStyle2.Padding = new Padding(3, 0, 3, 0);
             dataGridViewCellStyle2.SelectionBackColor = Color.White;
             dataGridViewCellStyle2.SelectionForeColor = Color.Black;
             dataGridViewCellStyle2.WrapMode = DataGridViewTriState.True;
             _dgvHardwares.RowsDefaultCellStyle = dataGridViewCellStyle2;
             _dgvHardwares.RowTemplate.DefaultCellStyle.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             _dgvHardwares.RowTemplate.DefaultCellStyle.ForeColor = Color.Black;
-            _dgvHardwares.RowTemplate.DefaultCellStyle.Padding = new Padding(3);
+            _dgvHardwares.RowTemplate.DefaultCellStyle.Padding = new Padding(3, 0, 3, 0);
             _dgvHardwares.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.AliceBlue;
             _dgvHardwares.RowTemplate.DefaultCellStyle.SelectionForeColor = Color.Black;
             _dgvHardwares.RowTemplate.DefaultCellStyle.WrapMode = DataGridViewTriState.True;

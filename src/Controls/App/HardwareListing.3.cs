@@ -397,13 +397,15 @@ namespace ManagementToolbox.Controls.App
             var worker = new BackgroundWorker();
             try
             {
-                // LoadData runs on the worker thread. The form is only shown on completion, after
-                // the loading dialog has been hidden.
-                worker.DoWork += (obj, bgde) => form.LoadData(_siteId, hardwares, hardwareIds);
+                // The hardware settings load on the worker thread. The form is filled and shown on
+                // completion, once the loading dialog's own message loop has ended.
+                worker.DoWork += (obj, bgde) => _controller.HardwareSettings.Data.LoadHardwareSettings(_siteId, hardwareIds);
                 worker.RunWorkerCompleted += (obj, args) =>
                 {
                     LoadingHelper.HideLoadingDialog(this, true);
-                    form.ShowDialog(this);
+                    form.InitializeData(_siteId, _controller.HardwareSettings, _controller.Data.Sites[_siteId].Devices.Where(d => hardwareIds.Contains(d.HardwareId, StringComparer.OrdinalIgnoreCase)).ToList());
+                    form.InitializeViews();
+                    BeginInvoke((MethodInvoker)(() => form.ShowDialog(this)));
                 };
                 // The worker is created fresh just above, so IsBusy is always false at this point.
                 if (!worker.IsBusy)

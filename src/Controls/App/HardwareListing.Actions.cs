@@ -88,7 +88,7 @@ namespace ManagementToolbox.Controls.App
             if (e.Error != null)
             {
                 Logger.Error(e.Error);
-                Notification.ShowDialog(this, Notification.Title_Error_Message_Confirmation, e.Error.Message, NotificationType.MessageError);
+                BeginInvoke((MethodInvoker)(() => Notification.ShowDialog(this, Notification.Title_Error_Message_Confirmation, e.Error.Message, NotificationType.MessageError)));
             }
             else
             {
@@ -464,16 +464,16 @@ namespace ManagementToolbox.Controls.App
             }
         }
 
-        /// <summary>Numbers the second and later items of each repeated name, on the VMS.</summary>
+        /// <summary>Numbers the second and later items of a kind that repeat a name, on the VMS.</summary>
         private List<KeyValuePair<CustomRadTreeNode, RenameRowResult>> RenameRepeatedNames(List<CustomRadTreeNode> nodes)
         {
             var renamed = new List<KeyValuePair<CustomRadTreeNode, RenameRowResult>>();
-            foreach (var group in nodes.GroupBy(n => n.Text, StringComparer.InvariantCultureIgnoreCase).Where(g => g.Count() > 1))
+            foreach (var group in nodes.GroupBy(n => new { n.Type, Text = n.Text.ToLowerInvariant() }).Where(g => g.Count() > 1))
             {
                 int number = 1;
                 foreach (var node in group.Skip(1))
                 {
-                    var name = RenameItem(node, $"{group.Key} ({++number})");
+                    var name = RenameItem(node, $"{group.First().Text} ({++number})");
                     if (name != null) renamed.Add(new KeyValuePair<CustomRadTreeNode, RenameRowResult>(node, new RenameRowResult { Id = node.Name, Value = name }));
                 }
             }
@@ -513,7 +513,7 @@ namespace ManagementToolbox.Controls.App
             if (e.Error != null)
             {
                 Logger.Error(e.Error);
-                Notification.ShowDialog(this, Notification.Title_Error_Message_Confirmation, e.Error.Message, NotificationType.MessageError);
+                BeginInvoke((MethodInvoker)(() => Notification.ShowDialog(this, Notification.Title_Error_Message_Confirmation, e.Error.Message, NotificationType.MessageError)));
                 return;
             }
 
@@ -546,7 +546,9 @@ namespace ManagementToolbox.Controls.App
                 }
             }
 
-            ShowResults(_statusResults, _isEnable ? "enabled" : "disabled", "FailedUpdate_Status_");
+            var results = _statusResults;
+            var done = _isEnable ? "enabled" : "disabled";
+            BeginInvoke((MethodInvoker)(() => ShowResults(results, done, "FailedUpdate_Status_")));
             RadTreeViewNodeListing.Nodes.Refresh();
             Hardware_CountAllNodes();
         }
@@ -614,23 +616,31 @@ namespace ManagementToolbox.Controls.App
             {
                 LoadingHelper.HideLoadingDialog(this, true);
                 if (args.Error != null) Logger.Error(args.Error);
-                var form = new RenameForm();
-                form.Initialize(_siteId, _controller.Rename, kind, args.Error == null ? (List<KeyValuePair<Hardware, object>>)args.Result : null);
-                if (form.ShowDialog(this) != DialogResult.OK) return;
-
-                foreach (var row in form.UpdatedDataModels)
-                {
-                    var node = nodes.FirstOrDefault(n => string.Equals(n.Type == NodeType.Server ? n.ServerId : n.Name, row.Id, StringComparison.OrdinalIgnoreCase));
-                    if (node == null) continue;
-                    var device = DeviceOf(node);
-                    if (device != null) RenameDevice(device, node.Type, row);
-                    node.Text = row.Value;
-                }
-
-                Notification.ShowAlert(this, $"{form.UpdatedDataModels.Count} item(s) renamed.", string.Empty, NotificationType.MessageSuccess);
+                var items = args.Error == null ? (List<KeyValuePair<Hardware, object>>)args.Result : null;
+                // Shown once the loading dialog's own message loop has ended.
+                BeginInvoke((MethodInvoker)(() => RenameInForm(kind, nodes, items)));
             };
             worker.RunWorkerAsync();
             LoadingHelper.ShowLoadingDialog(this, null, "Reading the items to rename...");
+        }
+
+        /// <summary>Shows RenameForm with the items; the new names go to the tree and the site's cache.</summary>
+        private void RenameInForm(RenameType kind, List<CustomRadTreeNode> nodes, List<KeyValuePair<Hardware, object>> items)
+        {
+            var form = new RenameForm();
+            form.Initialize(_siteId, _controller.Rename, kind, items);
+            if (form.ShowDialog(this) != DialogResult.OK) return;
+
+            foreach (var row in form.UpdatedDataModels)
+            {
+                var node = nodes.FirstOrDefault(n => string.Equals(n.Type == NodeType.Server ? n.ServerId : n.Name, row.Id, StringComparison.OrdinalIgnoreCase));
+                if (node == null) continue;
+                var device = DeviceOf(node);
+                if (device != null) RenameDevice(device, node.Type, row);
+                node.Text = row.Value;
+            }
+
+            Notification.ShowAlert(this, $"{form.UpdatedDataModels.Count} item(s) renamed.", string.Empty, NotificationType.MessageSuccess);
         }
 
         /// <summary>A device of the site's cache the node stands for (any device of a hardware or server).</summary>

@@ -159,15 +159,16 @@ namespace ManagementToolbox.Controls.App
             worker.ProgressChanged += (s, args) => LoadingHelper.UpdateLoadingStatus(this, args.UserState?.ToString());
             worker.RunWorkerCompleted += (s, args) =>
             {
+                LoadingHelper.HideLoadingDialog(this, true);
                 if (args.Error != null || !(args.Result is List<PasswordUpdateModel> models) || !models.Any())
                 {
                     if (args.Error != null) Logger.Error(args.Error);
-                    LoadingHelper.HideLoadingDialog(this, true);
                     this.ShowDialog(MSG.ERROR_MESSAGE_TITLE, Notification.Content_Error_Message_Confirmation, NotificationType.MessageError);
                     return;
                 }
 
-                ShowPasswordForm(models);
+                // Opened once the loading dialog's own loop has ended.
+                BeginInvoke((Action)(() => ShowPasswordForm(models)));
             };
 
             worker.RunWorkerAsync();
@@ -182,7 +183,6 @@ namespace ManagementToolbox.Controls.App
                 form.InitializeData(models);
                 form.ApplyDataBinding();
 
-                // The form hides the loading dialog once it has loaded.
                 if (form.ShowDialog(this) != DialogResult.OK || form.Result == null) return;
 
                 var result = form.Result;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using log4net;
 using ManagementToolbox.Controllers.Dialogs;
@@ -118,7 +117,7 @@ namespace ManagementToolbox.Controls.Settings
             // registered for it too. A duplicate entry is ignored.
             try
             {
-                credentialCache.Add(site.FQID.ServerId.Uri, authType, new NetworkCredential(request.Username, request.Password));
+                credentialCache.Add(site.FQID.ServerId.Uri, authType, credentialCache.GetCredential(serverUri, authType));
             }
             catch (ArgumentException)
             {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Controls.Admin.Email;
 using ManagementToolbox.Controls.Admin.General;
+using ManagementToolbox.Models.Email;
 using ManagementToolbox.Models.UserSettings;
 
 namespace ManagementToolbox.Controls.Settings
@@ -53,12 +54,34 @@ namespace ManagementToolbox.Controls.Settings
             dashboardSettingsControl.Initialize(_configuration);
             liveMonitoringSettingsControl.Initialize(_configuration);
             notificationOptions.Initialize(_configuration, null);
-            emailSettingsControl.Initialize(controller.Settings.EmailConfiguration.Clone(), controller.Encryption, controller.Email, controller.License, true);
+            emailSettingsControl.Initialize(GetEmailConfiguration(_configuration), controller.Encryption, controller.Email, controller.License, true);
         }
 
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// The e-mail values are read from the settings copy, which IPrivoRio keeps current on
+        /// every save; its EmailConfiguration is only read when the settings file is loaded.
+        /// </summary>
+        private static EmailConfiguration GetEmailConfiguration(SettingsConfiguration settings)
+        {
+            return new EmailConfiguration
+            {
+                EmailNotificationsEnabled = settings.EmailNotificationsEnabled,
+                AddressFrom = settings.AddressFrom,
+                AddressTo = settings.AddressTo,
+                AddressCc = settings.AddressCc,
+                AddressBcc = settings.AddressBcc,
+                CustomSmtpServer = settings.CustomSmtpServer,
+                ServerAddress = settings.SmtpServerAddress,
+                Port = settings.SmtpPort,
+                ConnectionType = settings.SmtpConnectionType,
+                Username = settings.SmtpUsername,
+                Password = settings.SmtpPassword
+            };
+        }
 
         private void buttonSave_Click(object sender, EventArgs e)
         {

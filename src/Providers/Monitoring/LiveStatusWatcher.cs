@@ -204,11 +204,22 @@ namespace ManagementToolbox.Providers.Monitoring
             if (_siteOnline == online) return;
             _siteOnline = online;
 
-            var args = new LiveStatusChangeEventArgs { SiteId = _siteId, Message = message };
-            if (online)
-                LiveStatusMessenger.SiteOnlineEvent.Raise(args);
-            else
-                LiveStatusMessenger.SiteOfflineEvent.Raise(args);
+            Raise(online ? LiveStatusMessenger.SiteOnlineEvent : LiveStatusMessenger.SiteOfflineEvent, null, message);
+        }
+
+        /// <summary>
+        /// A listener that fails is logged; the feed and the lists go on.
+        /// </summary>
+        private void Raise(LiveStatusEvent<LiveStatusChangeEventArgs> liveEvent, List<Guid> ids = null, string message = null)
+        {
+            try
+            {
+                liveEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = ids ?? new List<Guid>(), Message = message });
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
         }
 
         /// <summary>
@@ -233,10 +244,10 @@ namespace ManagementToolbox.Providers.Monitoring
             site.ServersNotRespondingList = notResponding;
 
             if (started.Any())
-                LiveStatusMessenger.ServerStartedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = started });
+                Raise(LiveStatusMessenger.ServerStartedEvent, started);
             if (stopped.Any())
-                LiveStatusMessenger.ServerStoppedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = stopped });
-            LiveStatusMessenger.ServerStateUpdatedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId });
+                Raise(LiveStatusMessenger.ServerStoppedEvent, stopped);
+            Raise(LiveStatusMessenger.ServerStateUpdatedEvent);
 
             return new HashSet<Guid>(responding);
         }
@@ -283,10 +294,10 @@ namespace ManagementToolbox.Providers.Monitoring
             site.CamerasNotRespondingList = notResponding;
 
             if (backOnline.Any())
-                LiveStatusMessenger.CameraRespondingEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = backOnline });
+                Raise(LiveStatusMessenger.CameraRespondingEvent, backOnline);
             if (wentOffline.Any())
-                LiveStatusMessenger.CameraNotRespondingEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId, ItemIds = wentOffline });
-            LiveStatusMessenger.CameraStateUpdatedEvent.Raise(new LiveStatusChangeEventArgs { SiteId = _siteId });
+                Raise(LiveStatusMessenger.CameraNotRespondingEvent, wentOffline);
+            Raise(LiveStatusMessenger.CameraStateUpdatedEvent);
 
             return notResponding.Select(id => cameras[id]).ToList();
         }
