@@ -37,8 +37,9 @@ namespace ManagementToolbox.Helpers
 
         /// <summary>
         /// Shows the loading dialog over the owner's window, or updates it when one is already
-        /// open for that owner. The dialog is modal: the callers start their work first and carry on
-        /// once the work's completion hides it.
+        /// open for that owner. The call returns once the dialog is hidden: the callers start their work
+        /// first and carry on once the work's completion hides it. The wait pumps messages rather than running
+        /// a modal loop, so a completion that hides the dialog may open a modal dialog of its own.
         /// </summary>
         /// <param name="owner">Control the work is done for; it is disabled while the dialog is open.</param>
         /// <param name="title">Dialog title; null shows "Please wait".</param>
@@ -81,11 +82,16 @@ namespace ManagementToolbox.Helpers
             owner.Enabled = false;
             if (window != null && window.Visible && window != dialog)
             {
-                dialog.ShowDialog(window);
+                dialog.Show(window);
             }
             else
             {
-                dialog.ShowDialog();
+                dialog.Show();
+            }
+            while (_dialogs.TryGetValue(owner, out var shown) && shown == dialog)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
             }
         }
 

@@ -659,5 +659,35 @@ namespace ManagementToolbox.Controls.App
         }
 
         #endregion
+
+        #region Add, delete and import
+
+        private void AddHardware_Click(object sender, EventArgs e)
+        {
+            if (HardwareAddForm.ShowAdd(this, _siteId, _controller).Any()) ReloadData(true);
+        }
+
+        /// <summary>Deletes the checked hardware (and the hardware of checked devices).</summary>
+        private void DeleteHardware_Click(object sender, EventArgs e)
+        {
+            var ids = _selectedNodes.Select(n => n.Type == NodeType.Hardware ? n.Name : n.ParentId).Where(id => id != null).ToList();
+            var devices = _controller.Data.Sites[_siteId].Devices.Where(d => ids.Contains(d.HardwareId, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (!devices.Any())
+            {
+                Notification.ShowDialog(this, "Delete hardware", "Check the hardware to delete.", NotificationType.MessageInformation);
+                return;
+            }
+
+            if (HardwareDeleteForm.ShowDelete(this, _siteId, _controller, devices) != null) ReloadData(false);
+        }
+
+        /// <summary>The Excel import of IP changes; its template lists the site's devices.</summary>
+        private void ImportFile_Click(object sender, EventArgs e)
+        {
+            var rows = ImportFileForm.ShowImport(this, _siteId, _controller.HardwareSettings, _controller.Data.Sites[_siteId].Devices);
+            if (rows != null && rows.Any()) ReloadData(true);
+        }
+
+        #endregion
     }
 }

@@ -222,9 +222,9 @@ namespace ManagementToolbox.Controls.App
             this.SetUpAction(this.navigationMenuItem7, "navigationMenuItem7", "Rename", "\uE70F", this.Rename_Click);
             this.SetUpAction(this.navigationMenuItem8, "navigationMenuItem8", "Device settings", "\uE713", this.ResetSettings_Click);
             this.SetUpGroup(this.flowLayoutPanel7, this.label11, "Hardware", this.navigationMenuItem9, this.navigationMenuItem10, this.navigationMenuItem11, this.navigationMenuItem12, this.navigationMenuItem13);
-            this.SetUpAction(this.navigationMenuItem9, "navigationMenuItem9", "Add hardware", "\uE710", null);
-            this.SetUpAction(this.navigationMenuItem10, "navigationMenuItem10", "Delete hardware", "\uE74D", null);
-            this.SetUpAction(this.navigationMenuItem11, "navigationMenuItem11", "Import IP changes", "\uE8B5", null);
+            this.SetUpAction(this.navigationMenuItem9, "navigationMenuItem9", "Add hardware", "\uE710", this.AddHardware_Click);
+            this.SetUpAction(this.navigationMenuItem10, "navigationMenuItem10", "Delete hardware", "\uE74D", this.DeleteHardware_Click);
+            this.SetUpAction(this.navigationMenuItem11, "navigationMenuItem11", "Import IP changes", "\uE8B5", this.ImportFile_Click);
             this.SetUpAction(this.navigationMenuItem12, "navigationMenuItem12", "Server maintenance", "\uE90F", null);
             this.SetUpAction(this.navigationMenuItem13, "navigationMenuItem13", "Export settings", "\uEDE1", null);
             this.SetUpAction(this.navigationMenuItem14, "navigationMenuItem14", "Refresh", "\uE72C", this.Refresh_Click);
