@@ -67,14 +67,14 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             SuspendLayout();
 
             _lblName.AutoEllipsis = true;
-            _lblName.Dock = DockStyle.Fill;
+            _lblName.Dock = DockStyle.Top;
             _lblName.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
+            _lblName.Height = 18;
             _lblName.Name = "_lblName";
-            _lblName.TextAlign = ContentAlignment.MiddleLeft;
+            _lblName.TextAlign = ContentAlignment.BottomLeft;
 
-            _lblDate.Dock = DockStyle.Right;
+            _lblDate.Dock = DockStyle.Fill;
             _lblDate.Name = "_lblDate";
-            _lblDate.Width = 140;
             _lblDate.TextAlign = ContentAlignment.MiddleLeft;
 
             _lblDownload.Dock = DockStyle.Right;
@@ -91,13 +91,14 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
                 part.MouseLeave += OnPartLeft;
             }
 
-            Controls.Add(_lblName);
+            // The filling label goes first, so it takes the room the others leave.
             Controls.Add(_lblDate);
             Controls.Add(_lblDownload);
+            Controls.Add(_lblName);
             BackColor = Color.White;
             Cursor = Cursors.Hand;
             Font = new Font("Segoe UI", 9F);
-            Height = 34;
+            Height = 40;
             Padding = new Padding(8, 0, 8, 0);
             ResumeLayout(false);
         }
