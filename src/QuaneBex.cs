@@ -293,6 +293,8 @@ namespace ManagementToolbox
                     return new SiteManagement();
                 case MenuSidebarItem.BoringServices:
                     return new BoringServices();
+                case MenuSidebarItem.AlarmManagement:
+                    return new AlarmManagement();
                 default:
                     return null;
             }
@@ -326,6 +328,9 @@ namespace ManagementToolbox
                 case MenuSidebarItem.BoringServices:
                     ((BoringServices)screen).Initialize(SiteId, _controller.HealthController);
                     break;
+                case MenuSidebarItem.AlarmManagement:
+                    ((AlarmManagement)screen).InitializeAlarms();
+                    break;
             }
         }
 
@@ -355,6 +360,10 @@ namespace ManagementToolbox
                         break;
                     case MenuSidebarItem.CameraReport:
                         ((CameraReport)screen).Reset();
+                        break;
+                    case MenuSidebarItem.AlarmManagement:
+                        ((AlarmManagement)screen).Unsubscribe();
+                        ((AlarmManagement)screen).Reset();
                         break;
                 }
             }

@@ -1,7 +1,7 @@
 namespace ManagementToolbox.Enum
 {
     /// <summary>
-    /// Sidebar entries. The unnumbered members run from 0 to 8.
+    /// Sidebar entries. The unnumbered members run from 0 to 9.
     /// </summary>
     public enum MenuSidebarItem
     {
@@ -14,8 +14,9 @@ namespace ManagementToolbox.Enum
         ManageSites,
         BoringServices,
         SiteGlobalSettings,
+        AlarmManagement,
         /// <summary>
-        /// Explicit values keep these two out of the 0 to 8 range used by the ordinary entries.
+        /// Explicit values keep these two out of the 0 to 9 range used by the ordinary entries.
         /// </summary>
         ReloadSite = -1,
         None = 10

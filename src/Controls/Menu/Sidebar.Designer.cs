@@ -51,6 +51,7 @@ namespace ManagementToolbox.Controls.Menu
             this.labelAdditionalMenusUnderline = new System.Windows.Forms.Label();
             this.itemSiteGlobalSettings = new ManagementToolbox.Controls.Menu.NavigationMenuItem();
             this.itemBoringServices = new ManagementToolbox.Controls.Menu.NavigationMenuItem();
+            this.itemAlarmManagement = new ManagementToolbox.Controls.Menu.NavigationMenuItem();
             this.layoutMenu.SuspendLayout();
             this.layoutSysMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lblSysMenu)).BeginInit();
@@ -380,6 +381,7 @@ namespace ManagementToolbox.Controls.Menu
             this.layoutAdditionalMenu.Controls.Add(this.lblAdditionalMenus);
             this.layoutAdditionalMenu.Controls.Add(this.itemSiteGlobalSettings);
             this.layoutAdditionalMenu.Controls.Add(this.itemBoringServices);
+            this.layoutAdditionalMenu.Controls.Add(this.itemAlarmManagement);
             this.layoutAdditionalMenu.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.layoutAdditionalMenu.Location = new System.Drawing.Point(3, 326);
             this.layoutAdditionalMenu.Name = "layoutAdditionalMenu";
@@ -457,6 +459,29 @@ namespace ManagementToolbox.Controls.Menu
             this.itemBoringServices.TabIndex = 46;
             this.itemBoringServices.Click += new System.EventHandler(this.clickedBoringServices);
             // 
+            // itemAlarmManagement
+            // 
+            this.itemAlarmManagement.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.itemAlarmManagement.BackColor = System.Drawing.Color.Transparent;
+            this.itemAlarmManagement.FontColor = System.Drawing.Color.White;
+            this.itemAlarmManagement.HoverBackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(54)))), ((int)(((byte)(62)))));
+            this.itemAlarmManagement.HoverFontColor = System.Drawing.Color.White;
+            this.itemAlarmManagement.Icon = "";
+            this.itemAlarmManagement.IconColor = System.Drawing.Color.White;
+            this.itemAlarmManagement.IconFont = new System.Drawing.Font("Segoe MDL2 Assets", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemAlarmManagement.IconLocation = new System.Drawing.Point(10, 6);
+            this.itemAlarmManagement.LabelFont = new System.Drawing.Font("Segoe UI Symbol", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemAlarmManagement.LabelPadding = new System.Windows.Forms.Padding(35, 0, 0, 0);
+            this.itemAlarmManagement.Location = new System.Drawing.Point(3, 101);
+            this.itemAlarmManagement.MenuText = "Alarm Management";
+            this.itemAlarmManagement.Name = "itemAlarmManagement";
+            this.itemAlarmManagement.SelectedBackgroundColor = System.Drawing.Color.DodgerBlue;
+            this.itemAlarmManagement.SelectedFontColor = System.Drawing.Color.White;
+            this.itemAlarmManagement.Size = new System.Drawing.Size(253, 28);
+            this.itemAlarmManagement.TabIndex = 47;
+            this.itemAlarmManagement.Click += new System.EventHandler(this.clickedAlarmManagement);
+            // 
             // Sidebar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -509,6 +534,7 @@ namespace ManagementToolbox.Controls.Menu
         private System.Windows.Forms.Label labelAdditionalMenusUnderline;
         private NavigationMenuItem itemSiteGlobalSettings;
         private NavigationMenuItem itemBoringServices;
+        private NavigationMenuItem itemAlarmManagement;
         private Enum.MenuSidebarItem _selectedItem = Enum.MenuSidebarItem.None;
     }
 }

@@ -88,6 +88,12 @@ namespace ManagementToolbox.Controls.Menu
             SetActive(MenuSidebarItem.BoringServices);
         }
 
+        private void clickedAlarmManagement(object sender, EventArgs e)
+        {
+            SidebarEventMessenger.RaiseSelectionChangeEvent(new SidebarMenuEventArgs(_siteId, MenuSidebarItem.AlarmManagement, null));
+            SetActive(MenuSidebarItem.AlarmManagement);
+        }
+
         private void clickedSiteGlobalSettings(object sender, EventArgs e)
         {
             SidebarEventMessenger.RaiseSelectionChangeEvent(new SidebarMenuEventArgs(_siteId, MenuSidebarItem.SiteGlobalSettings, null));
@@ -141,6 +147,10 @@ namespace ManagementToolbox.Controls.Menu
 
                 case MenuSidebarItem.BoringServices:
                     nItem = itemBoringServices;
+                    break;
+
+                case MenuSidebarItem.AlarmManagement:
+                    nItem = itemAlarmManagement;
                     break;
             }
             // Clearing only resets the back colour to transparent, and a null previous entry is

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using ManagementToolbox.Providers.Security;
@@ -14,7 +13,6 @@ namespace ManagementToolbox.Controls.Settings
     {
         #region Private Fields
 
-        private IContainer components = null;
         private Label lbl_Product;
         private RadLabel lbl_Version;
         private Label lbl_LicenseTitle;
@@ -56,15 +54,6 @@ namespace ManagementToolbox.Controls.Settings
             text.AppendLine("Support: " + license.SupportDateString);
             text.AppendLine("Expires: " + (license.LicenseExpiration ?? "never"));
             return text.ToString();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #endregion

@@ -24,7 +24,6 @@ namespace ManagementToolbox.Controls.Settings
 
         private ILoginDialogController _controller;
 
-        private IContainer components = null;
         private RadLabel lbl_Title;
         private LoginControl loginControl;
         private RadLabel lbl_Message;
@@ -195,15 +194,6 @@ namespace ManagementToolbox.Controls.Settings
         {
             lbl_Message.ForeColor = Color.Firebrick;
             lbl_Message.Text = message;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
@@ -11,7 +10,6 @@ namespace ManagementToolbox.Controls.Settings
     {
         #region Private Fields
 
-        private IContainer components = null;
         private RadLabel lbl_Message;
 
         #endregion
@@ -23,19 +21,6 @@ namespace ManagementToolbox.Controls.Settings
             InitializeComponent();
 
             lbl_Message.Text = message;
-        }
-
-        #endregion
-
-        #region Private Methods
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #endregion

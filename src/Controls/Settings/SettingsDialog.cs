@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using ManagementToolbox.Controllers.Global;
 using ManagementToolbox.Controls.Admin.Email;
@@ -23,7 +22,6 @@ namespace ManagementToolbox.Controls.Settings
         private readonly ISettingsDialogController _controller;
         private readonly SettingsConfiguration _configuration;
 
-        private IContainer components = null;
         private TabControl tabControl;
         private TabPage tabPageAdvanced;
         private TabPage tabPageDashboard;
@@ -109,15 +107,6 @@ namespace ManagementToolbox.Controls.Settings
         {
             DialogResult = DialogResult.Cancel;
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #endregion

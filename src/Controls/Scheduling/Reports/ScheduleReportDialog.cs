@@ -394,13 +394,14 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         }
 
         /// <summary>
-        /// "1" and "31" stand for the first and last buttons. Any other number is treated as a
-        /// position in the day-of-month list. If the pattern does not parse, weekInterval is 0, and
-        /// the index becomes -1, which leaves nothing selected.
+        /// "first" or "1" and "last" or "31" stand for the first and last buttons. Any other number
+        /// is a day of the day-of-month list, which starts at day 2. A pattern that is none of these
+        /// leaves nothing selected.
         /// </summary>
         private void SelectMonthlyIndex(string index)
         {
             bool parsed = int.TryParse(index, out var weekInterval);
+            if (!parsed) weekInterval = "first".Equals(index, StringComparison.InvariantCultureIgnoreCase) ? 1 : "last".Equals(index, StringComparison.InvariantCultureIgnoreCase) ? 31 : 0;
 
             switch (weekInterval)
             {
@@ -415,7 +416,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
                 default:
                     btnWeeklyPerWeek.IsChecked = true;
                     _monthWeekIndex = "day";
-                    cboWeeklyDaysOfMonth.SelectedIndex = weekInterval - 1;
+                    cboWeeklyDaysOfMonth.SelectedIndex = weekInterval - 2;
                     break;
             }
         }

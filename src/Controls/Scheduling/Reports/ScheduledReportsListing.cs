@@ -268,10 +268,10 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
 		private string GetDayOfMonth(string dayOfMonth)
 		{
-			// A value that fails to parse leaves number at 0, which takes the default branch.
+			// The dialog stores "first" and "last" for the first and last day, other days as numbers.
 			bool success = int.TryParse(dayOfMonth, out int number);
-			// 1 and 31 are special-cased and every other day is shown one lower. For example, "15"
-			// becomes AddOrdinal(14) + " day".
+			if (!success) number = "first".Equals(dayOfMonth, StringComparison.InvariantCultureIgnoreCase) ? 1 : "last".Equals(dayOfMonth, StringComparison.InvariantCultureIgnoreCase) ? 31 : 0;
+			// 1 and 31 are special-cased; "15" becomes AddOrdinal(15) + " day".
 			switch (number)
 			{
 				case 1:
@@ -279,7 +279,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 				case 31:
 					return "last day";
 				default:
-					return ManagementToolbox.Helpers.SellaVel.AddOrdinal(number - 1) + @" day";
+					return ManagementToolbox.Helpers.SellaVel.AddOrdinal(number) + @" day";
 			}
 		}
 

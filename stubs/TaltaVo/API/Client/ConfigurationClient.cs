@@ -21,22 +21,10 @@ namespace TaltaVo.API.Client
 
         /// <summary>The site's configuration (all defaults until one is saved).</summary>
         public Task<SiteConfiguration> GetAsync(Guid siteId, string token) =>
-            SiteApi.Call(() => SiteApi.Read<SiteConfiguration>(OwnSite(siteId, token), Record));
+            SiteApi.ReadSiteAsync<SiteConfiguration>(_httpClient, siteId, token, Record);
 
         /// <summary>Saves the site's configuration; hands back what was saved.</summary>
         public Task<SiteConfiguration> SaveAsync(Guid siteId, string token, SiteConfiguration body) =>
-            SiteApi.Call(() =>
-            {
-                SiteApi.Save(OwnSite(siteId, token), Record, body ?? throw new HttpRequestException("Response status code does not indicate success: 400 (Bad Request)."));
-                return body;
-            });
-
-        /// <summary>The site id once it is found to be the site at the client's address.</summary>
-        private Guid OwnSite(Guid siteId, string token)
-        {
-            var id = SiteApi.Authorize(_httpClient, token);
-            if (id != siteId) throw SiteApi.NotFound($"Site {siteId} is not served here.");
-            return id;
-        }
+            SiteApi.SaveSiteAsync(_httpClient, siteId, token, Record, body);
     }
 }

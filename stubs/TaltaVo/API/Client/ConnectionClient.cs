@@ -28,7 +28,7 @@ namespace TaltaVo.API.Client
             {
                 var siteId = SiteApi.SiteId(_httpClient);
                 var user = FindUser(siteId, request)
-                    ?? throw new HttpRequestException("Response status code does not indicate success: 401 (Unauthorized).");
+                    ?? throw SiteApi.Failure("401 (Unauthorized)");
                 var token = Store.IssueToken(siteId, user, SiteApi.TokenLifetime);
                 return new ConnectionDetails { SiteId = siteId, MilestoneToken = token.Token };
             });

@@ -68,7 +68,7 @@ namespace TaltaVo.API.Client
             });
 
         private Task<Guid> Change(string token, Func<ReportSchedule, Guid> change) =>
-            SiteApi.Call(() => SiteApi.Change<ReportSchedule, Guid>(SiteApi.Authorize(_httpClient, token), ReportSchedule.Record, (schedule, site) => change(schedule)));
+            SiteApi.ChangeAsync<ReportSchedule, Guid>(_httpClient, token, ReportSchedule.Record, (schedule, site) => change(schedule));
 
         private static ReportSchedule.Entry Find(ReportSchedule schedule, Guid subscriptionId) =>
             schedule.Subscriptions.FirstOrDefault(e => e.Subscription.SubscriptionId == subscriptionId)
@@ -77,7 +77,7 @@ namespace TaltaVo.API.Client
         private static void Apply(DeviceReportSubscription subscription, SubscriptionOfDeviceReportOptions body)
         {
             if (body == null || string.IsNullOrWhiteSpace(body.Name) || body.RunOptions == null)
-                throw new HttpRequestException("Response status code does not indicate success: 400 (Bad Request).");
+                throw SiteApi.Failure("400 (Bad Request)");
             subscription.Name = body.Name;
             subscription.EmailTo = body.EmailTo;
             subscription.RunType = body.RunType;

@@ -27,18 +27,18 @@ namespace TaltaVo.API.Client
 
         /// <summary>Registers hardware of the site (a new registration of the same hardware replaces the old).</summary>
         public Task RegisterHardwareAsync(string token, EventHardwareItem body, CancellationToken cancellationToken) =>
-            SiteApi.Call(() => SiteApi.Change<List<EventHardwareItem>, bool>(SiteApi.Authorize(_httpClient, token), Record, (items, site) =>
+            SiteApi.ChangeAsync<List<EventHardwareItem>, bool>(_httpClient, token, Record, (items, site) =>
             {
                 if (body == null || site.FindHardware(body.HardwareId) == null)
                     throw SiteApi.NotFound($"No hardware {body?.HardwareId}.");
                 items.RemoveAll(i => i.HardwareId == body.HardwareId);
                 items.Add(body);
                 return true;
-            }));
+            });
 
         /// <summary>Changes the related devices and event names of registered hardware.</summary>
         public Task UpdateRegisteredHardwareAsync(string token, UpdateEventListenerRequest body, CancellationToken cancellationToken) =>
-            SiteApi.Call(() => SiteApi.Change<List<EventHardwareItem>, bool>(SiteApi.Authorize(_httpClient, token), Record, (items, site) =>
+            SiteApi.ChangeAsync<List<EventHardwareItem>, bool>(_httpClient, token, Record, (items, site) =>
             {
                 var item = items.FirstOrDefault(i => i.HardwareId == body?.HardwareId)
                     ?? throw SiteApi.NotFound($"Hardware {body?.HardwareId} is not registered.");
@@ -46,6 +46,6 @@ namespace TaltaVo.API.Client
                 item.EventNames = body.EventNames;
                 item.CreatedBy = body.CreatedBy;
                 return true;
-            }));
+            });
     }
 }

@@ -27,15 +27,15 @@ namespace TaltaVo.API.Client
         public Task ZoomAsync(Guid hardwareId, int value, string token) => Send(hardwareId, token, "Zoom", value);
 
         private Task Send(Guid hardwareId, string token, string command, int? value) =>
-            SiteApi.Call(() => SiteApi.Change<List<HardwareCommand>, bool>(SiteApi.Authorize(_httpClient, token), Record, (log, site) =>
+            SiteApi.ChangeAsync<List<HardwareCommand>, bool>(_httpClient, token, Record, (log, site) =>
             {
                 var hardware = site.FindHardware(hardwareId) ?? throw SiteApi.NotFound($"No hardware {hardwareId}.");
-                if (!hardware.Enabled) throw new HttpRequestException($"Response status code does not indicate success: 409 (Conflict). {hardware.Name} is disabled.");
+                if (!hardware.Enabled) throw SiteApi.Failure("409 (Conflict)", $"{hardware.Name} is disabled.");
                 log.Add(new HardwareCommand { HardwareId = hardwareId, Command = command, Value = value, SentUtc = DateTime.UtcNow });
                 // Only the latest commands are kept.
                 if (log.Count > 100) log.RemoveRange(0, log.Count - 100);
                 return true;
-            }));
+            });
 
         /// <summary>A command sent to hardware.</summary>
         private class HardwareCommand

@@ -27,35 +27,38 @@ namespace TaltaVo.API.Client
 
         /// <summary>Adds a managed site; hands back its new source id.</summary>
         public Task<Guid> AddAsync(string token, MilestoneDataSourceAddModel body) =>
-            SiteApi.Call(() => SiteApi.Change<List<MilestoneDataSourceResource>, Guid>(SiteApi.Authorize(_httpClient, token), Record, (sources, site) =>
+            SiteApi.ChangeAsync<List<MilestoneDataSourceResource>, Guid>(_httpClient, token, Record, (sources, site) =>
             {
                 if (body == null || body.SiteId == Guid.Empty || body.ServerAddress == null)
-                    throw new HttpRequestException("Response status code does not indicate success: 400 (Bad Request).");
+                    throw SiteApi.Failure("400 (Bad Request)");
                 if (sources.Any(s => s.SiteId == body.SiteId))
-                    throw new HttpRequestException($"Response status code does not indicate success: 409 (Conflict). Site {body.SiteId} is already managed.");
+                    throw SiteApi.Failure("409 (Conflict)", $"Site {body.SiteId} is already managed.");
                 var source = new MilestoneDataSourceResource { SourceId = Guid.NewGuid() };
                 Apply(source, body);
                 sources.Add(source);
                 return source.SourceId;
-            }));
+            });
 
         /// <summary>Changes the managed site of the given site id; hands back its source id.</summary>
         public Task<Guid> UpdateAsync(Guid siteId, string token, MilestoneDataSourceUpdateModel body) =>
-            SiteApi.Call(() => SiteApi.Change<List<MilestoneDataSourceResource>, Guid>(SiteApi.Authorize(_httpClient, token), Record, (sources, site) =>
+            SiteApi.ChangeAsync<List<MilestoneDataSourceResource>, Guid>(_httpClient, token, Record, (sources, site) =>
             {
-                var source = sources.FirstOrDefault(s => s.SiteId == siteId) ?? throw SiteApi.NotFound($"No managed site {siteId}.");
+                var source = Find(sources, siteId);
                 Apply(source, body);
                 return source.SourceId;
-            }));
+            });
 
         /// <summary>Removes the managed site of the given site id; hands back its source id.</summary>
         public Task<Guid> DeleteAsync(Guid siteId, string token) =>
-            SiteApi.Call(() => SiteApi.Change<List<MilestoneDataSourceResource>, Guid>(SiteApi.Authorize(_httpClient, token), Record, (sources, site) =>
+            SiteApi.ChangeAsync<List<MilestoneDataSourceResource>, Guid>(_httpClient, token, Record, (sources, site) =>
             {
-                var source = sources.FirstOrDefault(s => s.SiteId == siteId) ?? throw SiteApi.NotFound($"No managed site {siteId}.");
+                var source = Find(sources, siteId);
                 sources.Remove(source);
                 return source.SourceId;
-            }));
+            });
+
+        private static MilestoneDataSourceResource Find(List<MilestoneDataSourceResource> sources, Guid siteId) =>
+            sources.FirstOrDefault(s => s.SiteId == siteId) ?? throw SiteApi.NotFound($"No managed site {siteId}.");
 
         private static void Apply(MilestoneDataSourceResource source, MilestoneDataSourceAddModel body)
         {

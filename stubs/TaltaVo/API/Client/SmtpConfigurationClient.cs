@@ -21,21 +21,10 @@ namespace TaltaVo.API.Client
 
         /// <summary>The site's mail server settings (empty until saved).</summary>
         public Task<SmtpConfiguration> GetAsync(Guid siteId, string token) =>
-            SiteApi.Call(() => SiteApi.Read<SmtpConfiguration>(OwnSite(siteId, token), Record));
+            SiteApi.ReadSiteAsync<SmtpConfiguration>(_httpClient, siteId, token, Record);
 
         /// <summary>Saves the site's mail server settings; hands back what was saved.</summary>
         public Task<SmtpConfiguration> UpdateConfigurationAsync(Guid siteId, string token, SmtpConfiguration body) =>
-            SiteApi.Call(() =>
-            {
-                SiteApi.Save(OwnSite(siteId, token), Record, body ?? throw new HttpRequestException("Response status code does not indicate success: 400 (Bad Request)."));
-                return body;
-            });
-
-        private Guid OwnSite(Guid siteId, string token)
-        {
-            var id = SiteApi.Authorize(_httpClient, token);
-            if (id != siteId) throw SiteApi.NotFound($"Site {siteId} is not served here.");
-            return id;
-        }
+            SiteApi.SaveSiteAsync(_httpClient, siteId, token, Record, body);
     }
 }

@@ -37,21 +37,44 @@ namespace TaltaVo.API.Server
             var session = string.IsNullOrEmpty(token) ? null : Store.CheckToken(token);
             if (session == null || session.SiteId != siteId)
             {
-                throw new HttpRequestException("Response status code does not indicate success: 401 (Unauthorized).");
+                throw Failure("401 (Unauthorized)");
             }
 
             return siteId;
         }
 
+        /// <summary>As <see cref="Authorize"/>, for the given site only.</summary>
+        private static Guid AuthorizeSite(HttpClient http, Guid siteId, string token)
+        {
+            var id = Authorize(http, token);
+            if (id != siteId) throw NotFound($"Site {siteId} is not served here.");
+            return id;
+        }
+
+        /// <summary>Fails as a request answered with the status, e.g. "409 (Conflict)".</summary>
+        internal static Exception Failure(string status, string what = null) =>
+            new HttpRequestException($"Response status code does not indicate success: {status}." + (what == null ? string.Empty : " " + what));
+
         /// <summary>Fails as a request for something the site does not have.</summary>
-        internal static Exception NotFound(string what) =>
-            new HttpRequestException($"Response status code does not indicate success: 404 (Not Found). {what}");
+        internal static Exception NotFound(string what) => Failure("404 (Not Found)", what);
 
         /// <summary>A copy of a record of the site, or a new T when the site has none.</summary>
-        internal static T Read<T>(Guid siteId, string name) where T : new() =>
-            Store.Read(d => d.SiteById(siteId).Records.TryGetValue(name, out var value) && value != null
-                ? value.ToObject<T>()
-                : new T());
+        internal static T Read<T>(Guid siteId, string name) where T : new() => Store.Read(d => RecordOf<T>(d.SiteById(siteId), name));
+
+        private static T RecordOf<T>(Site site, string name) where T : new() =>
+            site.Records.TryGetValue(name, out var value) && value != null ? value.ToObject<T>() : new T();
+
+        /// <summary>Reads a record of the given site (see <see cref="AuthorizeSite"/>).</summary>
+        internal static Task<T> ReadSiteAsync<T>(HttpClient http, Guid siteId, string token, string name) where T : new() =>
+            Call(() => Read<T>(AuthorizeSite(http, siteId, token), name));
+
+        /// <summary>Saves a record of the given site (see <see cref="AuthorizeSite"/>); hands back what was saved.</summary>
+        internal static Task<T> SaveSiteAsync<T>(HttpClient http, Guid siteId, string token, string name, T body) where T : class =>
+            Call(() =>
+            {
+                Save(AuthorizeSite(http, siteId, token), name, body ?? throw Failure("400 (Bad Request)"));
+                return body;
+            });
 
         /// <summary>Replaces a record of the site and saves it.</summary>
         internal static void Save<T>(Guid siteId, string name, T value) =>
@@ -62,10 +85,14 @@ namespace TaltaVo.API.Server
             Store.Write(d =>
             {
                 var site = d.SiteById(siteId);
-                var record = site.Records.TryGetValue(name, out var value) && value != null ? value.ToObject<T>() : new T();
+                var record = RecordOf<T>(site, name);
                 var result = change(record, site);
                 site.Records[name] = JToken.FromObject(record);
                 return result;
             });
+
+        /// <summary>As <see cref="Change{T, TResult}(Guid, string, Func{T, Site, TResult})"/>, for the site of the token.</summary>
+        internal static Task<TResult> ChangeAsync<T, TResult>(HttpClient http, string token, string name, Func<T, Site, TResult> change) where T : new() =>
+            Call(() => Change(Authorize(http, token), name, change));
     }
 }

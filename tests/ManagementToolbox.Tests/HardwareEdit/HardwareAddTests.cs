@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using ManagementToolbox.Enum;
+using ManagementToolbox.Views;
+using SiteStore;
+using TaltaVo.Models;
+using ManagementToolbox.Tests.Support;
+using Xunit;
+
+namespace ManagementToolbox.Tests.HardwareEdit
+{
+    /// <summary>J22: adding a Halo sensor: address scan, login, VMS add, sensor set-up, event registration.</summary>
+    [Collection("SiteStore")]
+    public class HardwareAddTests : IDisposable
+    {
+        private readonly HardwareSite _site = new HardwareSite();
+
+        public void Dispose() => _site.Dispose();
+
+        [Fact]
+        public void SensorFoundByScanIsAddedSetUpAndRegistered()
+        {
+            WinFormsThread.Run(_ =>
+            {
+                using (var sensor = new HaloSensor.Sensor("127.0.0.81", 80, "admin", "secret", "00:0F:7C:00:00:81"))
+                using (var form = new HardwareAddForm())
+                {
+                    sensor.Start();
+                    form.Initialize(_site.SiteId, _site.Controller);
+
+                    var found = Assert.Single(form.Scan("127.0.0.81", "127.0.0.81", "admin", "secret"));
+                    form.Login(found);
+                    Assert.True(found.Connected);
+                    Assert.Equal("00:0F:7C:00:00:81", found.MacAddress);
+
+                    var server = _site.Recorder.RecordingServers(_site.SiteId).First();
+                    var driver = server.HardwareDriverFolder.HardwareDrivers.First(d => d.Name.Contains("Halo"));
+                    var result = form.Add(new[] { found }, server, driver, new List<DeviceGroupModel>());
+
+                    Assert.Equal(NotificationType.MessageSuccess, found.SaveStatus);
+                    Assert.Equal(1, result.TotalComplete);
+                    // The sensor now sends its events to the site's event service, under its VMS name.
+                    Assert.Contains("\"devicename\":\"Halo 00:0F:7C:00:00:81\"", sensor.SettingsJson);
+                    Assert.Contains("\"address\":\"localhost\"", sensor.SettingsJson);
+                }
+            });
+
+            var hardware = Store.Read(d => d.SiteById(_site.SiteId).AllHardware.Single(h => h.Address.Contains("127.0.0.81")));
+            Assert.Equal("Halo 00:0F:7C:00:00:81", hardware.Name);
+            Assert.True(SpinWait.SpinUntil(() => _site.Connector.GetAll(_site.SiteId).Any(e => e.MacAddress == "00:0F:7C:00:00:81"), 5000));
+        }
+
+        [Fact]
+        public void WrongPasswordLeavesTheSensorUnconnected()
+        {
+            WinFormsThread.Run(_ =>
+            {
+                using (var sensor = new HaloSensor.Sensor("127.0.0.82", 80, "admin", "secret", "00:0F:7C:00:00:82"))
+                using (var form = new HardwareAddForm())
+                {
+                    sensor.Start();
+                    form.Initialize(_site.SiteId, _site.Controller);
+                    var found = Assert.Single(form.Scan("127.0.0.82", null, "admin", "wrong"));
+                    form.Login(found);
+                    Assert.False(found.Connected);
+                    Assert.True(sensor.Unauthorized > 0);
+                }
+            });
+        }
+    }
+}
