@@ -495,9 +495,11 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         {
             var timeZones = DorreVia.TimezoneList();
             // When the local time zone id is missing from the list (Mono lists no "Etc/..." zones),
-            // the first zone with the local offset is chosen.
+            // the first zone with the local offsets now and in half a year is chosen.
             var mapping = timeZones.FirstOrDefault(x => x.Value.ToString().Equals(TimeZoneInfo.Local.Id))
-                ?? timeZones.First(x => TimeZoneInfo.FindSystemTimeZoneById(x.Value.ToString()).BaseUtcOffset == TimeZoneInfo.Local.BaseUtcOffset);
+                ?? timeZones.First(x => TimeZoneInfo.FindSystemTimeZoneById(x.Value.ToString()) is TimeZoneInfo zone
+                                        && zone.GetUtcOffset(DateTime.UtcNow) == TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow)
+                                        && zone.GetUtcOffset(DateTime.UtcNow.AddMonths(6)) == TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow.AddMonths(6)));
 
             cboTimeZone.DisplayMember = "Text";
             cboTimeZone.ValueMember = "Value";
