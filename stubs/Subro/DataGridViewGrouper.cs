@@ -23,6 +23,7 @@ namespace Subro.Controls
             _grid.CellPainting += OnCellPainting;
             _grid.CellClick += OnCellClick;
             _grid.CellDoubleClick += OnCellDoubleClick;
+            _grid.DataSourceChanged += OnDataSourceChanged;
         }
 
         /// <summary>Raised before each group row is drawn, so its look can be changed.</summary>
@@ -73,6 +74,15 @@ namespace Subro.Controls
         {
             GroupingSource source = Active;
             return source != null && rowIndex >= 0 && rowIndex < source.Count ? source[rowIndex] as GroupRow : null;
+        }
+
+        // While grouping on a column, a list newly set as the grid's data source is grouped again on it.
+        private void OnDataSourceChanged(object sender, EventArgs e)
+        {
+            if (_column != null && !(_grid.DataSource is GroupingSource))
+            {
+                SetGroupOn(_column);
+            }
         }
 
         private void OnCellClick(object sender, DataGridViewCellEventArgs e)

@@ -142,7 +142,7 @@ namespace Telerik.WinControls.UI
                 Padding = new Padding(8),
             };
             var caption = new Label { Text = CaptionText, Dock = DockStyle.Top, Height = 22, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
-            var content = new Label { Text = ContentText, Dock = DockStyle.Fill, Image = ContentImage, ImageAlign = ContentAlignment.MiddleLeft };
+            var content = new Label { Text = ElementPainter.PlainText(ContentText) ?? ContentText, Dock = DockStyle.Fill, Image = ContentImage, ImageAlign = ContentAlignment.MiddleLeft };
             if (ContentImage != null) content.Padding = new Padding(ContentImage.Width + 4, 0, 0, 0);
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 28, FlowDirection = FlowDirection.RightToLeft };
             foreach (var item in ButtonItems)

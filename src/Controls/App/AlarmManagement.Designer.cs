@@ -487,7 +487,7 @@ namespace ManagementToolbox.Controls.App
             this.alarmDataGrid.RowsDefaultCellStyle = dataGridViewCellStyle3;
             this.alarmDataGrid.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.alarmDataGrid.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
-            this.alarmDataGrid.RowTemplate.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(3);
+            this.alarmDataGrid.RowTemplate.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.alarmDataGrid.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.AliceBlue;
             this.alarmDataGrid.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
             this.alarmDataGrid.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;

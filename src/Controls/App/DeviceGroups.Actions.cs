@@ -436,8 +436,8 @@ namespace ManagementToolbox.Controls.App
                 else Notification.ShowAlert(this, title, message, NotificationType.MessageSuccess);
                 ReloadGroups();
             };
-            LoadingHelper.ShowLoadingDialog(this, title, null, true);
             worker.RunWorkerAsync();
+            LoadingHelper.ShowLoadingDialog(this, title, null, true);
         }
 
         private void ReloadGroups()

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Screen = ManagementToolbox.Controls.App.DeviceGroups;
 using ManagementToolbox.Enum;
+using ManagementToolbox.Extensions;
 using ManagementToolbox.Views;
 using TaltaVo.Models;
 using Xunit;
@@ -73,10 +74,30 @@ namespace ManagementToolbox.Tests.DeviceGroups
         }
 
         [Fact]
-        public void DeletesAGroup()
+        public void DeletesAGroupThroughTheScreenWithoutWaitingForTheLoadingBox()
         {
-            _site.Controller.Delete.DeleteCameraGroups(new List<DeviceGroupModel> { _site.Group("Sensors") }, Worker());
+            var waited = false;
+            Run(window =>
+            {
+                var screen = OpenScreen(window);
+                var tree = Field<Telerik.WinControls.UI.RadTreeView>(screen, "treeDeviceGroup");
+                tree.SelectedNode = tree.FlattenTree().Single(n => n.Text == "Sensors");
+                WhenOpen(f => f.GetType().Name == "NotificationForm", f => f.DialogResult = DialogResult.Yes);
+                // A loading box still open after 20 s is closed as the user would, and the test fails.
+                using (var timer = new Timer { Interval = 20000 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        timer.Stop();
+                        waited = Application.OpenForms.OfType<LoadingForm>().Any();
+                        Application.OpenForms.OfType<LoadingForm>().ToList().ForEach(f => f.Close());
+                    };
+                    timer.Start();
+                    Call(screen, "RemoveToolStripMenuItem_Click", null, EventArgs.Empty);
+                }
+            });
 
+            Assert.False(waited, "The write waited for the loading box to be closed.");
             _site.Reload();
             Assert.Null(_site.Group("Sensors"));
         }
@@ -128,12 +149,7 @@ namespace ManagementToolbox.Tests.DeviceGroups
             var file = Path.GetTempFileName();
             Run(window =>
             {
-                var screen = new Screen();
-                window.Controls.Add(screen);
-                var loaded = false;
-                screen.TaskWorker.TaskComplete += (s, e) => loaded = true;
-                screen.Initialize(_site.SiteId, _site.Controller);
-                PumpUntil(() => loaded, "the groups are loaded");
+                var screen = OpenScreen(window);
                 var tree = Field<Telerik.WinControls.UI.RadTreeView>(screen, "treeDeviceGroup");
                 Assert.Contains(tree.Nodes, n => n.Text == "Building A" && n.Nodes.Any(c => c.Text == "Floor 1"));
 
@@ -146,6 +162,18 @@ namespace ManagementToolbox.Tests.DeviceGroups
             Assert.Equal("Group,Device,Device Id,Enabled", lines[0]);
             Assert.Contains($"Building A/Floor 1,Entrance,{entrance},Yes", lines);
             Assert.Contains(lines, l => l.StartsWith("Outdoor,Parking,") && l.EndsWith(",No"));
+        }
+
+        /// <summary>The device groups screen in the window, its groups loaded.</summary>
+        private Screen OpenScreen(Form window)
+        {
+            var screen = new Screen();
+            window.Controls.Add(screen);
+            var loaded = false;
+            screen.TaskWorker.TaskComplete += (s, e) => loaded = true;
+            screen.Initialize(_site.SiteId, _site.Controller);
+            PumpUntil(() => loaded, "the groups are loaded");
+            return screen;
         }
 
         /// <summary>The rename dialog for one group, shown.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ using ManagementToolbox.Models.UserSettings;
 using ManagementToolbox.Providers.Security;
 using Newtonsoft.Json;
 using SimpleInjector;
+using SiteStore;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -194,7 +196,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J30_TheSidebarEntryShowsTheSiteAlarms()
+        public void J30_TheSidebarEntryShowsTheSiteAlarmsAndTwoActionsInARowReachTheSite()
         {
             using (var site = new MainWindowSite())
             {
@@ -206,7 +208,21 @@ namespace ManagementToolbox.Tests.MainWindow
                     var alarms = SelfAndDescendants(toolbox).OfType<AlarmManagement>().Single();
                     Assert.True(alarms.Visible);
                     var grid = (DataGridView)alarms.Controls.Find("alarmDataGrid", true).Single();
-                    site.Wait(() => grid.Rows.Cast<DataGridViewRow>().Count(r => r.DataBoundItem is AlarmRowDataModel) == 4, "the site's four alarms are listed");
+                    Func<List<AlarmRowDataModel>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<AlarmRowDataModel>().ToList();
+                    Func<Guid, int> state = id => Store.Read(d => d.SiteById(MainSiteId).Alarms.Single(a => a.Id == id).State);
+                    site.Wait(() => rows().Count == 4, "the site's four alarms are listed");
+
+                    // Two actions in a row: the second works on the list that the first one's reload bound.
+                    var entrance = new Guid("d6b2f98c-6ec2-5ad4-99fa-3895c126f905");
+                    var halo = new Guid("3c9a32aa-21fa-5b60-9dab-3b0c21b9751f");
+                    rows().Single(r => r.Alarm.EventHeader.ID == entrance).Selected = true;
+                    Click(alarms.Controls.Find("acquireButton", true).Single());
+                    site.Wait(() => state(entrance) == 4 && rows().Single(r => r.Alarm.EventHeader.ID == entrance).StateName == "In progress", "the alarm is in progress");
+                    var paused = DateTime.Now.AddSeconds(3);
+                    site.Wait(() => DateTime.Now > paused, "the site's change of the alarm is shown");
+                    rows().Single(r => r.Alarm.EventHeader.ID == halo).Selected = true;
+                    Click(alarms.Controls.Find("snoozeButton", true).Single());
+                    site.Wait(() => state(halo) == 9, "the alarm is on hold");
                 });
             }
         }

@@ -14,7 +14,6 @@ using ManagementToolbox.Controls.Health;
 using ManagementToolbox.Events;
 using ManagementToolbox.Managers.Report;
 using ManagementToolbox.Models;
-using ManagementToolbox.Models.Alarm;
 using ManagementToolbox.Models.Site;
 using ManagementToolbox.Tests.Support;
 using SiteStore;
@@ -25,7 +24,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.Operations
 {
-    /// <summary>J09 notification centre export, J10 global report, J29 services, J30 alarm management.</summary>
+    /// <summary>J09 notification centre export, J10 global report, J29 services.</summary>
     [Collection("SiteStore")]
     public class OperationsTests
     {
@@ -125,44 +124,6 @@ namespace ManagementToolbox.Tests.Operations
                     click(3);
                     PumpUntil(() => Equals(row.Cells[2].Value, "Running"), "the service shows as running again");
                     Assert.True(running());
-                });
-            }
-        }
-
-        [Fact]
-        public void AlarmManagementAcquiresAndSnoozesAlarms()
-        {
-            var entranceAlarm = new Guid("d6b2f98c-6ec2-5ad4-99fa-3895c126f905");
-            var haloAlarm = new Guid("3c9a32aa-21fa-5b60-9dab-3b0c21b9751f");
-            using (new SiteFixture())
-            {
-                Run(form =>
-                {
-                    var view = new AlarmManagement { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    var grid = (DataGridView)view.Controls.Find("alarmDataGrid", true).Single();
-                    Func<List<AlarmRowDataModel>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<AlarmRowDataModel>().ToList();
-                    Func<Guid, int> state = id => Store.Read(d => d.SiteById(MainSiteId).Alarms.Single(a => a.Id == id).State);
-                    try
-                    {
-                        view.InitializeAlarms();
-                        PumpUntil(() => rows().Count == 4, "the site's four alarms are listed");
-
-                        Click(view.Controls.Find("newFilterButton", true).Single());
-                        Assert.Equal(new[] { "New", "New" }, rows().Select(r => r.StateName));
-
-                        rows().Single(r => r.Alarm.EventHeader.ID == entranceAlarm).Selected = true;
-                        Click(view.Controls.Find("acquireButton", true).Single());
-                        PumpUntil(() => state(entranceAlarm) == 4 && rows().Count == 4, "the alarm is in progress and the list reloaded");
-
-                        rows().Single(r => r.Alarm.EventHeader.ID == haloAlarm).Selected = true;
-                        Click(view.Controls.Find("snoozeButton", true).Single());
-                        PumpUntil(() => state(haloAlarm) == 9 && rows().Single(r => r.Alarm.EventHeader.ID == haloAlarm).StateName == "On hold", "the alarm is on hold");
-                    }
-                    finally
-                    {
-                        view.Unsubscribe();
-                    }
                 });
             }
         }

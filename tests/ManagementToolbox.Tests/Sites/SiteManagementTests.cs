@@ -1,9 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ManagementToolbox.Controls.SiteManagement;
 using ManagementToolbox.Events;
 using TaltaVo.API.Client;
+using Telerik.WinControls.UI;
 using Xunit;
 using static ManagementToolbox.Tests.Support.SiteFixture;
 using static ManagementToolbox.Tests.Support.WinFormsThread;
@@ -22,6 +24,8 @@ namespace ManagementToolbox.Tests.Sites
             var parent = _context.SaveNewSite(MainSiteId, "Main Site", MainAddress, null, 6);
             _context.SaveNewSite(Guid.Empty, "Branch Site", BranchAddress, parent, 4);
 
+            var message = Rectangle.Empty;
+            var plain = Rectangle.Empty;
             Run(form =>
             {
                 var view = new SiteManagement { Dock = DockStyle.Fill };
@@ -41,17 +45,35 @@ namespace ManagementToolbox.Tests.Sites
                 view.Initialize(MainSiteId, _context.SiteManager);
                 PumpUntil(() => Shows(view, "Branch Site East"), "the new name is listed");
 
-                // The tile's delete button asks for the site name to be typed.
+                // The tile's delete button asks for the site name to be typed; its HTML-like message shows as plain text.
                 WhenOpen(f => f is RemoveSiteDialog, dialog =>
                 {
+                    var label = Field<RadLabel>(dialog, "_messageLbl");
+                    message = Ink(label);
+                    plain = Ink(new RadLabel { AutoSize = false, Size = label.Size, Font = label.Font, Text = "Are you sure you want to delete, \"Branch Site East\"?" });
                     SelfAndDescendants(dialog).OfType<TextBox>().Single().Text = "branch site east";
                     SelfAndDescendants(dialog).OfType<Button>().Single(b => b.Text == "Delete").PerformClick();
                 });
                 ManagedSiteEventMessenger.RaiseDeleteSiteEvent(new ManagedSiteEventArgs(MainSiteId, BranchSiteId));
                 PumpUntil(() => !Shows(view, "Branch Site East") && Shows(view, "Main Site"), "the managed site is gone");
             });
+            Assert.InRange(message.Width, plain.Width - 8, plain.Width + 8);
+            Assert.Equal(plain.Height, message.Height);
 
             Assert.Equal(new[] { MainSiteId }, _context.DataSources.GetDataSources(MainSiteId).Keys.ToArray());
+        }
+
+        /// <summary>The area of the label's painting that differs from its background.</summary>
+        private static Rectangle Ink(Control label)
+        {
+            using (var bitmap = new Bitmap(label.Width, label.Height))
+            {
+                label.DrawToBitmap(bitmap, new Rectangle(Point.Empty, label.Size));
+                var background = bitmap.GetPixel(0, 0);
+                var ink = Enumerable.Range(0, bitmap.Width * bitmap.Height).Select(i => new Point(i % bitmap.Width, i / bitmap.Width))
+                    .Where(p => bitmap.GetPixel(p.X, p.Y) != background).ToList();
+                return ink.Count == 0 ? Rectangle.Empty : Rectangle.FromLTRB(ink.Min(p => p.X), ink.Min(p => p.Y), ink.Max(p => p.X) + 1, ink.Max(p => p.Y) + 1);
+            }
         }
 
         public void Dispose() => _context.Dispose();
