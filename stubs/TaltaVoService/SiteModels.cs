@@ -185,19 +185,30 @@ namespace TaltaVoService
                 Streams = hardware.Devices.SelectMany(d => d.Streams).GroupBy(s => s.Name).Select(g => new StreamDefinition
                 {
                     Name = g.Key,
-                    CodecTypeList = Options(g, g.Key, s => s.Codec),
-                    FpsList = Options(g, g.Key, s => s.Fps),
-                    ResolutionTypeList = Options(g, g.Key, s => s.Resolution),
-                    StreamingModeList = Options(g, g.Key, s => s.StreamingMode)
+                    CodecTypeList = Options(hardware, g.Key, SettingType.Codec),
+                    FpsList = Options(hardware, g.Key, SettingType.FPS),
+                    ResolutionTypeList = Options(hardware, g.Key, SettingType.RESOLUTION),
+                    StreamingModeList = Options(hardware, g.Key, SettingType.StreamingMode)
                 }).ToList()
             };
         }
 
-        /// <summary>The values a stream setting takes on the hardware's devices, as its options.</summary>
-        private static List<SettingDefinition> Options(IEnumerable<SiteStore.Stream> streams, string streamName, Func<SiteStore.Stream, string> value)
+        /// <summary>
+        /// The driver settings of that kind stored for the stream on the hardware's devices (keys
+        /// "streamId/kind/typeId"), as options named by their type id, the stream supporting them.
+        /// </summary>
+        private static List<SettingDefinition> Options(Hardware hardware, string streamName, SettingType type)
         {
-            return streams.Select(value).Where(v => !string.IsNullOrEmpty(v)).Distinct()
-                .Select(v => new SettingDefinition { Name = v, DisplayName = v, SettingValue = v, StreamName = streamName }).ToList();
+            return hardware.Devices.SelectMany(d => d.SettingGroups.SelectMany(g => g.Properties)
+                    .Select(p => new { Key = p.Key.Split('/'), p.Value })
+                    .Where(p => p.Key.Length == 3 && string.Equals(p.Key[1], type.ToString(), StringComparison.OrdinalIgnoreCase)
+                        && d.Streams.Any(s => s.Name == streamName && s.Hwid == p.Key[0])))
+                .GroupBy(p => p.Key[2] + "/" + p.Value).Select(g => g.First())
+                .Select(p => new SettingDefinition
+                {
+                    Name = p.Key[2], DisplayName = p.Value, SettingValue = p.Value, SettingType = type, StreamName = streamName,
+                    SupportedStreams = new List<string> { streamName }
+                }).ToList();
         }
 
         private static DeviceStreamModel Stream(SiteStore.Stream stream)

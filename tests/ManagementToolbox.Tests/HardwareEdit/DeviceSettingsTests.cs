@@ -1,13 +1,17 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using ManagementToolbox.Components;
+using ManagementToolbox.Controls.App;
+using ManagementToolbox.Extensions;
 using ManagementToolbox.Views;
 using SiteStore;
-using TaltaVo.Models;
 using TaltaVo.Models.Enum;
-using ManagementToolbox.Tests.Support;
+using Telerik.WinControls.UI;
 using Xunit;
+using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
@@ -15,48 +19,58 @@ namespace ManagementToolbox.Tests.HardwareEdit
     [Collection("SiteStore")]
     public class DeviceSettingsTests : IDisposable
     {
+        private static readonly string[] Halos = { "Halo Sensor 1", "Halo Sensor 2" };
         private readonly HardwareSite _site = new HardwareSite();
 
         public void Dispose() => _site.Dispose();
 
         [Fact]
-        public void ChangedCodecIsWrittenToTheDriverSettings()
+        public void BulkFrameRateChangeOfSeveralHardwareIsSavedAndExported()
         {
-            var camera = _site.Devices.First(d => d.HardwareName == "Halo Sensor 1" && d.Name == "Halo Sensor 1");
-            // The codec options the driver offers for the stream, as the management service gives them.
-            _site.Data.Sites[_site.SiteId].Hardware.First(h => h.Id == camera.HardwareId).Streams = new List<StreamDefinition>
+            var file = Path.Combine(Path.GetTempPath(), $"j20-{Guid.NewGuid():N}.xlsx");
+            DeviceSettingsForm form = null;
+            Run(window =>
             {
-                new StreamDefinition { Name = "Video stream 1", CodecTypeList = new List<SettingDefinition>
+                var listing = new HardwareListing { Dock = DockStyle.Fill };
+                window.Controls.Add(listing);
+                var loaded = false;
+                listing.TaskWorker.TaskComplete += (s, e) => loaded = true;
+                Call(listing, "LoadHardware", _site.SiteId, _site.Controller);
+                PumpUntil(() => loaded, "the hardware is loaded");
+                foreach (var node in Field<RadTreeView>(listing, "hardwareTreeView").FlattenTree()
+                             .Where(n => n.Type == NodeType.Hardware && Halos.Concat(new[] { "Entrance", "Lobby", "Dock" }).Contains(n.Text)))
+                    node.Checked = true;
+
+                WhenOpen(f => f is DeviceSettingsForm, f =>
                 {
-                    new SettingDefinition { Name = "codec", DisplayName = "H.264", SettingValue = "H.264", DefaultValue = "H.264" },
-                    new SettingDefinition { Name = "codec", DisplayName = "H.265", SettingValue = "H.265", DefaultValue = "H.264" }
-                } }
-            };
-
-            WinFormsThread.Run(_ =>
-            {
-                using (var form = new DeviceSettingsForm())
-                {
-                    form.InitializeData(_site.SiteId, _site.SettingsDialog, new[] { camera });
-                    form.InitializeViews();
-
-                    var rows = form.VisibleRows(0);
-                    Assert.Equal(8, rows.Count); // 2 streams x codec, frame rate, resolution, streaming mode
-                    var codec = rows.Single(r => r.SettingType == SettingType.Codec && r.Row.StreamName == "Video stream 1");
-                    Assert.Equal("H.264", codec.OriginalValue);
-                    form.SetValue(new[] { codec }, "H.265");
-                    var fps = rows.Single(r => r.SettingType == SettingType.FPS && r.Row.StreamName == "Video stream 2");
-                    form.SetValue(new[] { fps }, "5");
-
-                    var result = form.SaveSettings(new BackgroundWorker { WorkerReportsProgress = true });
-                    Assert.Equal(1, result.TotalComplete);
-                    // No frame rate option is known for stream 2, so that change is reported, not written.
-                    Assert.Contains(result.Results, r => r.GroupingName == "Video stream 2");
-                }
+                    form = (DeviceSettingsForm)f;
+                    var filter = Field<ComboBox>(form, "ddbDataStreamSelectionFilter");
+                    filter.SelectedIndex = filter.FindStringExact("FPS");
+                    foreach (var row in form.VisibleRows(0).Where(r => Halos.Contains(r.Row.Name) && r.Row.StreamName == "Video stream 1"))
+                        row.Row.Selected = true;
+                    Field<ComboBox>(form, "cbDataStreamSelectionAll").Text = "10";
+                    Click(Field<Button>(form, "btnDataStreamsApply"));
+                    form.ExportSettings(file);
+                    Click(Field<Button>(form, "btnSave"));
+                });
+                Call(listing, "ResetSettings_Click", null, EventArgs.Empty);
+                PumpUntil(() => form != null, "the device settings form opens", 30);
+                PumpUntil(() => form.Result != null, "the settings are saved", 30);
             });
 
-            var properties = Store.Read(d => d.SiteById(_site.SiteId).AllHardware.First(h => h.Name == "Halo Sensor 1").Devices[0].SettingGroups[0].Properties);
-            Assert.Equal("H.265", properties["0/Codec/codec"]);
+            Assert.Equal(2, form.Result.TotalComplete);
+            foreach (var halo in Halos)
+            {
+                Assert.Equal("10", Store.Read(d => d.SiteById(_site.SiteId).AllHardware.Single(h => h.Name == halo).Devices[0].SettingGroups[0].Properties["0/FPS/fps"]));
+            }
+
+            using (var workbook = new XLWorkbook(file))
+            {
+                var rows = workbook.Worksheet(1).RowsUsed().Where(r => r.Cell(4).GetString() == "FPS" && r.Cell(3).GetString() == "Video stream 1").ToList();
+                Assert.Equal(new[] { "10", "10" }, rows.Where(r => Halos.Contains(r.Cell(2).GetString())).Select(r => r.Cell(6).GetString()));
+                Assert.Contains(rows, r => r.Cell(2).GetString() == "Lobby" && r.Cell(5).GetString() == "25" && r.Cell(6).GetString() == "");
+            }
+            File.Delete(file);
         }
     }
 }
