@@ -83,7 +83,7 @@ namespace ManagementToolbox.Views
             }
         }
 
-        /// <summary>Fills the credentials, recording servers and device groups of the site.</summary>
+        /// <summary>Fills the credentials, recording servers and device groups of the site (loaded first when none are yet).</summary>
         public void Initialize(Guid siteId, IHardwareController controller)
         {
             _siteId = siteId;
@@ -95,6 +95,7 @@ namespace ManagementToolbox.Views
             _serverComboBox.DisplayMember = "Name";
             _serverComboBox.DataSource = controller.HardwareAdd.Recorder.RecordingServers(siteId).ToList();
             _groupsListBox.DisplayMember = "Name";
+            if (!controller.HardwareAdd.Data.Sites[siteId].Groups.Any()) controller.HardwareAdd.Data.GetDeviceGroups(siteId, new FilterRequest());
             controller.HardwareAdd.Data.Sites[siteId].Groups.ForEach(g => _groupsListBox.Items.Add(g));
         }
 
