@@ -40,6 +40,11 @@ namespace ManagementToolbox.Models
         /// True when PasswordUpdated holds a new password to apply.
         /// </summary>
         public bool Dirty { get; set; }
+        /// <summary>
+        /// The Status column: the reason the new password was refused; empty while it is accepted
+        /// or unchanged.
+        /// </summary>
+        public string ResponseCode => Dirty ? string.Empty : PasswordUpdated;
         public bool Selected { get; set; }
         /// <summary>
         /// Whether the device itself can be given the new password as well.

@@ -123,7 +123,8 @@ namespace TaltaVoService
                 PercentFree = percentFree,
                 PercentUsed = 100 - percentFree,
                 IsArchive = storages.Any(s => s.IsArchive),
-                IsLiveDisk = storages.Any(s => s.IsLive)
+                IsLiveDisk = storages.Any(s => s.IsLive),
+                RetentionHours = storages.Where(s => s.IsLive || s.IsArchive).Sum(s => s.RetentionHours)
             };
         }
 

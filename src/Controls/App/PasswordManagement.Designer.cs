@@ -139,7 +139,7 @@ namespace ManagementToolbox.Controls.App
             this.dgvHardware.Name = "dgvHardware";
             this.dgvHardware.RowHeadersVisible = false;
             this.dgvHardware.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvHardware.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvHardware_CurrentCellDirtyStateChanged);
+            this.dgvHardware.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvHardware_CellContentClick);
             // 
             // colSelected
             // 

@@ -203,14 +203,12 @@ namespace ManagementToolbox.Controls.App
 
         private void txtSearch_TextChanged(object sender, EventArgs e) => ApplyFilter();
 
-        private void dgvHardware_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void dgvHardware_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A tick counts at once, not only when the cell is left.
-            if (dgvHardware.IsCurrentCellDirty)
-            {
-                dgvHardware.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                lblCount.Text = $"{_rows.Count(r => r.Value.Selected)} of {_rows.Count} selected";
-            }
+            // A tick counts at once, not only when the cell is left: ending the edit commits it to
+            // the row (Mono tells no dirty state for a tick and commits only at the end of the edit).
+            dgvHardware.EndEdit();
+            lblCount.Text = $"{_rows.Count(r => r.Value.Selected)} of {_rows.Count} selected";
         }
 
         #endregion

@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using ClosedXML.Excel;
+using ClosedXML.Excel.Drawings;
 using log4net;
 using ManagementToolbox.Helpers;
 using ManagementToolbox.Managers.Passwords;
 using ManagementToolbox.Managers.Recorder;
+using ManagementToolbox.Managers.Settings;
 using ManagementToolbox.Models.Report;
 using ManagementToolbox.Models.Site;
+using ManagementToolbox.Providers;
 using ManagementToolbox.Providers.Data;
 using ManagementToolbox.Providers.Utils;
 using TaltaVo.Models;
@@ -27,20 +32,28 @@ namespace ManagementToolbox.Managers.Report
         protected static readonly ILog Logger = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private const string SheetName = "Cameras";
+        private const string RetentionHeader = "Retention (hours)";
+        // A snapshot is shown 160x90 pixels, in a column and row that fit it.
+        private const int SnapshotWidth = 160;
+        private const int SnapshotHeight = 90;
+        private const double SnapshotColumnWidth = 23;
+        private const double SnapshotRowHeight = 70;
 
         private readonly IMilestoneDataProvider _data;
         private readonly IRecorderManager _recorder;
         private readonly IPasswordManager _passwords;
+        private readonly IPrivoRio _settings;
 
         #endregion
 
         #region Constructor
 
-        public CameraReport(IMilestoneDataProvider data, IRecorderManager recorder, IPasswordManager passwords)
+        public CameraReport(IMilestoneDataProvider data, IRecorderManager recorder, IPasswordManager passwords, IPrivoRio settings)
         {
             _data = data;
             _recorder = recorder;
             _passwords = passwords;
+            _settings = settings;
         }
 
         #endregion
@@ -90,6 +103,10 @@ namespace ManagementToolbox.Managers.Report
                 StyleHeaderRow(headerRow);
                 sheet.Range(1, 1, Math.Max(1, rowIndex - 1), headers.Count).SetAutoFilter();
                 sheet.Columns(1, headers.Count).AdjustToContents();
+                if (request.IncludeSnapshot)
+                {
+                    sheet.Column(headers.IndexOf(ManagementToolbox.Properties.Resources.ExportSnapShot) + 1).Width = SnapshotColumnWidth;
+                }
 
                 Logger.Info($"Camera report done: {rowIndex - 2} rows");
                 return workbook;
@@ -119,7 +136,7 @@ namespace ManagementToolbox.Managers.Report
         {
             var devices = FilterDevices(site, request).ToList();
 
-            if (request.IncludeRecorderStorage)
+            if (request.IncludeRecorderStorage || request.IncludeSnapshotRetention)
             {
                 try
                 {
@@ -178,6 +195,16 @@ namespace ManagementToolbox.Managers.Report
                 if (request.IncludePassword)
                 {
                     model.Password = GetPassword(request.SiteId, device, passwords);
+                }
+
+                if (request.IncludeSnapshot && device.DeviceType == NodeType.Camera)
+                {
+                    // The provider fills in the snapshot file of the row, or leaves it empty.
+                    using (var workFinished = new AutoResetEvent(false))
+                    {
+                        new CameraSnapshotProvider(workFinished, model, device, _settings).GenerateSnapshot();
+                        workFinished.WaitOne();
+                    }
                 }
 
                 if (request.IncludeCameraStorage && device.DeviceId != null && usedSpace.TryGetValue(device.DeviceId, out var used))
@@ -385,53 +412,75 @@ namespace ManagementToolbox.Managers.Report
             if (request.IncludePassword) headers.AddRange(new[] { "User Name", "Password" });
             if (request.IncludeRecorderStorage) headers.AddRange(new[] { "Storage", "Recorder Disks" });
             if (request.IncludeCameraStorage) headers.Add("Used Space");
+            if (request.IncludeSnapshot) headers.Add(ManagementToolbox.Properties.Resources.ExportSnapShot);
+            if (request.IncludeSnapshotRetention) headers.Add(RetentionHeader);
             return headers;
         }
 
         private void WriteRow(IXLWorksheet sheet, int row, CameraExportModel model, DeviceStreamModel stream, CameraReportOptions request)
         {
             int column = 1;
-            sheet.Cell(row, column++).Value = model.SiteName;
-            sheet.Cell(row, column++).Value = model.RecordingServerName;
-            sheet.Cell(row, column++).Value = model.HardwareName;
-            sheet.Cell(row, column++).Value = model.Brand;
-            sheet.Cell(row, column++).Value = model.ModelName;
-            sheet.Cell(row, column++).Value = model.FirmwareVersion;
-            sheet.Cell(row, column++).Value = model.IpAddress;
-            sheet.Cell(row, column++).Value = model.MacAddress;
+            sheet.Cell(row, column++).SetValue(model.SiteName);
+            sheet.Cell(row, column++).SetValue(model.RecordingServerName);
+            sheet.Cell(row, column++).SetValue(model.HardwareName);
+            sheet.Cell(row, column++).SetValue(model.Brand);
+            sheet.Cell(row, column++).SetValue(model.ModelName);
+            sheet.Cell(row, column++).SetValue(model.FirmwareVersion);
+            sheet.Cell(row, column++).SetValue(model.IpAddress);
+            sheet.Cell(row, column++).SetValue(model.MacAddress);
             sheet.Cell(row, column++).Value = model.HttpsEnabled;
             sheet.Cell(row, column++).Value = model.HardwareEnabled;
-            sheet.Cell(row, column++).Value = model.DeviceName;
-            sheet.Cell(row, column++).Value = model.DeviceType.ToString();
+            sheet.Cell(row, column++).SetValue(model.DeviceName);
+            sheet.Cell(row, column++).SetValue(model.DeviceType.ToString());
             sheet.Cell(row, column++).Value = model.Enabled;
             var status = sheet.Cell(row, column++);
-            status.Value = model.OnlineStatus;
+            status.SetValue(model.OnlineStatus);
             if (model.OnlineStatus == "Down") status.Style.Font.FontColor = XLColor.Red;
 
             if (request.IncludeStreams)
             {
-                sheet.Cell(row, column++).Value = stream?.Name;
-                sheet.Cell(row, column++).Value = stream?.Codec;
-                sheet.Cell(row, column++).Value = stream?.Resolution;
-                sheet.Cell(row, column++).Value = stream?.Fps;
-                sheet.Cell(row, column++).Value = stream == null ? string.Empty : stream.DefaultLiveStream.ToString();
+                sheet.Cell(row, column++).SetValue(stream?.Name);
+                sheet.Cell(row, column++).SetValue(stream?.Codec);
+                sheet.Cell(row, column++).SetValue(stream?.Resolution);
+                sheet.Cell(row, column++).SetValue(stream?.Fps);
+                sheet.Cell(row, column++).SetValue(stream == null ? string.Empty : stream.DefaultLiveStream.ToString());
             }
 
             if (request.IncludePassword)
             {
-                sheet.Cell(row, column++).Value = model.Username;
-                sheet.Cell(row, column++).Value = model.Password;
+                sheet.Cell(row, column++).SetValue(model.Username);
+                sheet.Cell(row, column++).SetValue(model.Password);
             }
 
             if (request.IncludeRecorderStorage)
             {
-                sheet.Cell(row, column++).Value = model.StorageName;
-                sheet.Cell(row, column++).Value = RecorderDisks(request.SiteId, model.RecordingServerName);
+                sheet.Cell(row, column++).SetValue(model.StorageName);
+                sheet.Cell(row, column++).SetValue(RecorderDisks(request.SiteId, model.RecordingServerName));
             }
 
             if (request.IncludeCameraStorage)
             {
-                sheet.Cell(row, column).Value = model.UsedSpace > 0 ? model.UsedSpace.GetBytesReadable() : string.Empty;
+                sheet.Cell(row, column++).SetValue(model.UsedSpace > 0 ? model.UsedSpace.GetBytesReadable() : string.Empty);
+            }
+
+            if (request.IncludeSnapshot)
+            {
+                var cell = sheet.Cell(row, column++);
+                if (model.DeviceType == NodeType.Camera)
+                {
+                    // As the result report: the snapshot taken, else the no-video picture.
+                    var picture = string.IsNullOrEmpty(model.Image)
+                        ? sheet.AddPicture(ManagementToolbox.Properties.Resources.no_video_sm)
+                        : sheet.AddPicture(model.Image);
+                    picture.MoveTo(cell, new Point(0, 0), cell, new Point(SnapshotWidth, SnapshotHeight))
+                           .WithPlacement(XLPicturePlacement.MoveAndSize);
+                    sheet.Row(row).Height = SnapshotRowHeight;
+                }
+            }
+
+            if (request.IncludeSnapshotRetention)
+            {
+                sheet.Cell(row, column).Value = Retention(request.SiteId, model.RecordingServerName);
             }
         }
 
@@ -444,6 +493,16 @@ namespace ManagementToolbox.Managers.Report
             if (server?.ServerDiskDetails == null) return string.Empty;
             return string.Join(Environment.NewLine, server.ServerDiskDetails.Select(d =>
                 $"{d.DriveName} {d.FreeDiskSize.GetBytesReadable()} free of {d.TotalDiskSize.GetBytesReadable()}"));
+        }
+
+        /// <summary>
+        /// Hours the live and archive storages of the recorder keep recordings, added up from its
+        /// disks; 0 when its disks are not known.
+        /// </summary>
+        private int Retention(Guid siteId, string serverName)
+        {
+            var server = _data.Sites[siteId].Servers.FirstOrDefault(s => s.Name == serverName);
+            return server?.ServerDiskDetails?.Sum(d => d.RetentionHours) ?? 0;
         }
 
         private static void StyleHeaderRow(IXLRange headerRow)

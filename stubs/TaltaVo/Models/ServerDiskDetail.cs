@@ -18,5 +18,7 @@ namespace TaltaVo.Models
         [DataMember] public bool IsArchive { get; set; }
         /// <summary>The disk holds a live (recording) storage.</summary>
         [DataMember] public bool IsLiveDisk { get; set; }
+        /// <summary>Hours the live and archive storages on the disk keep recordings, added up.</summary>
+        [DataMember] public int RetentionHours { get; set; }
     }
 }

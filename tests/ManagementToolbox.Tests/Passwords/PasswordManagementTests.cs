@@ -15,8 +15,9 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Passwords
 {
     /// <summary>
-    /// J25: hardware chosen on the password screen get a new password in the password form; a
-    /// password the rules refuse is not taken, an accepted one reaches the stand-in VMS content.
+    /// J25: hardware ticked on the password screen (its counter following the ticks) get a new
+    /// password in the password form; a password the rules refuse is not taken and its reason shows
+    /// in the Status column, an accepted one reaches the stand-in VMS content.
     /// </summary>
     [Collection("SiteStore")]
     public class PasswordManagementTests
@@ -28,6 +29,7 @@ namespace ManagementToolbox.Tests.Passwords
             {
                 site.LoadDevices();
                 List<PasswordUpdateModel> refused = null, accepted = null;
+                List<string> statuses = null, counts = new List<string>();
                 bool reviewAfterRefusal = true, reviewAfterAcceptance = false, closed = false;
 
                 Run(host =>
@@ -36,9 +38,18 @@ namespace ManagementToolbox.Tests.Passwords
                     host.Controls.Add(screen);
                     screen.Initialize(site.SiteId, site.Get<IPasswordController>());
 
-                    // Two hardware whose devices are not asked to change their password themselves.
-                    foreach (var row in Rows(Field<DataGridView>(screen, "dgvHardware")))
-                        row.Selected = row.HardwareName == "Parking" || row.HardwareName == "Dock";
+                    // Two hardware whose devices are not asked to change their password themselves,
+                    // ticked with the mouse; the counter follows each tick.
+                    var list = Field<DataGridView>(screen, "dgvHardware");
+                    foreach (var row in list.Rows.Cast<DataGridViewRow>().Where(r => new[] { "Parking", "Dock" }.Contains(((PasswordUpdateModel)r.DataBoundItem).HardwareName)))
+                    {
+                        var cell = list.GetCellDisplayRectangle(0, row.Index, false);
+                        var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                        Call(list, "OnMouseDown", click);
+                        Call(list, "OnMouseUp", click);
+                        Call(list, "OnMouseClick", click);
+                        counts.Add(Field<Label>(screen, "lblCount").Text.Split(' ')[0]);
+                    }
 
                     WhenOpen(f => f is PasswordForm, form =>
                     {
@@ -48,6 +59,8 @@ namespace ManagementToolbox.Tests.Passwords
                         SetPassword(form, "root");
                         Field<Button>(form, "_btnSelectAll").PerformClick();
                         refused = Rows(Field<DataGridView>(form, "_dgvHardwares")).Select(r => (PasswordUpdateModel)r.Clone()).ToList();
+                        statuses = Field<DataGridView>(form, "_dgvHardwares").Rows.Cast<DataGridViewRow>()
+                            .Where(r => r.DataBoundItem is PasswordUpdateModel).Select(r => r.Cells["Status"].FormattedValue?.ToString()).ToList();
                         reviewAfterRefusal = review.Enabled;
 
                         SetPassword(form, "N3w-Secret!42");
@@ -62,7 +75,9 @@ namespace ManagementToolbox.Tests.Passwords
                     PumpUntil(() => closed, "the password form closes");
                 });
 
+                Assert.Equal(new[] { "1", "2" }, counts);
                 Assert.Equal(2, refused.Count);
+                Assert.Equal(new[] { "The username and password cannot be the same.", "The username and password cannot be the same." }, statuses);
                 Assert.All(refused, r => Assert.False(r.Dirty));
                 Assert.All(refused, r => Assert.Equal("The username and password cannot be the same.", r.PasswordUpdated));
                 Assert.False(reviewAfterRefusal);

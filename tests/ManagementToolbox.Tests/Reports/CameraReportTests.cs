@@ -6,6 +6,7 @@ using ClosedXML.Excel;
 using ManagementToolbox.Controllers.Report;
 using ManagementToolbox.Controls.App;
 using ManagementToolbox.Tests.Support;
+using SiteStore;
 using Telerik.WinControls.UI;
 using Xunit;
 using static ManagementToolbox.Tests.Support.WinFormsThread;
@@ -14,13 +15,13 @@ namespace ManagementToolbox.Tests.Reports
 {
     /// <summary>
     /// J26: the camera report screen exports the cameras of the chosen recording server, with their
-    /// passwords, to an .xlsx file that is read back.
+    /// passwords, snapshots and retention, to an .xlsx file that is read back.
     /// </summary>
     [Collection("SiteStore")]
     public class CameraReportTests
     {
         [Fact]
-        public void ExportListsTheCamerasOfTheChosenServerWithPrimaryStreamAndPassword()
+        public void ExportListsTheCamerasOfTheChosenServerWithPrimaryStreamPasswordSnapshotAndRetention()
         {
             var file = Path.Combine(Path.GetTempPath(), "camera-report-" + Guid.NewGuid().ToString("N") + ".xlsx");
             try
@@ -30,6 +31,8 @@ namespace ManagementToolbox.Tests.Reports
                     site.LoadDevices();
                     var recorder01 = site.Site.Servers.Single(s => s.Name == "Recorder 01");
                     var cameras = site.Site.Devices.Count(d => d.ServerId == recorder01.Id && d.Type == "CAMERA");
+                    var retention = Store.Read(d => d.SiteById(site.SiteId).RecordingServers.Single(s => s.Name == "Recorder 01")
+                        .Storages.Where(s => s.IsLive || s.IsArchive).Sum(s => s.RetentionHours));
 
                     Run(host =>
                     {
@@ -37,7 +40,8 @@ namespace ManagementToolbox.Tests.Reports
                         host.Controls.Add(screen);
                         screen.Initialize(site.SiteId, site.Get<ICameraReportController>());
 
-                        Field<CheckBox>(screen, "checkBoxOption5").Checked = true;
+                        foreach (var option in new[] { "checkBoxOption5", "checkBoxOption6", "checkBoxOption8" })
+                            Field<CheckBox>(screen, option).Checked = true;
                         var servers = Field<RadCheckedDropDownList>(screen, "comboxBoxRecorderToDisplay");
                         ((RadCheckedListDataItem)servers.Items.First(i => i.Text == "Recorder 01")).Checked = true;
                         var types = Field<RadCheckedDropDownList>(screen, "dropDownListDeviceType");
@@ -67,6 +71,12 @@ namespace ManagementToolbox.Tests.Reports
                         Assert.Equal("10.0.1.11", entrance["IP Address"]);
                         Assert.Equal("True", entrance["Default Live Stream"]);
                         Assert.Equal("pass11", entrance["Password"]);
+                        Assert.Equal("1.0", rows.Single(r => r["Hardware Name"] == "Parking")["Firmware"]);
+                        Assert.Equal("2.8.0", rows.Single(r => r["Hardware Name"] == "Halo Sensor 1")["Firmware"]);
+                        Assert.All(rows, r => Assert.Equal(retention.ToString(), r["Retention (hours)"]));
+                        var snapshot = header.IndexOf("Snapshot") + 1;
+                        Assert.Equal(Enumerable.Range(2, cameras), sheet.Pictures.Where(p => p.TopLeftCell.Address.ColumnNumber == snapshot)
+                            .Select(p => p.TopLeftCell.Address.RowNumber).OrderBy(n => n));
                     }
                 }
             }
