@@ -234,13 +234,12 @@ namespace ManagementToolbox.Controls.App
             panel.Controls.Add(value);
         }
 
-        /// <summary>The area below the rows where camera previews are shown.</summary>
+        /// <summary>The area below the rows where camera previews are shown: it fills the page below the rows.</summary>
         private void SetUpPreview(System.Windows.Forms.Panel page, System.Windows.Forms.Panel preview, int top)
         {
-            preview.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            page.Padding = new System.Windows.Forms.Padding(12, top, 12, 12);
             preview.AutoScroll = true;
-            preview.Location = new System.Drawing.Point(12, top);
-            preview.Size = new System.Drawing.Size(420, 600 - top);
+            preview.Dock = System.Windows.Forms.DockStyle.Fill;
             page.Controls.Add(preview);
         }
     }

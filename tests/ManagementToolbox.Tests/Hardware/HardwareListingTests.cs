@@ -11,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using SiteStore;
 using TaltaVo.Models.Enum;
 using Telerik.WinControls.UI;
-using VideoOS.Platform;
 using Xunit;
 using static ManagementToolbox.Tests.Support.WinFormsThread;
 
@@ -45,6 +44,11 @@ namespace ManagementToolbox.Tests.Hardware
             Assert.Equal(ThemeConstants.Navy, parking.ForeColor);
             Assert.Equal(Icons.HardwareEnabledHttps, Node(listing, "Warehouse", NodeType.Hardware).ImageIndex);
             Assert.Equal(6, Node(listing, "Warehouse", NodeType.Hardware).Nodes.Count);
+
+            // At its width in the main window's first size, no control of the filter bar covers another.
+            window.ClientSize = new System.Drawing.Size(1151, window.ClientSize.Height);
+            var bar = Field<Control>(listing, "radPanel1").Controls.Cast<Control>().ToArray();
+            Assert.All(bar, a => Assert.DoesNotContain(bar, b => b != a && a.Bounds.IntersectsWith(b.Bounds)));
 
             tree.SelectedNode = Node(listing, "Lobby", NodeType.Hardware);
             var details = Field<DetailsView>(listing, "detailsView");
@@ -88,18 +92,26 @@ namespace ManagementToolbox.Tests.Hardware
         });
 
         [Fact]
-        public void SendsCameraCommandsAndSavesASnapshotFromTheVideoWindow() => Run(_ =>
+        public void OpensTheVideoWindowFromTheDetailsPaneSendsCameraCommandsAndSavesASnapshot() => Run(form =>
         {
-            _site.Controller.Hardware.GetHardwareModels(_site.SiteId, null);
-            var camera = _site.Site.Devices.Single(d => d.Name == "Lobby" && d.DeviceType == NodeType.Camera);
-            var item = Configuration.Instance.GetItem(Guid.Parse(camera.DeviceId), Kind.Camera);
-            var window = new LiveVideoWindow(_site.Controller.Details.EdgeControl, camera, item);
-            window.Show();
+            var listing = _site.OpenListing(form);
+            var tree = Field<RadTreeView>(listing, "hardwareTreeView");
+            tree.SelectedNode = Node(listing, "Lobby", NodeType.Hardware);
+            PreviewButton(listing);
+            tree.SelectedNode = Node(listing, "Lobby", NodeType.Camera);
+            Click(PreviewButton(listing));
+            var window = System.Windows.Forms.Application.OpenForms.OfType<LiveVideoWindow>().Single();
+            var hardwareId = Node(listing, "Lobby", NodeType.Hardware).Name;
 
-            Call(window, "ZoomInButton_Click", null, EventArgs.Empty);
-            Call(window, "AutofocusButton_Click", null, EventArgs.Empty);
-            PumpUntil(() => Commands(camera.HardwareId).Length == 2, "the commands are noted", 30);
-            Assert.Equal(new[] { "Autofocus", "Zoom" }, Commands(camera.HardwareId).OrderBy(c => c));
+            // The Axis camera offers reboot (after its question), autofocus and zoom.
+            Assert.True(Field<Control>(window, "rebootButton").Visible);
+            Assert.True(Field<Control>(window, "autofocusPanel").Visible);
+            WhenOpen(f => f.GetType().Name == "NotificationForm", f => f.DialogResult = DialogResult.Yes);
+            Click(Field<Control>(window, "rebootButton"));
+            Click(Field<Control>(window, "radButton7"));
+            Click(Field<Control>(window, "radButton8"));
+            PumpUntil(() => Commands(hardwareId).Length == 3, "the commands are noted", 30);
+            Assert.Equal(new[] { "Autofocus", "Reboot", "Zoom" }, Commands(hardwareId).OrderBy(c => c));
 
             // The save dialog (Mono's own) gets a file name and Save.
             var file = Path.Combine(Path.GetTempPath(), $"hw13a-{Guid.NewGuid():N}.png");
@@ -172,6 +184,18 @@ namespace ManagementToolbox.Tests.Hardware
             Assert.All(_site.Site.Devices.Where(d => d.HardwareId == entrance.Name),
                 d => Assert.Equal("Entrance (main door)", d.HardwareName));
         });
+
+        /// <summary>The "+" of the details pane's camera preview, checked to be the control a click at its centre reaches.</summary>
+        private static Control PreviewButton(HardwareListing listing)
+        {
+            var preview = SelfAndDescendants(Field<DetailsView>(listing, "detailsView")).OfType<LiveVideoControl>().Single();
+            var plus = Field<Control>(preview, "imageViewerMagnify");
+            var point = plus.PointToScreen(new System.Drawing.Point(plus.Width / 2, plus.Height / 2));
+            Control at = listing.FindForm(), next;
+            while ((next = at.GetChildAtPoint(at.PointToClient(point), GetChildAtPointSkip.Invisible)) != null) at = next;
+            Assert.Same(plus, at);
+            return plus;
+        }
 
         private static CustomRadTreeNode Node(HardwareListing listing, string text, NodeType type) =>
             Field<RadTreeView>(listing, "hardwareTreeView").FlattenTree().Single(n => n.Text == text && n.Type == type);
