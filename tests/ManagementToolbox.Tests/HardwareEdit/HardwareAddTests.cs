@@ -26,7 +26,7 @@ namespace ManagementToolbox.Tests.HardwareEdit
             Exception failure = null;
             WinFormsThread.Run(owner =>
             {
-                using (var sensor = new HaloSensor.Sensor("127.0.0.81", 80, "admin", "secret", "00:0F:7C:00:00:81"))
+                using (var sensor = new HaloSensor.Sensor("127.0.0.81", 80, "admin", "secret", "00:0f:7c:00:00:81"))
                 {
                     sensor.Start();
                     Assert.Empty(_site.Site.Groups);
@@ -42,7 +42,7 @@ namespace ManagementToolbox.Tests.HardwareEdit
                             var found = Assert.Single(form.Scan("127.0.0.81", "127.0.0.81", "admin", "secret"));
                             form.Login(found);
                             Assert.True(found.Connected);
-                            Assert.Equal("00:0F:7C:00:00:81", found.MacAddress);
+                            Assert.Equal("00:0f:7c:00:00:81", found.MacAddress);
 
                             var server = _site.Recorder.RecordingServers(_site.SiteId).First();
                             var driver = server.HardwareDriverFolder.HardwareDrivers.First(d => d.Name.Contains("Halo"));
@@ -51,7 +51,7 @@ namespace ManagementToolbox.Tests.HardwareEdit
                             Assert.Equal(NotificationType.MessageSuccess, found.SaveStatus);
                             Assert.Equal(1, result.TotalComplete);
                             // The sensor now sends its events to the site's event service, under its VMS name.
-                            Assert.Contains("\"devicename\":\"Halo 00:0F:7C:00:00:81\"", sensor.SettingsJson);
+                            Assert.Contains("\"devicename\":\"Halo 00:0f:7c:00:00:81\"", sensor.SettingsJson);
                             Assert.Contains("\"address\":\"localhost\"", sensor.SettingsJson);
                         }
                         catch (Exception e)
@@ -69,15 +69,15 @@ namespace ManagementToolbox.Tests.HardwareEdit
             if (failure != null) throw new Exception(failure.Message, failure);
 
             var hardware = Store.Read(d => d.SiteById(_site.SiteId).AllHardware.Single(h => h.Address.Contains("127.0.0.81")));
-            Assert.Equal("Halo 00:0F:7C:00:00:81", hardware.Name);
-            Assert.Equal("00:0F:7C:00:00:81", hardware.MacAddress);
-            Assert.True(SpinWait.SpinUntil(() => _site.Connector.GetAll(_site.SiteId).Any(e => e.MacAddress == "00:0F:7C:00:00:81"), 5000));
+            Assert.Equal("Halo 00:0f:7c:00:00:81", hardware.Name);
+            Assert.Equal("00:0f:7c:00:00:81", hardware.MacAddress);
+            Assert.True(SpinWait.SpinUntil(() => _site.Connector.GetAll(_site.SiteId).Any(e => e.MacAddress == "00:0f:7c:00:00:81"), 5000));
 
             // J21 on the added sensor: the import template lists it and a changed address is applied.
             _site.LoadDevices();
             var file = Path.Combine(Path.GetTempPath(), "hw-add-" + Guid.NewGuid().ToString("N") + ".xlsx");
             var template = _site.SettingsDialog.Import.GetSampleTemplate(_site.Devices.Where(d => string.Equals(d.HardwareId, hardware.Id.ToString(), StringComparison.OrdinalIgnoreCase)).Take(1).ToList());
-            Assert.Equal("00:0F:7C:00:00:81", template.Worksheet(1).Cell("A2").GetString());
+            Assert.Equal("00:0f:7c:00:00:81", template.Worksheet(1).Cell("A2").GetString());
             template.Worksheet(1).Cell("B2").Value = "127.0.0.85";
             template.SaveAs(file);
             WinFormsThread.Run(_ =>
@@ -98,7 +98,7 @@ namespace ManagementToolbox.Tests.HardwareEdit
         {
             WinFormsThread.Run(_ =>
             {
-                using (var sensor = new HaloSensor.Sensor("127.0.0.82", 80, "admin", "secret", "00:0F:7C:00:00:82"))
+                using (var sensor = new HaloSensor.Sensor("127.0.0.82", 80, "admin", "secret", "00:0f:7c:00:00:82"))
                 using (var form = new HardwareAddForm())
                 {
                     sensor.Start();
