@@ -30,6 +30,11 @@ namespace ManagementToolbox.Components
 				if (this.ValidateColumn(column))
 				{
 					GridDataCellElement cell = provider.GetElement(column, this) as GridDataCellElement;
+					if (cell == null)
+					{
+						continue;
+					}
+
 					// The cell is added to the row only while it is measured, then detached and
 					// removed again.
 					this.Children.Add(cell);
