@@ -62,6 +62,7 @@ namespace ManagementToolbox.Components
 			var node = (CustomTreeNode)base.Clone();
 			node.ServerId = this.ServerId;
 			node.ParentId = this.ParentId;
+			node.DeviceGroupId = this.DeviceGroupId;
 			node.Enabled = this.Enabled;
 			node.Visible = this.Visible;
 			node.Type = this.Type;
