@@ -62,7 +62,7 @@ namespace ManagementToolbox.Components
 					// is found.
 					if (!string.IsNullOrEmpty(asso))
 					{
-						Process.Start(asso, assoFile);
+						Process.Start(asso, "\"" + assoFile + "\"");
 					}
 				}
 			}
