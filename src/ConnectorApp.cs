@@ -295,6 +295,7 @@ namespace ManagementToolbox
                 !_controller.LoginController.Login.LoginModel.IsConnected)
             {
                 _isStart = false;
+                BoringLoginEvent.InitServerContentEvent.TaskComplete -= InitServerContentEvent_TaskComplete;
                 if (!_isFormActive)
                 {
                     // Closing the Application
@@ -302,9 +303,9 @@ namespace ManagementToolbox
                 }
                 else
                 {
-                    // The server is removed from the SDK only when exactly one map entry points at
+                    // The server is removed from the SDK only when no map entry points at
                     // this site.
-                    if (_controller.LoginController.Login != null && _quaneBex != null && _siteTabMap.Count(x => IsCorrespondingSite(x)) == 1)
+                    if (_controller.LoginController.Login != null && _quaneBex != null && _siteTabMap.Count(x => IsCorrespondingSite(x)) == 0)
                     {
                         VideoOS.Platform.SDK.Environment.RemoveServer(_quaneBex.SiteId);
                     }
@@ -353,8 +354,8 @@ namespace ManagementToolbox
         }
 
         /// <summary>
-        /// Turns the connecting tab into a site tab. With no toolbox the tab is dropped and nothing
-        /// else changes.
+        /// Turns the connecting tab into a site tab. With no toolbox the tab is dropped, and at
+        /// startup the application closes.
         /// </summary>
         private void ShowQuaneBex()
         {
@@ -370,6 +371,12 @@ namespace ManagementToolbox
                 RemoveTab(this._tabConnecting, true);
 
                 Logger.Error("No connection has been established!");
+                _isStart = false;
+                if (!_isFormActive)
+                {
+                    // Closing the Application
+                    ApplicationHelper.CloseApplication();
+                }
                 return;
             }
 

@@ -91,6 +91,15 @@ namespace ManagementToolbox.Tests.MainWindow
                     Assert.True(VideoOS.Platform.SDK.Environment.IsLoggedIn(MainAddress));
                     Assert.Equal(new[] { main }, site.SiteTabs);
 
+                    // A new tab whose login is cancelled goes, and leaves no handler to build a toolbox at the next login.
+                    var cancelled = new RadTabbedFormControlTab("New Tab");
+                    site.Tabs.Tabs.Add(cancelled);
+                    site.Tabs.SelectedTab = cancelled;
+                    site.Wait(() => site.LoginDialog?.Visible == true, "the login shows in the new tab");
+                    Field<Button>(site.LoginDialog, "btn_Cancel").PerformClick();
+                    site.Wait(() => !site.Tabs.Tabs.Contains(cancelled), "the cancelled tab goes");
+                    Assert.Null(Field<EventHandler>(BoringLoginEvent.InitServerContentEvent, "TaskComplete"));
+
                     // Exit: the window closes and every server is let go.
                     site.App.Close();
                     Assert.True(site.App.IsDisposed);
