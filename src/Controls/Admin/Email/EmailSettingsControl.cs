@@ -500,9 +500,9 @@ namespace ManagementToolbox.Controls.Admin.Email
         /// <param name="e">Key press events</param>
         private void port_textbox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Blocks every non-digit key, including control keys such as Backspace, so the port
-            // can only be typed into.
-            e.Handled = !System.Char.IsDigit(e.KeyChar);
+            // Blocks every non-digit key except control keys such as Backspace, so the port
+            // holds only digits but can still be edited.
+            e.Handled = !System.Char.IsDigit(e.KeyChar) && !System.Char.IsControl(e.KeyChar);
         }
         /// <summary>
         /// Returns the default from address
