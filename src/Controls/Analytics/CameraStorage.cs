@@ -85,7 +85,10 @@ namespace ManagementToolbox.Controls.Analytics
         {
             loadCountToolStripComboBox.Items.Clear();
             loadCountMax = DashboardViewController.Settings.Config.CameraStorageDefaultTopCount;
+            var removedEntries = cameraStorageFlowLayoutPanel.Controls.Cast<Control>().ToList();
             cameraStorageFlowLayoutPanel.Controls.Clear();
+            foreach (var removedEntry in removedEntries)
+                removedEntry.Dispose();
 
             // Dropping the timer stops further retries for the previous site's offline servers.
             intervalTimer?.Stop();
@@ -456,6 +459,7 @@ namespace ManagementToolbox.Controls.Analytics
                     serverListToolStripComboBox.Enabled = !serverFilter.Equals(string.Empty);
                     dateLabel.Visible = true;
                     dateLabel.BringToFront();
+                    updateMaximumCells(false);
                     return;
                 }
                 
@@ -467,7 +471,10 @@ namespace ManagementToolbox.Controls.Analytics
                     dateLabel.Visible = false;
                     dateLabel.SendToBack();
                     cameraStorageFlowLayoutPanel.SuspendLayout();
+                    var removedEntries = cameraStorageFlowLayoutPanel.Controls.Cast<Control>().ToList();
                     cameraStorageFlowLayoutPanel.Controls.Clear();
+                    foreach (var removedEntry in removedEntries)
+                        removedEntry.Dispose();
                 }));
 
                 var i = 0;
