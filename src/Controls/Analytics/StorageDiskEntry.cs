@@ -23,6 +23,7 @@ namespace ManagementToolbox.Controls.Analytics
         private int _limitThreshold;
         private bool _showDivider;
         private int _initialMinFree;
+        private int _expandedHeight = -1;
         private Guid _siteId;
 
         #region public fields
@@ -165,12 +166,15 @@ namespace ManagementToolbox.Controls.Analytics
 
             Size size = TextRenderer.MeasureText( _labelDiskName.Text, _labelDiskName.Font, new Size( _labelDiskName.Width, 0 ), TextFormatFlags.WordBreak );
             // Names wider than 120 px at the current font drop to 8 pt bold and add 12 px of
-            // height. This runs on every Populate, so each call with a long name adds another 12
-            // px.
+            // height, added once unless the height has been reset since.
             if ( size.Width > 120 )
             {
                 _labelDiskName.Font = new Font( _labelDiskName.Font.FontFamily, 8, FontStyle.Bold );
-                Height += 12;
+                if ( Height != _expandedHeight )
+                {
+                    Height += 12;
+                    _expandedHeight = Height;
+                }
             }
 
             _lblTotalSize.Text = StringFormatProvider.GetBytesReadable( _serverDiskDetail.TotalDiskSize, A.StringPool.Get( 41991 ) );
@@ -198,6 +202,7 @@ namespace ManagementToolbox.Controls.Analytics
             // Color bands by free percent: above 50 green, above the threshold orange, otherwise
             // red with a warning. With the default threshold of 25, 30 percent free is orange and
             // 25 is red.
+            _lblUsedSpaceWarning.Visible = false;
             if ( unusedSpace > 50 )
             {
                 _lblUsedSpace.BackColor = Color.YellowGreen;
