@@ -112,7 +112,10 @@ namespace ManagementToolbox.Controls.Analytics
 
             // All entry controls are removed, so the next load rebuilds them from the cached site
             // data.
+            var removedEntries = mainPanel.Controls.Cast<Control>().ToList();
             mainPanel.Controls.Clear();
+            foreach (var removedEntry in removedEntries)
+                removedEntry.Dispose();
             _availableDrives.Clear();
             InitializeMainPanel(true, true);
             InitializeData();
