@@ -118,7 +118,7 @@ namespace ManagementToolbox.Controls.App
             bool detectedSupportsOperations = false;
             // Reboot and autofocus availability is judged from the first device of the hardware
             // only, keyed by its MAC address.
-            var device = _hardwareSelected.Devices.FirstOrDefault();
+            var device = _hardwareSelected?.Devices.FirstOrDefault();
             if (device != null)
             {
                 if (HardwareControlSupport.IsRebootAvailable(device.MacAddress))
