@@ -267,7 +267,9 @@ namespace ManagementToolbox.Controls.App
                     // instead of leaving it with a detached control.
                     DisconnectVideoStreams(liveVideoControlHardwarePreview);
                 }
-                tabPagePreviewCameras.Controls.Remove(tabPagePreviewCameras.Controls[i]);
+                Control removedHardwareControl = tabPagePreviewCameras.Controls[i];
+                tabPagePreviewCameras.Controls.Remove(removedHardwareControl);
+                removedHardwareControl.Dispose();
             }
 
             // clear any video stream open in camera
@@ -278,7 +280,9 @@ namespace ManagementToolbox.Controls.App
                 {
                     DisconnectVideoStreams(liveVideoControlCameraPreview);
                 }
-                tabPageCameraPreview.Controls.Remove(tabPageCameraPreview.Controls[i]);
+                Control removedCameraControl = tabPageCameraPreview.Controls[i];
+                tabPageCameraPreview.Controls.Remove(removedCameraControl);
+                removedCameraControl.Dispose();
             }
 
             if (radTabStripMainHardware.Controls.ContainsKey(Resources.FilePreview))
