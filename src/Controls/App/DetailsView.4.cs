@@ -23,7 +23,7 @@ namespace ManagementToolbox.Controls.App
             // 10 - 20 passes -10 as the offset, which is handed to
             // c2ba954a892b87f86460f14b3c6cc3202 once the background work completes.
             RefreshDetails(10 - 20);
-            this.ShowAlert(LanguageResource.ExtingManagementClient + c9889e13753b08a40ad8b3d680158f3d7.Devices.FirstOrDefault()?.HardwareName + LanguageResource.ExterDescriptionForDetailPage, string.Empty, NotificationType.MessageInformation, NotificationPosition.BottomRight);
+            this.ShowAlert(LanguageResource.ExtingManagementClient + c9889e13753b08a40ad8b3d680158f3d7?.Devices.FirstOrDefault()?.HardwareName + LanguageResource.ExterDescriptionForDetailPage, string.Empty, NotificationType.MessageInformation, NotificationPosition.BottomRight);
         }
         private void RefreshDetails(int offset)
         {
