@@ -297,9 +297,9 @@ namespace ManagementToolbox.Controls.App
             // each group is registered before its devices are added under it.
             foreach (var treeNode in items.Where(x => x.Type != NodeType.Unknown).ToList().OrderBy(x => x.Type))
             {
-                // When selecting all, nodes already checked are skipped so they are not added a
-                // second time.
-                if (treeNode.Checked && isChecked) continue;
+                // When selecting all in add mode, nodes already checked are skipped so they are not
+                // added a second time.
+                if (treeNode.Checked && isChecked && this.isAdd) continue;
                 treeNode.Checked = isChecked;
                 if (isChecked)
                 {
