@@ -364,7 +364,8 @@ namespace ManagementToolbox.Controls.App
                 throw new ArgumentNullException();
             }
 
-            return parentNode.Nodes.Cast<CustomRadTreeNode>().Any(t => t.Text == group_name);
+            // Nodes without a Guid Name are unsaved, such as the node being added, and are skipped.
+            return parentNode.Nodes.Cast<CustomRadTreeNode>().Any(t => t.Text == group_name && Guid.TryParse(t.Name, out var _));
         }
 
         private void Collapse_All_Click(object sender, EventArgs e)
@@ -425,10 +426,15 @@ namespace ManagementToolbox.Controls.App
 
             this.lastSearchValue = searchValue;
             if (this.bgWorkerSearch is null)
+            {
                 this.bgWorkerSearch = new BackgroundWorker
                 {
                     WorkerSupportsCancellation = true,
                 };
+                // The handlers are attached once, when the reused worker is created.
+                this.bgWorkerSearch.DoWork += this.BgWorkerSearch_DoWork;
+                this.bgWorkerSearch.RunWorkerCompleted += this.BgWorkerSearch_RunWorkerCompleted;
+            }
 
             try
             {
@@ -438,10 +444,6 @@ namespace ManagementToolbox.Controls.App
                 Task.Delay(50).Wait();
 
                 this.DeviceGroupTreeView.BeginTreeUpdate();
-                // The handlers are attached again on every text change, so each later run of the
-                // reused worker calls them once more for each earlier attach.
-                this.bgWorkerSearch.DoWork += this.BgWorkerSearch_DoWork;
-                this.bgWorkerSearch.RunWorkerCompleted += this.BgWorkerSearch_RunWorkerCompleted;
                 
                 // If a previous run is still cancelling or busy, no new run starts.
                 // lastSearchValue has already been set to the new text at this point.
