@@ -81,7 +81,11 @@ namespace ManagementToolbox.Controls.App
                 // The reported count is the number of groups submitted, not a count returned by
                 // the delete call, so it is shown even if some deletions did not happen.
                 int itemCount = groups.Count;
-                if (itemCount > 0)
+                if (args.Error != null)
+                {
+                    MessageBox.Show(this, args.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (itemCount > 0)
                 {
                     string Units = itemCount != 1 ? Language.Items.Pluralize : "";
                     string item = itemCount != 1 ? Language.Items.Plural : Language.Items.Singular;
@@ -130,15 +134,23 @@ namespace ManagementToolbox.Controls.App
             }
 
             // The CSV is built and written on the UI thread, so the form stays busy until
-            // File.WriteAllText returns; an exception here leaves the flag set and the loading
-            // panel shown.
-            var file = ApiClient.Export.DeviceGroupsToCsv(groups);
+            // File.WriteAllText returns; the flag and loading panel are reset in every case.
+            try
+            {
+                var file = ApiClient.Export.DeviceGroupsToCsv(groups);
 
-            File.WriteAllText(export.FileName, file);
-
-            _isWorkInProgress = false;
-            HideLoading();
-            Cursor = Cursors.Default;
+                File.WriteAllText(export.FileName, file);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                _isWorkInProgress = false;
+                HideLoading();
+                Cursor = Cursors.Default;
+            }
         }
 
         private void FilterDeviceGroups()
