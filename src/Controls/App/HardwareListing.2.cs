@@ -236,6 +236,12 @@ namespace ManagementToolbox.Controls.App
             backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                 delegate (object o, RunWorkerCompletedEventArgs args)
                 {
+                    if (args.Error != null)
+                    {
+                        Logger.Fatal(args.Error);
+                    }
+                    object result = args.Error == null ? args.Result : null;
+
                     // RunWorkerCompleted normally runs on the creating UI thread. The Invoke
                     // branch covers a worker that was started from a thread with no
                     // synchronization context.
@@ -244,13 +250,13 @@ namespace ManagementToolbox.Controls.App
                         serverCustomNode.Invoke(new MethodInvoker(
                             delegate ()
                             {
-                                serverCustomNode.Tag = args.Result;
+                                serverCustomNode.Tag = result;
                                 treeView1.Nodes.Add(serverCustomNode);
                             }));
                     }
                     else
                     {
-                        serverCustomNode.Tag = args.Result;
+                        serverCustomNode.Tag = result;
                         treeView1.Nodes.Add(serverCustomNode);
                     }
                 });
