@@ -174,6 +174,11 @@ namespace ManagementToolbox.Controls.App
                     worker.RunWorkerCompleted += (obj, args) =>
                     {
                         LoadingHelper.HideLoadingDialog(this, true);
+                        if (args.Error != null)
+                        {
+                            Logger.Fatal(args.Error);
+                            return;
+                        }
                         // nodes is a lazy query over _selectedNodes, evaluated here at completion
                         // time rather than when the rows were built. It includes nodes whose HTTPS
                         // state already matched, so those get their icon redrawn too.
