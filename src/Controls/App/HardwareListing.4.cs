@@ -377,11 +377,11 @@ namespace ManagementToolbox.Controls.App
                             var value = _datasheets[key];
                             string filePath = datasheetsDirPath + "\\" + value.Path;
                             var files = Directory.GetFiles(datasheetsDirPath, value.Path);
-                            foreach (var file in files) {
+                            foreach (var file in files.DefaultIfEmpty()) {
                                 // The existing file is deleted before copying, so a failed copy
                                 // leaves that datasheet missing.
                                 try {
-                                    File.Delete(file);
+                                    if (file != null) File.Delete(file);
                                     CopyFileFromResource(key, filePath);
                                     // Confirm file was copied over
                                     if (File.Exists(filePath)) {
