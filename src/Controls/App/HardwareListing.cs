@@ -314,9 +314,10 @@ namespace ManagementToolbox.Controls.App
                 foreach (var sr in _hardwareController.Data.Sites[_siteId].Devices.Where(c => c.Type.Equals(DeviceType.CAMERA)).ToList())
                 {
                     // Indexes the tree by the device's ServerId, HardwareId and DeviceId, so the
-                    // tree must be keyed as site root, then server, hardware and camera. Any
-                    // mismatch throws, and the empty catch below abandons the rest of the update.
-                    var node = (CustomRadTreeNode)hardwareTreeView.Nodes[0].Nodes[sr.ServerId].Nodes[sr.HardwareId].Nodes[sr.DeviceId];
+                    // tree must be keyed as site root, then server, hardware and camera. A camera
+                    // that the tree does not show is skipped, and the others are still updated.
+                    var node = hardwareTreeView.Nodes[0].Nodes[sr.ServerId]?.Nodes[sr.HardwareId]?.Nodes[sr.DeviceId] as CustomRadTreeNode;
+                    if (node == null) continue;
                     // Status events can be raised off the UI thread, so the node changes are
                     // wrapped in a local function and marshalled through Invoke. Node and sr are
                     // captured per iteration, so each call sees its own camera.
@@ -336,26 +337,27 @@ namespace ManagementToolbox.Controls.App
                                 ThemeConstants.WhiteSmoked : 
                                 ThemeConstants.Black;
                         }
+                        // The parent hardware node is recoloured only when its enabled flag differs
+                        // from this camera's, so cameras under the same hardware don't repaint it
+                        // again. This part also runs through Invoke.
+                        var p = node.Parent as CustomRadTreeNode;
+                        if (p != null && p.IsEnabled != sr.HardwareEnabled)
+                        {
+                            p.IsEnabled = sr.HardwareEnabled;
+                            Hardware_UpdateColorBasedOnEnabledState(p); 
+                        }
                     }
 
                     hardwareTreeView.Invoke(new MethodInvoker(MI));
-                    // The parent hardware node is recoloured only when its enabled flag differs
-                    // from this camera's, so cameras under the same hardware don't repaint it
-                    // again. This part runs on the calling thread, not through Invoke.
-                    var p = node.Parent as CustomRadTreeNode;
-                    if (p != null && p.IsEnabled != sr.HardwareEnabled)
-                    {
-                        p.IsEnabled = sr.HardwareEnabled;
-                        Hardware_UpdateColorBasedOnEnabledState(p); 
-                    }
                 }
                 // Sets the status time two minutes into the past rather than to now. Any check
                 // that compares against this field treats the last status as already two minutes
                 // old.
                 _backgroundWorkerStatusTime = DateTime.UtcNow.AddMinutes(-2);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Error("Failed to update camera states.", ex);
             }
         }
 

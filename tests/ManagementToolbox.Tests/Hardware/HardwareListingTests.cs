@@ -151,6 +151,27 @@ namespace ManagementToolbox.Tests.Hardware
         });
 
         [Fact]
+        public void CameraStatesAreUpdatedPastACameraTheTreeDoesNotShow() => Run(window =>
+        {
+            var listing = _site.OpenListing(window);
+            var lobby = _site.Site.Devices.Single(d => d.Name == "Lobby" && d.Type == ManagementToolbox.Enumerations.DeviceType.CAMERA);
+            var added = new TaltaVo.Models.DeviceModel { ServerId = Guid.NewGuid().ToString(), HardwareId = Guid.NewGuid().ToString(), DeviceId = Guid.NewGuid().ToString(), Type = ManagementToolbox.Enumerations.DeviceType.CAMERA };
+            _site.Site.Devices.Insert(0, added);
+            lobby.HardwareEnabled = false;
+            try
+            {
+                Call(listing, "UpdateCameraStates", _site.SiteId);
+                Assert.Equal(ThemeConstants.Navy, Node(listing, "Lobby", NodeType.Camera).ForeColor);
+            }
+            finally
+            {
+                _site.Site.Devices.Remove(added);
+                lobby.HardwareEnabled = true;
+                Call(listing, "UpdateCameraStates", _site.SiteId);
+            }
+        });
+
+        [Fact]
         public void TurnsHttpsOnForCheckedHardware() => Run(window =>
         {
             var listing = _site.OpenListing(window);
