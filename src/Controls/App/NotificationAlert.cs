@@ -213,6 +213,14 @@ namespace ManagementToolbox.Controls.App
 			this.Foreground.TabIndex = 0;
 			this.Foreground.MouseEnter += new System.EventHandler(this.OnMouseEnter);
 			this.Foreground.MouseLeave += new System.EventHandler(this.OnMouseLeave);
+			this.AlertMsg.MouseEnter += new System.EventHandler(this.OnMouseEnter);
+			this.AlertMsg.MouseLeave += new System.EventHandler(this.OnMouseLeave);
+			this.Caption.MouseEnter += new System.EventHandler(this.OnMouseEnter);
+			this.Caption.MouseLeave += new System.EventHandler(this.OnMouseLeave);
+			this.Icon.MouseEnter += new System.EventHandler(this.OnMouseEnter);
+			this.Icon.MouseLeave += new System.EventHandler(this.OnMouseLeave);
+			this.CancelAlertLineEdit.MouseEnter += new System.EventHandler(this.OnMouseEnter);
+			this.CancelAlertLineEdit.MouseLeave += new System.EventHandler(this.OnMouseLeave);
 			// 
 			// AlertMsg
 			// 
