@@ -902,7 +902,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
                 // RunWorkerAsync always runs.
                 if (!bgw.IsBusy)
                 {
-                    bgw.RunWorkerAsync();
+                    bgw.RunWorkerAsync(GetReportSettings());
                 }
 
                 // The loading dialog is shown after RunWorkerAsync starts, so a very fast save can
@@ -1204,9 +1204,9 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
         private void bgw_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread, yet GetReportSettings reads control values directly;
-            // any new control access added here also runs off the UI thread.
-            var options = GetReportSettings();
+            // This runs on the worker thread; the settings are built on the UI thread and passed
+            // in as the argument. Any new control access added here runs off the UI thread.
+            var options = (SubscriptionOfDeviceReportOptions)e.Argument;
 
             // An empty subscription id means a new report, so Create is called; otherwise the
             // existing subscription is updated. The returned value is handed to RunWorkerCompleted
