@@ -126,7 +126,9 @@ namespace ManagementToolbox.Controls.SiteManagement
             // Only StartTls or None can come out of the stored UseTLS flag.
             result.ConnectionType = _site.SmtpConfiguration.UseTLS ? MailKit.Security.SecureSocketOptions.StartTls : MailKit.Security.SecureSocketOptions.None;
             result.Username = _site.SmtpConfiguration.Username;
-            result.Password = _site.SmtpConfiguration.Password;
+            // The email settings control decrypts the password it is given, so the stored plain
+            // text is handed over encrypted.
+            result.Password = string.IsNullOrEmpty(_site.SmtpConfiguration.Password) ? _site.SmtpConfiguration.Password : _controller.Encryption.Encrypt(_site.SmtpConfiguration.Password);
 
             return result;
         }
@@ -134,8 +136,9 @@ namespace ManagementToolbox.Controls.SiteManagement
         private bool GetIsCustomSmtpServer()
         {
             if (string.IsNullOrEmpty(_site.SmtpConfiguration.Host)) return false;
-            //Decrypt password and test against placeholder, if match return false
-            return !_controller.Encryption.Decrypt(_site.SmtpConfiguration.Password).Equals(new System.Net.NetworkCredential("", _encryptedPassword).Password);
+            // The stored password is plain text, as Save writes it; it is tested against the
+            // placeholder, and a match means the default server.
+            return !string.Equals(_site.SmtpConfiguration.Password, new System.Net.NetworkCredential("", _encryptedPassword).Password);
         }
 
         private void buttonSave_Click(object sender, EventArgs e)

@@ -2,8 +2,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ManagementToolbox.Controls.Admin.Email;
 using ManagementToolbox.Controls.SiteManagement;
 using ManagementToolbox.Events;
+using ManagementToolbox.Models.Site;
 using TaltaVo.API.Client;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -40,6 +42,15 @@ namespace ManagementToolbox.Tests.Sites
                 PumpUntil(() => branch.ServiceHostServiceStatus == ServiceStatus.Running
                                 && branch.LiveMonitoringServiceStatus == ServiceStatus.Running, "the tile has read the site's services");
 
+                // The site dialog shows the mail server as saved: the default one, or a custom one with its password.
+                branch.SiteConfiguration.NotificationsEnabled = true;
+                branch.SmtpConfiguration.Host = "smtp.outlook.com";
+                branch.SmtpConfiguration.Password = "SMTP_PASSWORD_PLACEHOLDER";
+                Assert.False((bool)Field<RadToggleSwitch>(EmailSettings(branch, parent), "toggle_CustomSmtp").Value);
+                branch.SmtpConfiguration.Host = "localhost";
+                branch.SmtpConfiguration.Password = "s3cret";
+                Assert.Equal("s3cret", Field<RadTextBox>(EmailSettings(branch, parent), "txt_Password").Text);
+
                 branch.DataSource.Name = "Branch Site East";
                 Assert.Equal(string.Empty, _context.DataSources.UpdateDataSource(MainSiteId, branch.DataSource));
                 view.Initialize(MainSiteId, _context.SiteManager);
@@ -61,6 +72,14 @@ namespace ManagementToolbox.Tests.Sites
             Assert.Equal(plain.Height, message.Height);
 
             Assert.Equal(new[] { MainSiteId }, _context.DataSources.GetDataSources(MainSiteId).Keys.ToArray());
+        }
+
+        /// <summary>The mail settings of the site dialog opened for the site.</summary>
+        private EmailSettingsControl EmailSettings(ManagedSiteModel site, ManagedSiteModel parent)
+        {
+            var dialog = new SiteConfigurationDialog();
+            dialog.Initialize(MainSiteId, _context.SiteManager.SiteDialog, site, parent, 10);
+            return Field<EmailSettingsControl>(dialog, "emailSettingsControl1");
         }
 
         /// <summary>The area of the label's painting that differs from its background.</summary>
