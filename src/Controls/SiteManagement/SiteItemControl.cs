@@ -138,10 +138,11 @@ namespace ManagementToolbox.Controls.SiteManagement
                 // the UI thread here, so controls may be touched directly.
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((s, e) =>
                 {
-                    // Polling stops once this site or its managed entry is gone from the
-                    // controller data. That is the only exit from the refresh loop.
+                    // Polling stops once this control is disposed, no managed site model was
+                    // found, or this site or its managed entry is gone from the controller data.
+                    if (IsDisposed || Disposing) { return; }
                     m_Controller.Data.Sites.TryGetValue(m_SiteId, out SiteModel site);
-                    if (site == null) { return; }
+                    if (site == null || m_SiteModel == null) { return; }
                     site.ManagedSites.TryGetValue(m_SiteModel.DataSource.SiteId, out ManagedSiteModel siteModel);
                     if (siteModel == null) { return; }
                     setTooltip();

@@ -681,8 +681,12 @@ namespace ManagementToolbox.Controls.SiteManagement
             };
             try
             {
+                // The old site cards are disposed, so they stop polling their site's status.
+                var removedCards = fpConfiguredManagedSites.Controls.Cast<Control>().Concat(fpManagedSites.Controls.Cast<Control>()).ToList();
                 fpConfiguredManagedSites.Controls.Clear();
                 fpManagedSites.Controls.Clear();
+                foreach (var removedCard in removedCards)
+                    removedCard.Dispose();
 
                 // Unsubscribed again during each reload. Edit and delete events that arrive
                 // mid-load are ignored until completion resubscribes.
