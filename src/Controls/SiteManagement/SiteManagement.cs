@@ -945,7 +945,7 @@ namespace ManagementToolbox.Controls.SiteManagement
                     _tasksRemaining = _controller.Data.Sites[_siteId].ManagedSites.Count;
                     deletedChannels.AddRange(_controller.Data.Sites[_siteId].ManagedSites.Keys.ToList());
                     _event = new ManualResetEvent(false);
-                    for (var i = 0; i < _tasksRemaining; i++)
+                    for (var i = 0; i < deletedChannels.Count; i++)
                     {
                         var dataSource =
                             _controller.Data.Sites[_siteId]
@@ -1242,7 +1242,7 @@ namespace ManagementToolbox.Controls.SiteManagement
                 // early could otherwise decrement a stale value and set the event too soon.
                 _tasksRemaining = dataSources.Count;
                 _event = new ManualResetEvent(false);
-                for (int i = 0; i < _tasksRemaining; i++)
+                for (int i = 0; i < dataSources.Count; i++)
                 {
                     var dataSource = dataSources.ElementAt(i).Value.DataSource;
                     bool queued = ThreadPool.QueueUserWorkItem(FetchDataSourceConfiguration, dataSource);
