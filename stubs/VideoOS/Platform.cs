@@ -119,6 +119,15 @@ namespace VideoOS.Platform
             return registration;
         }
 
+        /// <summary>Ends a registration that RegisterReceiver returned.</summary>
+        public void UnRegisterReceiver(object registration)
+        {
+            lock (_receivers)
+            {
+                _receivers.Remove((KeyValuePair<string, MessageReceiver>)registration);
+            }
+        }
+
         /// <summary>Hands a message to a playback controller (mode and playback commands) and to the receivers of its id.</summary>
         public object SendMessage(Message message, FQID destination)
         {

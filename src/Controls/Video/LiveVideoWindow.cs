@@ -52,6 +52,8 @@ namespace ManagementToolbox.Controls.Video
         private int _fastForwardSpeed = 0, _fastRewindSpeed = 0;
         private int _playbackSpeed;
         private int _selectedStreamIndex = 0;
+        private object _currentTimeReceiver;
+        private object _playbackCommandReceiver;
 
         private IContainer components;
         private RadPanel radPanel1;
@@ -127,10 +129,10 @@ namespace ManagementToolbox.Controls.Video
             try
             {
                 // Register handler for Clients 'Current time/date' messages
-                EnvironmentManager.Instance.RegisterReceiver(new MessageReceiver(OnCurrentTimeIndication), new MessageIdFilter(MessageId.Control.ImageInfoChangedIndication));
+                _currentTimeReceiver = EnvironmentManager.Instance.RegisterReceiver(new MessageReceiver(OnCurrentTimeIndication), new MessageIdFilter(MessageId.Control.ImageInfoChangedIndication));
 
                 // Register handler for playback messages send in clients for playback control
-                object playbackCommandReceiver = EnvironmentManager.Instance.RegisterReceiver(new MessageReceiver(OnPlaybackCommand), new MessageIdFilter(MessageId.System.PlaybackCommand));
+                _playbackCommandReceiver = EnvironmentManager.Instance.RegisterReceiver(new MessageReceiver(OnPlaybackCommand), new MessageIdFilter(MessageId.System.PlaybackCommand));
 
                 Text = _deviceModel.Name;
 
@@ -516,6 +518,17 @@ namespace ManagementToolbox.Controls.Video
         {
             try
             {
+                if (_currentTimeReceiver != null)
+                {
+                    EnvironmentManager.Instance.UnRegisterReceiver(_currentTimeReceiver);
+                    _currentTimeReceiver = null;
+                }
+                if (_playbackCommandReceiver != null)
+                {
+                    EnvironmentManager.Instance.UnRegisterReceiver(_playbackCommandReceiver);
+                    _playbackCommandReceiver = null;
+                }
+
                 // The FQID is set to null after release so that a second Unload does not release
                 // it twice.
                 if (_playbackControllerFqid != null)
