@@ -73,7 +73,7 @@ namespace ManagementToolbox.Extensions
                 if (checkedItems > 1)
                 {
                     //* Measure the actual text ellements so we do not overflow
-                    var measuredSize = TextRenderer.MeasureText(string.Join("; ", control.CheckedItems.Select(c => c.Text)), control.Font, new Size(control.Width, 0), TextFormatFlags.WordBreak);
+                    var measuredSize = TextRenderer.MeasureText(string.Join("; ", control.CheckedItems.Select(c => c.Text)), control.Font);
                     // Adjust for five additional charactets -  "; " separators.
                     var offsetSelected = control.Width - (checkedItems * 5);
                     textIsOkToDisplay = measuredSize.Width < offsetSelected;
