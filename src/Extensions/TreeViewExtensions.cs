@@ -513,8 +513,8 @@ namespace ManagementToolbox.Extensions
 
         private static bool IsMatch(bool enabled, bool enabledOnly)
         {
-            // With enabledOnly false this matches only disabled nodes, not all nodes.
-            return enabled == enabledOnly;
+            // With enabledOnly false this matches all nodes; otherwise only enabled nodes.
+            return !enabledOnly || enabled;
         }
 
         private static bool IsMatch(NodeType type, List<NodeType> types)
