@@ -76,8 +76,8 @@ namespace ManagementToolbox.Helpers
                 return string.Empty;
             }
 
-            // Returns the second non-empty piece after splitting on the listed separators.
-            return url.Split(new string[] {@"http\://", ":"}, StringSplitOptions.RemoveEmptyEntries)[1];
+            // Returns the first non-empty piece after splitting on the listed separators.
+            return url.Split(new string[] {"http://", ":"}, StringSplitOptions.RemoveEmptyEntries)[0];
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace ManagementToolbox.Helpers
         /// <returns></returns>
         public static Uri ResolveAddress(string address)
         {
-            return address.StartsWith("http://") ? new Uri(address) : new Uri("http://" + address);
+            return address.StartsWith("http://") || address.StartsWith("https://") ? new Uri(address) : new Uri("http://" + address);
         }
 
         /// <summary>
