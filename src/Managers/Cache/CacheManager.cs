@@ -117,12 +117,11 @@ namespace ManagementToolbox.Managers.Cache
                 if (isDeleted)
                 {
 
-                    // The two Name filters require a node name equal to both the server id and the
-                    // hardware id, so they only match when those ids are equal.
-                    serverSite
+                    // The hardware node is looked up by its id below the node of its server.
+                    FindNodes(serverSite
                         .ServerNodes
-                        .Where(n => n.Name.Equals(model.ServerId))
-                        .Where(n => n.Name.Equals(hardwareId))
+                        .Where(n => n.Name.Equals(model.ServerId)), hardwareId)
+                        .ToList()
                         .ForEach(n => n.Remove());
 
                     // ToList forces the lazy Select to run. Without it, RemoveAll on the nested
@@ -139,10 +138,10 @@ namespace ManagementToolbox.Managers.Cache
                     site.Devices.RemoveAll(h => h.HardwareId.Equals(hardwareId));
                 }
 
-                serverSite
+                FindNodes(serverSite
                     .ServerNodes
-                    .Where(n => n.Name.Equals(model.ServerId))
-                    .Where(n => n.Name.Equals(hardwareId))
+                    .Where(n => n.Name.Equals(model.ServerId)), hardwareId)
+                    .ToList()
                     .ForEach(n =>
                 {
                     n.Text = model.HardwareName; 
@@ -266,13 +265,12 @@ namespace ManagementToolbox.Managers.Cache
 
                 if (isDeleted)
                 {
-                    // The three chained Name filters only match a node whose name equals the
-                    // server, hardware and device ids at once.
-                    serverSite
+                    // The device node is looked up by its id below its hardware node, which is
+                    // looked up below the node of its server.
+                    FindNodes(FindNodes(serverSite
                         .ServerNodes
-                        .Where(n => n.Name.Equals(model.ServerId))
-                        .Where(n => n.Name.Equals(model.HardwareId))
-                        .Where(n => n.Name.Equals(model.DeviceId))
+                        .Where(n => n.Name.Equals(model.ServerId)), model.HardwareId), model.DeviceId)
+                        .ToList()
                         .ForEach(n => n.Remove());
 
                     // The inner and outer ToList calls force the nested RemoveAll calls to run.
@@ -293,11 +291,10 @@ namespace ManagementToolbox.Managers.Cache
                 }
                 else
                 {
-                    serverSite
+                    FindNodes(FindNodes(serverSite
                         .ServerNodes
-                        .Where(n => n.Name.Equals(model.ServerId))
-                        .Where(n => n.Name.Equals(model.HardwareId))
-                        .Where(n => n.Name.Equals(model.DeviceId))
+                        .Where(n => n.Name.Equals(model.ServerId)), model.HardwareId), model.DeviceId)
+                        .ToList()
                         .ForEach(n =>
                     {
                         n.Text = model.Name;
@@ -375,6 +372,25 @@ namespace ManagementToolbox.Managers.Cache
 			}
 
 			return index;
+		}
+
+		/// <summary>
+		/// Returns the given nodes and their descendants whose Name equals the given id.
+		/// </summary>
+		private static System.Collections.Generic.IEnumerable<CustomRadTreeNode> FindNodes(System.Collections.Generic.IEnumerable<CustomRadTreeNode> nodes, object name)
+		{
+			foreach (var node in nodes)
+			{
+				if (node.Name.Equals(name))
+				{
+					yield return node;
+				}
+
+				foreach (var child in FindNodes(node.Nodes.OfType<CustomRadTreeNode>(), name))
+				{
+					yield return child;
+				}
+			}
 		}
 
         /// <summary>
