@@ -80,21 +80,24 @@ namespace ManagementToolbox.Managers.Connector
                     CreatedBy = $"{session.LoginSettings.UserName} [{session.LoginSettings.UserIdentity}]"
                 };
 
-                // The returned task is neither awaited nor inspected, so the "registered" log line
-                // only means the request was started. Failures inside the task never reach the
-                // catch blocks here.
+                // The returned task is waited on, so the "registered" log line follows the service's
+                // answer. Failures inside the task reach the catch blocks here wrapped in an
+                // AggregateException.
                 var data = _torneTro.Events(model.SiteId).RegisterHardwareAsync(session.LoginSettings.Token, request, CancellationToken.None);
+                data.Wait();
                 Logger.Info($"RegisterEventListener for {model.Name} and IP: {model.IpAddress} has registered.");
             }
             catch (AggregateException ae)
             {
                 Logger.Error($"RegisterEventListener for {model.Name} and IP: {model.IpAddress} is failed.");
                 Logger.Error(ae.InnerExceptions);
+                model.SaveStatusMessage = $"Event registration failed: {ae.InnerException?.Message ?? ae.Message}";
             }
             catch (Exception ex)
             {
                 Logger.Error($"RegisterEventListener for {model.Name} and IP: {model.IpAddress} is failed.");
                 Logger.Error(ex.Message);
+                model.SaveStatusMessage = $"Event registration failed: {ex.Message}";
             }
         }
 
@@ -118,9 +121,10 @@ namespace ManagementToolbox.Managers.Connector
                     CreatedBy = $"{session.LoginSettings.UserName} @ {session.LoginSettings.UserIdentity}"
                 };
 
-                // This is not awaited either, so "finished" is logged before the service has
+                // This is waited on as well, so "finished" is logged after the service has
                 // answered.
                 var data = _torneTro.Events(model.SiteId).UpdateRegisteredHardwareAsync(session.LoginSettings.Token, request, CancellationToken.None);
+                data.Wait();
                 Logger.Info($"UpdatedRegisteredEvent with for {model.Name} and IP: {model.IpAddress} and Id: {model.Id} has finished.");
             }
             catch (AggregateException ae)
