@@ -160,7 +160,13 @@ namespace ManagementToolbox.Managers
                 }
 
                 property.Value = isEnabled ? SettingOn : SettingOff;
-                client.SetItem(settings);
+                var saved = client.SetItem(settings);
+                if (saved == null || !saved.ValidatedOk)
+                {
+                    Logger.Warn($"HTTPS of {hardware.Name} ({hardware.Id}) was not accepted");
+                    return false;
+                }
+
                 Logger.Info($"HTTPS of {hardware.Name} turned {(isEnabled ? "on" : "off")}");
                 return true;
             }

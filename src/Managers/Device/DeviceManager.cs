@@ -152,6 +152,13 @@ namespace ManagementToolbox.Managers.Device
 				// back to the server.
 				test.Value = _driver.HaloDriverConfig.ConnectionUriValue;
 				var status = client.SetItem(device);
+				if (status == null || !status.ValidatedOk)
+				{
+					result.ErrorText = "Camera driver settings were not accepted: " + model.Name;
+					result.Status = Enum.NotificationType.MessageError;
+					Logger.Info(result.ErrorText);
+					return result;
+				}
 				result.Status = Enum.NotificationType.MessageSuccess;
 				
 			}
@@ -241,8 +248,26 @@ namespace ManagementToolbox.Managers.Device
 							RecursiveSetting(device, deviceSetting, streamId, device.ResolutionId, device.ResolutionValue);
 							RecursiveSetting(device, deviceSetting, streamId, device.StreamingModeId, device.StreamingModeName);
 							var result = client.SetItem(deviceSetting);
-							_cache.UpdateHardwareSettingsCache(device);
-							Interlocked.Increment(ref _totalComplete);
+							if (result != null && result.ValidatedOk)
+							{
+								_cache.UpdateHardwareSettingsCache(device);
+								Interlocked.Increment(ref _totalComplete);
+							}
+							else
+							{
+								lock (_results)
+								{
+									_results.Results.Add(new ResultEntryModel
+									{
+										Name = device.Name,
+										GroupingName = device.StreamName,
+										Address = device.Address,
+										ErrorText = "Driver settings were not accepted"
+									});
+								}
+
+								Interlocked.Increment(ref _totalFailed);
+							}
 						}
 						else
 						{
@@ -395,8 +420,9 @@ namespace ManagementToolbox.Managers.Device
 				}
 				else
 				{
-					motionSetting = consolSettings.FirstOrDefault(x => x.DisplayName.Equals(item.DisplayName));
-					contains = motionSetting != null && motionSetting.Name.Equals(item.Name, StringComparison.InvariantCultureIgnoreCase);
+					motionSetting = consolSettings.FirstOrDefault(x => x.DisplayName.Equals(item.DisplayName) &&
+						x.Name.Equals(item.Name, StringComparison.InvariantCultureIgnoreCase));
+					contains = motionSetting != null;
 				}
 
 				if (contains)
