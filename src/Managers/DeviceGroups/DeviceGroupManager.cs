@@ -28,6 +28,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
         int _threadsPerCpu;
         int _validGroupDeviceCount = 0;
         int _tasks;
+        private readonly object _groupNodesLock = new object();
         public int TotalCameraCount = 0;
 
         public DeviceGroupManager(IMilestoneDataProvider data, ITreeNodeProvider nodes)
@@ -102,7 +103,11 @@ namespace ManagementToolbox.Managers.DeviceGroups
                 var model = deviceGroup as DeviceGroupModel;
                 if (model != null)
                 {
-                    _data.Sites[model.SiteId].GroupNodes.Add(_nodes.CreateTopGroupNode(model, true));
+                    var node = _nodes.CreateTopGroupNode(model, true);
+                    lock (_groupNodesLock)
+                    {
+                        _data.Sites[model.SiteId].GroupNodes.Add(node);
+                    }
 
                 }
             }
@@ -142,7 +147,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
                 }
 
                 // search for the node and continue to next child if available
-                var childCameraGroup = parentGroup;
+                CameraGroup childCameraGroup = null;
                 // Only direct children are searched here.
                 foreach (var child in parentGroup.CameraGroupFolder.CameraGroups)
                 {
@@ -154,8 +159,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
                     }
                 }
 
-                // When no child matches, the path is left unchanged and the same group is searched
-                // again.
+                // When no child matches, there is no group to search and null is returned.
                 return GetDeviceGroup(childCameraGroup, deviceGroupPath);
             }
             catch (Exception ex)

@@ -495,7 +495,10 @@ namespace ManagementToolbox.Managers.Hardwares
 					if (serverNode != null)
 					{
 						LoadHardware(site.Id, server, serverNode);
-						_data.Sites[site.Id].ServerNodes.Add(serverNode);
+						lock (_data.Sites[site.Id].ServerNodes)
+						{
+							_data.Sites[site.Id].ServerNodes.Add(serverNode);
+						}
 					}
 				}
 			}

@@ -33,10 +33,14 @@ namespace ManagementToolbox.Tests.DeviceGroups
         {
             var parent = _site.Group("Building A");
             var id = _site.Controller.Grouping.SaveCameraGroup(new DeviceGroupModel { Name = "Stairs", SiteId = _site.SiteId, ParentId = parent.Id, Path = parent.Path });
+            // A parent that is no longer in its path gets no group.
+            var orphan = _site.Controller.Grouping.SaveCameraGroup(new DeviceGroupModel { Name = "Roof", SiteId = _site.SiteId, Path = parent.Path + @"\" + Guid.NewGuid() });
 
             _site.Reload();
             Assert.Equal(parent.Id, _site.Group("Stairs").ParentId);
             Assert.Equal(id, _site.Group("Stairs").Id);
+            Assert.True(string.IsNullOrEmpty(orphan));
+            Assert.Null(_site.Group("Roof"));
         }
 
         [Fact]
