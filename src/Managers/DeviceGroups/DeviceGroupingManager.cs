@@ -103,8 +103,10 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _requestModelsCount = request.SelectionCount;
             // Scales the caller's completed selection count onto the larger total that also
             // includes group members. For example, 5 of 10 done with a total of 30 starts at 15.
-            // Convert.ToInt16 throws when the result exceeds 32767.
-            _saveCompleted = Convert.ToInt16(((double)totalCompleted / _requestModelsCount) * _requestTotalToUpdate);
+            // With no selected items the completed count is used as it is.
+            _saveCompleted = _requestModelsCount == 0
+                ? totalCompleted
+                : Convert.ToInt32(((double)totalCompleted / _requestModelsCount) * _requestTotalToUpdate);
 
 
             // Returns before touching doneEvent when no group has members, so the caller's event

@@ -9,6 +9,7 @@ using ManagementToolbox.Enum;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Views;
 using TaltaVo.Models;
+using TaltaVo.Models.Request;
 using Xunit;
 using static ManagementToolbox.Tests.Support.WinFormsThread;
 
@@ -145,6 +146,21 @@ namespace ManagementToolbox.Tests.DeviceGroups
             var halo = _site.Site.Devices.First(d => d.Name == "Halo Sensor 1");
             var group = _site.Group("Model-" + halo.ModelName);
             Assert.Equal(new[] { "Halo Sensor 1", "Halo Sensor 2" }, group.Members.Select(m => m.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void SavesAutoGroupMembersWithNoCameraSelected()
+        {
+            var dock = _site.Site.Devices.Single(d => d.Name == "Dock");
+            var group = (DeviceGroupModel)_site.Group("Floor 1").Clone();
+            group.Members.Add(new DeviceMemberModel { Id = dock.DeviceId, Name = dock.Name, SiteId = _site.SiteId });
+            var request = new UpdateDeviceGroupsRequest { SiteId = _site.SiteId, SelectionCount = 0 };
+            request.DeviceGroups.Add(group);
+            using (var done = new System.Threading.ManualResetEvent(false))
+                _site.Controller.Grouping.SaveDeviceGroupsWorker(request, 0, Worker(), done);
+
+            _site.Reload();
+            Assert.Contains(_site.Group("Floor 1").Members, m => m.Name == "Dock");
         }
 
         [Fact]
