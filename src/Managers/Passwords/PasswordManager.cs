@@ -315,7 +315,8 @@ namespace ManagementToolbox.Managers.Passwords
                             // server-side change. A false result stops the change for that model.
                             currentPasswordIsSynchronized = _checkHardwarePassword(passwordUpdateModel);
                             if (currentPasswordIsSynchronized)
-                                UpdatedHardwarePasswords.Add(passwordUpdateModel);
+                                lock (UpdatedHardwarePasswords)
+                                    UpdatedHardwarePasswords.Add(passwordUpdateModel);
                         }
                     }
 
@@ -335,8 +336,9 @@ namespace ManagementToolbox.Managers.Passwords
                             Interlocked.Increment(ref _totalComplete);
                             // The model may already have been added after a successful check. The
                             // test avoids listing it twice.
-                            if (!UpdatedHardwarePasswords.Contains(passwordUpdateModel))
-                                UpdatedHardwarePasswords.Add(passwordUpdateModel);
+                            lock (UpdatedHardwarePasswords)
+                                if (!UpdatedHardwarePasswords.Contains(passwordUpdateModel))
+                                    UpdatedHardwarePasswords.Add(passwordUpdateModel);
                         }
                         else if (task.State == StateEnum.Error)
                         {
@@ -455,7 +457,7 @@ namespace ManagementToolbox.Managers.Passwords
                 {
                     url = $"{address}Admin_Password.cgi" +
                           $"?authuser={hardware.UserName}" +
-                          $"&oldpwd={model.Username}" +
+                          $"&oldpwd={WebUtility.UrlEncode(plainText)}" +
                           $"&pwd1={newPassword}" +
                           $"&pwd2={newPassword}";
                 }
@@ -467,7 +469,7 @@ namespace ManagementToolbox.Managers.Passwords
                     var digestHeaderModel = _digestProvider.GetDigestHeaderModel(
                         model.IpAddress, 
                         model.Username, 
-                        model.PasswordPlainText,
+                        plainText,
                         "Security/users?format=json", 
                         "POST");
 
@@ -475,8 +477,8 @@ namespace ManagementToolbox.Managers.Passwords
                     var json = JsonConvert.SerializeObject(
                         new HaloPasswordModel()
                         {
-                            username = "username",
-                            password = newPassword,
+                            username = model.Username,
+                            password = model.PasswordUpdated,
                             role = "Admin"
                         }, SellaVel.GetJsonSerializeSettings());
 
