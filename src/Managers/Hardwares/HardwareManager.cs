@@ -204,7 +204,10 @@ namespace ManagementToolbox.Managers.Hardwares
 				lock (_hardwareList)
 				{
 					KeyValuePair<RecordingServer, Hardware> hardware = _recorder.GetHardware(siteId, serverId, parentId);
-					_hardwareList.Add(hardware);
+					if (hardware.Key != null && hardware.Value != null)
+					{
+						_hardwareList.Add(hardware);
+					}
 					oldServerId = serverId;
 					oldParentId = parentId;
 				}

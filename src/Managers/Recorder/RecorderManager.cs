@@ -65,8 +65,9 @@ namespace ManagementToolbox.Managers.Recorder
                 var firstOrDefault = recordingServer?.HardwareFolder.Hardwares.FirstOrDefault(c => c.Id.Equals(hardwareId, StringComparison.InvariantCultureIgnoreCase));
                 hardware = new KeyValuePair<RecordingServer, Hardware>(recordingServer, firstOrDefault);
 
-                // Each looked-up pair is appended to the site's list, so later calls for the same
+                // Each found pair is appended to the site's list, so later calls for the same
                 // ids find it in the cache without scanning the hardware folders.
+                if (firstOrDefault == null) return hardware;
                 if (_recorderServerHardwareCache.ContainsKey(siteId))
                 {
                     _recorderServerHardwareCache[siteId].Add(hardware);

@@ -38,5 +38,26 @@ namespace ManagementToolbox.Tests.HardwareEdit
 
             Assert.DoesNotContain("Parking", Store.Read(d => d.SiteById(_site.SiteId).AllHardware.Select(h => h.Name).ToList()));
         }
+
+        [Fact]
+        public void HardwareListedAfterMissingHardwareIsStillDeleted()
+        {
+            var parking = _site.Devices.First(d => d.HardwareName == "Parking");
+            var gone = new DeviceModel { ServerId = parking.ServerId, HardwareId = Guid.NewGuid().ToString(), HardwareName = "Gone", Uri = "http://10.9.9.9/" };
+
+            WinFormsThread.Run(_ =>
+            {
+                using (var form = new HardwareDeleteForm())
+                {
+                    form.Initialize(_site.SiteId, _site.Controller, new[] { gone, parking });
+                    var result = form.Delete(new BackgroundWorker { WorkerReportsProgress = true });
+
+                    Assert.Equal(1, result.TotalComplete);
+                    Assert.Equal("Gone", Assert.Single(result.Results).Name);
+                }
+            });
+
+            Assert.DoesNotContain("Parking", Store.Read(d => d.SiteById(_site.SiteId).AllHardware.Select(h => h.Name).ToList()));
+        }
     }
 }
