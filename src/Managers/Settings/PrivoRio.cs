@@ -242,6 +242,8 @@ namespace ManagementToolbox.Managers.Settings
             Config.SmtpPassword = settings.SmtpPassword;
             Config.SmtpPort = settings.SmtpPort;
             Config.SmtpConnectionType = settings.SmtpConnectionType;
+
+            UpdateEmailserverConfigFromFile();
         }
 
         private void CreateWatcher(string folder)
