@@ -323,7 +323,8 @@ namespace ManagementToolbox.Providers.Client
                                                groupModel.Id,
                                                groupId);
 
-                rootNode.Nodes.Add(memberNode);
+                if (memberNode != null)
+                    rootNode.Nodes.Add(memberNode);
             }
         }
         #endregion
