@@ -82,7 +82,7 @@ namespace ManagementToolbox.Views
                     }
                     else
                     {
-                        settingDefinitions = hardware.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.CodecTypeList;
+                        settingDefinitions = hardware?.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.CodecTypeList;
                         defaultValue = settingDefinitions?.FirstOrDefault()?.DefaultValue;
                         // Codec matching is by substring, so the first definition whose value
                         // contains the stream codec wins.
@@ -91,14 +91,14 @@ namespace ManagementToolbox.Views
                     }
                     break;
                 case SettingType.FPS:
-                    settingDefinitions = hardware.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.FpsList;
+                    settingDefinitions = hardware?.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.FpsList;
                     stCurrentValue = stream.Fps;
                     // ONVIF drivers take the default from the definition whose value contains
                     // "MaximumFPS". Other drivers take it from the first FPS definition.
                     stDefaultValue = device.DriverName.ToLower().Contains("onvif") ? settingDefinitions?.FirstOrDefault(x => x.SettingValue.Contains("MaximumFPS"))?.DefaultValue : settingDefinitions?.FirstOrDefault()?.DefaultValue;
                     break;
                 case SettingType.RESOLUTION:
-                    settingDefinitions = hardware.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.ResolutionTypeList;
+                    settingDefinitions = hardware?.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.ResolutionTypeList;
                     defaultValue = settingDefinitions?.FirstOrDefault()?.DefaultValue;
                     // The match is a substring test on Name. When no definition contains the
                     // stream's resolution, the current value falls back to the default's display
@@ -114,7 +114,7 @@ namespace ManagementToolbox.Views
                     stDefaultValue = settingDefinitions?.FirstOrDefault(x => x.SettingValue == defaultValue)?.DisplayName;
                     break;
                 case SettingType.MODE:
-                    settingDefinitions = hardware.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.StreamingModeList;
+                    settingDefinitions = hardware?.Streams?.FirstOrDefault(x => x.Name.Equals(stream.Name))?.StreamingModeList;
                     defaultValue = settingDefinitions?.FirstOrDefault()?.DefaultValue;
                     stCurrentValue = settingDefinitions?.FirstOrDefault(x => x.SettingValue.Contains(device.StreamingMode))?.DisplayName;
                     stDefaultValue = settingDefinitions?.FirstOrDefault(x => x.SettingValue == defaultValue)?.DisplayName;
@@ -237,7 +237,7 @@ namespace ManagementToolbox.Views
 
             // With no stream chosen, the full setting list is shown and the previous setting is
             // reselected if it is still present.
-            if (cmbView.SelectedIndex < 0)
+            if (cmbView.SelectedIndex < 0 || cmbView.SelectedItem == streamList.FirstOrDefault())
             {
                 cmbSetting.DataSource = settingList;
                 var cmbSettingIndex = IndexOf(selectedSetting, settingList);
