@@ -63,9 +63,9 @@ namespace ManagementToolbox.Views
                 isStreamType = true;
             }
 
-            // streamData is dereferenced here, so for any type other than Record2 this relies on a
-            // stream being selected.
-            if (_type != SettingType.Record2)
+            // streamData is dereferenced here, so for any type other than Record2 this filter only
+            // runs when a stream is selected.
+            if (_type != SettingType.Record2 && streamData != null)
             {
                 // Hwid holds a comma-separated list of device ids; with "1,5" only rows whose
                 // DeviceId is 1 or 5 stay.
