@@ -923,7 +923,7 @@ namespace ManagementToolbox.Views
             0,
             0});
             this._numericFps.Minimum = new decimal(new int[] {
-            4096,
+            1,
             0,
             0,
             0});
