@@ -553,8 +553,9 @@ namespace ManagementToolbox.Views
             var login = row.Username;
             if (!LoginSameAsNewPass(login, newPassword))
             {
-                _catchLoginMessage.Add(index, _errorMsgForLogin);
+                _catchLoginMessage[index] = _errorMsgForLogin;
                 row.PasswordUpdated = _errorMsgForLogin;
+                row.Dirty = false;
                 return;
             }
 
@@ -564,8 +565,9 @@ namespace ManagementToolbox.Views
                 {
                     if (!MatchPasswordCriteriaForAxisC5535(login, newPassword))
                     {
-                        _catchLoginMessage.Add(index, _errorMsgForLogin);
+                        _catchLoginMessage[index] = _errorMsgForLogin;
                         row.PasswordUpdated = _errorMsgForLogin;
+                        row.Dirty = false;
                         return;
                     }
                 }
@@ -575,8 +577,9 @@ namespace ManagementToolbox.Views
             {
                 if (!MatchPasswordCriteriaForCanon(login, newPassword))
                 {
-                    _catchLoginMessage.Add(index, _errorMsgForLogin);
+                    _catchLoginMessage[index] = _errorMsgForLogin;
                     row.PasswordUpdated = _errorMsgForLogin;
+                    row.Dirty = false;
                     return;
                 }
             }

@@ -30,6 +30,7 @@ namespace ManagementToolbox.Tests.Passwords
                 site.LoadDevices();
                 List<PasswordUpdateModel> refused = null, accepted = null;
                 List<string> statuses = null, counts = new List<string>();
+                List<bool> dirtyAfterLaterRefusal = null;
                 bool reviewAfterRefusal = true, reviewAfterAcceptance = false, closed = false;
 
                 Run(host =>
@@ -68,6 +69,14 @@ namespace ManagementToolbox.Tests.Passwords
                         accepted = Rows(Field<DataGridView>(form, "_dgvHardwares"));
                         reviewAfterAcceptance = review.Enabled;
 
+                        // Refused after it was accepted: the rows are no longer changed, so the refusal is never sent.
+                        SetPassword(form, "root");
+                        Field<Button>(form, "_btnSelectAll").PerformClick();
+                        Field<Button>(form, "_btnSelectAll").PerformClick();
+                        dirtyAfterLaterRefusal = Rows(Field<DataGridView>(form, "_dgvHardwares")).Select(r => r.Dirty).ToList();
+                        SetPassword(form, "N3w-Secret!42");
+                        Field<Button>(form, "_btnSelectAll").PerformClick();
+
                         review.PerformClick();
                         review.PerformClick();
                     });
@@ -85,6 +94,7 @@ namespace ManagementToolbox.Tests.Passwords
 
                 Assert.All(accepted, r => Assert.True(r.Dirty));
                 Assert.True(reviewAfterAcceptance);
+                Assert.Equal(new[] { false, false }, dirtyAfterLaterRefusal);
                 Assert.Equal("N3w-Secret!42", StoredPassword(site, "Parking"));
                 Assert.Equal("N3w-Secret!42", StoredPassword(site, "Dock"));
                 Assert.Equal("pass11", StoredPassword(site, "Entrance"));
