@@ -31,7 +31,7 @@ namespace ManagementToolbox
         /// Supplies the license, the login controller, the settings controller and the global view
         /// used by this form.
         /// </summary>
-        private readonly IBriroVan _controller;
+        private readonly IApplicationController _controller;
 
         /// <summary>
         /// Key of the tab currently being logged in. It is also that tab's Name, so it links the
@@ -103,7 +103,7 @@ namespace ManagementToolbox
 
         #region Constructor
 
-        public ConnectorApp(IBriroVan controller)
+        public ConnectorApp(IApplicationController controller)
         {
             _controller = controller;
 
@@ -141,7 +141,7 @@ namespace ManagementToolbox
         private void LoginController_AddNewTabEvent(object sender, EventArgs e)
         {
             _isStart = true;
-            IBriroVan_AddNewTabEvent(null, null);
+            IApplicationController_AddNewTabEvent(null, null);
         }
 
         private void SetControlBoxAndGlobalControlBehavior()
@@ -206,7 +206,7 @@ namespace ManagementToolbox
             // selection.
             ToggleTabActiveState(false);
 
-            IBriroVan_AddNewTabEvent(null, e.ManagedSiteAddress);
+            IApplicationController_AddNewTabEvent(null, e.ManagedSiteAddress);
         }
 
         private void aboutMenuItem_Click(object sender, EventArgs e)
@@ -220,7 +220,7 @@ namespace ManagementToolbox
         /// tab is created and appended. The tab buttons stay hidden until the dialog closes, so no
         /// second login can start.
         /// </summary>
-        private void IBriroVan_AddNewTabEvent(RadTabbedFormControlTab newTab, Uri managedSiteAddress = null)
+        private void IApplicationController_AddNewTabEvent(RadTabbedFormControlTab newTab, Uri managedSiteAddress = null)
         {
             _connectingTabName = Guid.NewGuid();
 
@@ -243,7 +243,7 @@ namespace ManagementToolbox
             BoringLoginEvent.InitServerContentEvent.TaskComplete += InitServerContentEvent_TaskComplete;
 
             _loginDialog = new BoringLoginDialog { Name = "LoginScreen" };
-            _loginDialog.SetBriroVan(_controller.LoginController, _isFormActive, managedSiteAddress);
+            _loginDialog.SetController(_controller.LoginController, _isFormActive, managedSiteAddress);
             _loginDialog.FormClosed += LoginDialog_FormClosed;
 
             SetTabProperties();
@@ -601,7 +601,7 @@ namespace ManagementToolbox
 
             e.Tab.Text = "Connecting....";
 
-            IBriroVan_AddNewTabEvent(e.Tab);
+            IApplicationController_AddNewTabEvent(e.Tab);
         }
 
         private void COntrollersDll_TabRemoved(object sender, RadTabbedFormControlEventArgs e)

@@ -190,7 +190,7 @@ namespace ManagementToolbox
             container.Register<ICameraReportController, CameraReportController>(Lifestyle.Singleton);
             container.Register<IRenameDialogController, RenameDialogController>(Lifestyle.Singleton);
             container.Register<IDetailsController, DetailsController>(Lifestyle.Singleton);
-            container.Register<IBriroVan, BriroVan>(Lifestyle.Singleton);
+            container.Register<IApplicationController, ApplicationController>(Lifestyle.Singleton);
             container.Register<IGlobalViewController, GlobalViewController>(Lifestyle.Singleton);
             container.Register<INotificationsController, NotificationsController>(Lifestyle.Singleton);
             container.Register<ISiteLiveMonitorController, SiteLiveMonitorController>(Lifestyle.Singleton);

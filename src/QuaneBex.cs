@@ -32,7 +32,7 @@ namespace ManagementToolbox
         private const string SessionWarningMessage = "The login session will expire soon. Log in to the site again to keep working with it.";
         private const string SessionExpiredMessage = "The login session has expired. Close the site's tab and log in again.";
 
-        private IBriroVan _controller;
+        private IApplicationController _controller;
 
         /// <summary>
         /// Screens created so far, by sidebar entry; a screen is initialised when it joins.
@@ -86,7 +86,7 @@ namespace ManagementToolbox
         /// Registers the site with its management service client, loads its servers and devices,
         /// and starts its live-status feed. LoginModel must be set first.
         /// </summary>
-        public void LoadAndInitialzeQuaneBex(IBriroVan controller)
+        public void LoadAndInitialzeQuaneBex(IApplicationController controller)
         {
             _controller = controller;
             SiteId = LoginModel.Site.FQID.ServerId.Id;

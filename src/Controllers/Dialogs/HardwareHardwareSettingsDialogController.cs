@@ -23,7 +23,7 @@ namespace ManagementToolbox.Controllers.Dialogs
 
         /// <summary>
         /// Parameters are stored in the order received, with no null checks. The IPrivoRio
-        /// instance passed here is the same type of object exposed as Settings on BriroVan.
+        /// instance passed here is the same type of object exposed as Settings on ApplicationController.
         /// Whether the two share one instance depends on how the container registers it.
         /// </summary>
         public HardwareHardwareSettingsDialogController(IMilestoneDataProvider data, IImportFileManager import, IHardwareSettings hardwareSettings, IDeviceManager deviceSettings, IPrivoRio settings)

@@ -49,7 +49,7 @@ namespace ManagementToolbox.Controls.Settings
         /// managedSiteAddress when one is given. isFormActive is false for the first login, shown
         /// as a bordered modal window; later logins are embedded in a tab without a border.
         /// </summary>
-        public void SetBriroVan(ILoginDialogController controller, bool isFormActive, Uri managedSiteAddress)
+        public void SetController(ILoginDialogController controller, bool isFormActive, Uri managedSiteAddress)
         {
             _controller = controller;
 

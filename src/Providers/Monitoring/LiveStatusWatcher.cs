@@ -70,7 +70,7 @@ namespace ManagementToolbox.Providers.Monitoring
 
         #region Constructor
 
-        private LiveStatusWatcher(Guid siteId, IBriroVan controller)
+        private LiveStatusWatcher(Guid siteId, IApplicationController controller)
         {
             _siteId = siteId;
             _data = controller.Data;
@@ -88,7 +88,7 @@ namespace ManagementToolbox.Providers.Monitoring
         /// Starts watching the site, unless it is watched already. The site must have been added to
         /// the data provider. Called on the UI thread, which then receives the events.
         /// </summary>
-        public static void Start(Guid siteId, IBriroVan controller)
+        public static void Start(Guid siteId, IApplicationController controller)
         {
             lock (Watchers)
             {

@@ -7,7 +7,7 @@ using SiteStore;
 
 namespace ManagementToolbox.Tests.Toolbox
 {
-    /// <summary>The logged-in stand-in main site and the program's application controller (IBriroVan).</summary>
+    /// <summary>The logged-in stand-in main site and the program's application controller (IApplicationController).</summary>
     public sealed class ToolboxSite : SiteFixture
     {
         /// <param name="email">The e-mail provider to use instead of the program's (which sends through SMTP).</param>
@@ -15,7 +15,7 @@ namespace ManagementToolbox.Tests.Toolbox
         {
         }
 
-        public IBriroVan Controller => Get<IBriroVan>();
+        public IApplicationController Controller => Get<IApplicationController>();
 
         /// <summary>Changes the stored camera of that name (the stand-in VMS content).</summary>
         public Guid SetCameraResponding(string name, bool responding) => Store.Write(d =>

@@ -19,7 +19,7 @@ namespace ManagementToolbox.Controllers.Application
 	/// <summary>
 	/// Single access point to the application's controllers, providers and settings.
 	/// </summary>
-	public interface IBriroVan
+	public interface IApplicationController
 	{
 		IMilestoneDataProvider Data { get; }
 

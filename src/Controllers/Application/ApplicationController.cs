@@ -19,7 +19,7 @@ namespace ManagementToolbox.Controllers.Application
     /// <summary>
     /// Primary controller class that acts as the main orchestrator and action-point for all view-to-service interaction.
     /// </summary>
-    public class BriroVan : IBriroVan
+    public class ApplicationController : IApplicationController
     {
         /// <summary>
         /// The first thirteen dependencies live in readonly fields and are fixed after
@@ -43,7 +43,7 @@ namespace ManagementToolbox.Controllers.Application
         /// This constructor takes sixteen dependencies, several of them other controllers. Every
         /// one of those must be constructible before this class can be, and none is null-checked.
         /// </summary>
-        public BriroVan(IMilestoneDataProvider data, ILoginDialogController loginController, IHardwareController hardwareController, IDeviceGroupController deviceGroupController, IDashboardViewController dashboardViewController, ICameraReportController cameraReportController, IPasswordController passwordController, IServiceClientProvider service, IGlobalViewController globalView, IEmailProvider email, ILicenseProvider license, IPrivoRio settings, ISettingsDialogController settingsController, IScheduledReportsController scheduledReportsController, ISiteManagerController siteManagerController, IHealthController healthController)
+        public ApplicationController(IMilestoneDataProvider data, ILoginDialogController loginController, IHardwareController hardwareController, IDeviceGroupController deviceGroupController, IDashboardViewController dashboardViewController, ICameraReportController cameraReportController, IPasswordController passwordController, IServiceClientProvider service, IGlobalViewController globalView, IEmailProvider email, ILicenseProvider license, IPrivoRio settings, ISettingsDialogController settingsController, IScheduledReportsController scheduledReportsController, ISiteManagerController siteManagerController, IHealthController healthController)
         {
             _data = data;
             _email = email;
