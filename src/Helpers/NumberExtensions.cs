@@ -6,11 +6,11 @@ namespace ManagementToolbox.Helpers
     public static class NumberExtensions
     {
         /// <summary>
-        /// Divides and rounds up, as SellaVel.DivRoundUp: for example 7.DivRoundUp(2) is 4.
+        /// Divides and rounds up, as CommonHelper.DivRoundUp: for example 7.DivRoundUp(2) is 4.
         /// </summary>
         public static int DivRoundUp(this int dividend, int divisor)
         {
-            return SellaVel.DivRoundUp(dividend, divisor);
+            return CommonHelper.DivRoundUp(dividend, divisor);
         }
     }
 }

@@ -120,7 +120,7 @@ namespace ManagementToolbox.Managers
                     return first && second;
                 }
 
-                var property = SellaVel.GetProperty(item.Properties, typeId, streamId ?? string.Empty);
+                var property = CommonHelper.GetProperty(item.Properties, typeId, streamId ?? string.Empty);
                 if (property == null)
                 {
                     Logger.Warn($"Setting {typeId} of stream {streamId} not found for {device?.Name}");

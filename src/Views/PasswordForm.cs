@@ -333,7 +333,7 @@ namespace ManagementToolbox.Views
                                !_isFormLoaded;
                 var hardwarePassword = GetHardwarePassword(item);
 
-                var synSupported = SellaVel.IsSyncAvailable(item.CameraBrand, item.ModelName);
+                var synSupported = CommonHelper.IsSyncAvailable(item.CameraBrand, item.ModelName);
 
                 ApplyStatusIcon(item, selected);
 

@@ -127,7 +127,7 @@ namespace ManagementToolbox.Controls.Analytics
         private void LookupCameraGroups()
         {
             loadCountToolStripComboBox.ShowItemToolTips = true;
-            loadCountToolStripComboBox.Items.AddRange(DorreVia.CameraStorageTopCount());
+            loadCountToolStripComboBox.Items.AddRange(DropdownLists.CameraStorageTopCount());
             serverListToolStripComboBox.Invoke(new MethodInvoker(() => { loadCountToolStripComboBox.Text = $"{DashboardViewController.Settings.Config.CameraStorageDefaultTopCount}"; }));
         }
         
@@ -137,13 +137,13 @@ namespace ManagementToolbox.Controls.Analytics
         private void PopulateCameraGroups()
         {
             serverListToolStripComboBox.ShowItemToolTips = true;
-            serverListToolStripComboBox.Items.Add(SellaVel.GetMenuItem(AllServersText, string.Empty));
+            serverListToolStripComboBox.Items.Add(CommonHelper.GetMenuItem(AllServersText, string.Empty));
 
             // Items are added in the same order as the site's Servers list, after the "All
             // Servers" entry.
             foreach (ServerModel server in DashboardViewController.Data.Sites[currentSiteId].Servers)
             {
-                serverListToolStripComboBox.Items.Add(SellaVel.GetMenuItem(server.Name, server.Id));
+                serverListToolStripComboBox.Items.Add(CommonHelper.GetMenuItem(server.Name, server.Id));
             }
 
             serverListToolStripComboBox.Invoke(new MethodInvoker(() => { serverListToolStripComboBox.Text = AllServersText; }));
@@ -198,7 +198,7 @@ namespace ManagementToolbox.Controls.Analytics
             // example, 25 servers with a batch of 10 gives 3 buckets. With no servers the result
             // is 0. In that case bucket 1 computes zero items, sets the stop event and returns
             // without waiting.
-            threadCount = SellaVel.DivRoundUp(threadServerCount, _maxBatch);
+            threadCount = CommonHelper.DivRoundUp(threadServerCount, _maxBatch);
             // completedServerLoads now holds 1, which is the number of the first bucket to run.
             // Each thread-pool bucket that completes moves it forward by one.
             completedServerLoads++;

@@ -140,14 +140,14 @@ namespace ManagementToolbox.Controls.Analytics
 
         private void SetDefaultStorageThreshold()
         {
-            cbxThreshold.Items.AddRange(ManagementToolbox.Helpers.DorreVia.RecorderStorageThreshold());
+            cbxThreshold.Items.AddRange(ManagementToolbox.Helpers.DropdownLists.RecorderStorageThreshold());
             cbxThreshold.Text = $"{_dashboardViewManager.Settings.Config.StorageHealthDefaultThreshold}%";
             cbxThreshold.ShowItemToolTips = true;
         }
 
         private void SetDefaultStorageType()
         {
-            cbxStorageType.Items.AddRange(ManagementToolbox.Helpers.DorreVia.RecorderStorageTypes());
+            cbxStorageType.Items.AddRange(ManagementToolbox.Helpers.DropdownLists.RecorderStorageTypes());
 
             var item = cbxStorageType.Items.FirstOrDefault(r => r.Value.Equals(_dashboardViewManager.Settings.Config.StorageHealthDefaultStorageType));
             // If the configured type is not in the list, the first item is used. This throws if

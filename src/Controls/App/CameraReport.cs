@@ -214,7 +214,7 @@ namespace ManagementToolbox.Controls.App
             comboxBoxRecorderToDisplay.DisplayMember = "Name";
             // The site's servers come from the controller's data. The indexer requires _siteId to
             // be a key in Sites.
-            comboxBoxRecorderToDisplay.DataSource = DorreVia.ServerList(_cameraReportController.Data.Sites[_siteId].Servers);
+            comboxBoxRecorderToDisplay.DataSource = DropdownLists.ServerList(_cameraReportController.Data.Sites[_siteId].Servers);
             comboxBoxRecorderToDisplay.AddMultipleSelectionElement("Select multiple rows...", DeviceGroupsAll);
         }
 
@@ -229,7 +229,7 @@ namespace ManagementToolbox.Controls.App
             dropDownListDeviceType.DropDownStyle = RadDropDownStyle.DropDownList;
 
             // Set values
-            dropDownListDeviceType.DataSource = DorreVia.DeviceTypeList();
+            dropDownListDeviceType.DataSource = DropdownLists.DeviceTypeList();
             dropDownListDeviceType.AddMultipleSelectionElement("Select multiple rows...", "All Device Types");
         }
 

@@ -114,7 +114,7 @@ namespace ManagementToolbox.Controls.App
             _customNodes.Clear();
 
             var root = new CustomRadTreeNode { Name = _siteId.ToString(), Text = site.Name, SiteId = _siteId, Type = NodeType.Site };
-            root.Nodes.AddRange(site.ServerNodes.OrderBy(n => SellaVel.PadNumbers(n.Text ?? string.Empty)));
+            root.Nodes.AddRange(site.ServerNodes.OrderBy(n => CommonHelper.PadNumbers(n.Text ?? string.Empty)));
             hardwareTreeView.Nodes.Add(root);
             root.Expand();
 
@@ -498,7 +498,7 @@ namespace ManagementToolbox.Controls.App
 
         private static string ItemPath(CustomRadTreeNode node)
         {
-            return node.Type == NodeType.Server ? "RecordingServer[" + node.ServerId + "]" : SellaVel.GetItemPathByType(node.Type, node.Name);
+            return node.Type == NodeType.Server ? "RecordingServer[" + node.ServerId + "]" : CommonHelper.GetItemPathByType(node.Type, node.Name);
         }
 
         private void EnableWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -78,8 +78,8 @@ namespace ManagementToolbox.Controls.App
             _rows = devices
                 .GroupBy(d => d.ServerId + "|" + d.HardwareId, StringComparer.InvariantCultureIgnoreCase)
                 .Select(g => g.First())
-                .OrderBy(d => SellaVel.PadNumbers(d.ServerName ?? string.Empty))
-                .ThenBy(d => SellaVel.PadNumbers(d.HardwareName ?? string.Empty))
+                .OrderBy(d => CommonHelper.PadNumbers(d.ServerName ?? string.Empty))
+                .ThenBy(d => CommonHelper.PadNumbers(d.HardwareName ?? string.Empty))
                 .Select(d => new KeyValuePair<DeviceModel, PasswordUpdateModel>(d, new PasswordUpdateModel
                 {
                     HardwareName = d.HardwareName,

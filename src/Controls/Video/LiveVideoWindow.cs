@@ -202,7 +202,7 @@ namespace ManagementToolbox.Controls.Video
             int index = 0;
             foreach (DataType dataType in streamDataSource.GetTypes())
             {
-                streamItems.Add(SellaVel.GetMenuItem(dataType.Name, dataType.Id));
+                streamItems.Add(CommonHelper.GetMenuItem(dataType.Name, dataType.Id));
                 if (dataType.Name.Equals(defaultLiveStream?.Name, StringComparison.InvariantCultureIgnoreCase))
                 {
                     _selectedStreamIndex = index;

@@ -139,7 +139,7 @@ namespace ManagementToolbox.Managers.Device
 					return result;
 				}
 
-				var test = SellaVel.GetProperty(device.Properties, _driver.HaloDriverConfig.ConnectionUriTypeId, _driver.HaloDriverConfig.StreamId);
+				var test = CommonHelper.GetProperty(device.Properties, _driver.HaloDriverConfig.ConnectionUriTypeId, _driver.HaloDriverConfig.StreamId);
 				if (test == null)
 				{
 					result.ErrorText = "Camera driver does not contain ConnectionUri with StreamID " + _driver.HaloDriverConfig.ConnectionUriTypeId;
@@ -184,7 +184,7 @@ namespace ManagementToolbox.Managers.Device
 			_worker = worker;
 			_loadingText = "Updated Devices: ";
 			_numberOfDevices = deviceSettings.Count;
-			var workerCount = SellaVel.DivRoundUp(_numberOfDevices, 1);
+			var workerCount = CommonHelper.DivRoundUp(_numberOfDevices, 1);
 
 			_results = new ResultModel(siteId, _data.Sites[siteId].Name, _settings);
 			_results.GroupingColumnName = "Stream";
@@ -358,7 +358,7 @@ namespace ManagementToolbox.Managers.Device
 					return ret;
 				}
 
-				var prop = SellaVel.GetProperty(streamSetting.Properties, settingId, streamId);
+				var prop = CommonHelper.GetProperty(streamSetting.Properties, settingId, streamId);
 				if (prop != null)
 				{
 					prop.Value = settingValue;

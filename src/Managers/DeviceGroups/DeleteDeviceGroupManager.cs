@@ -50,7 +50,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _cameraGroups = cameraGroups.OrderBy(x => x.Level).ToList();
             LoadMembersFromGroups(_cameraGroups);
 
-            _maxFiles = SellaVel.DivRoundUp(_groupMembers.Count, 1);
+            _maxFiles = CommonHelper.DivRoundUp(_groupMembers.Count, 1);
             // With no members there is nothing to queue, and waiting on the event would never end.
             if (_maxFiles == 0) return;
             _doneEvent = new ManualResetEvent(false);
@@ -174,7 +174,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
             LoadMembersFromGroups(_deviceGroupModels);
 
             int totalMembers = _deviceGroupModels.Sum(x => x.Members.Count);
-            _maxFiles = SellaVel.DivRoundUp(totalMembers, 1);
+            _maxFiles = CommonHelper.DivRoundUp(totalMembers, 1);
             // The progress total counts one action per member plus one per group. For example, 3
             // groups holding 10 members gives 13.
             _totalActions = totalMembers + _deviceGroupModels.Count;

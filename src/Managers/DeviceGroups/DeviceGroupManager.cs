@@ -77,7 +77,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _threadingEvent = new ManualResetEvent(false);
 
             // Dividing by one yields the group count itself, so each model gets its own work item.
-            _threadsPerCpu = SellaVel.DivRoundUp(_validGroupDeviceCount, 1);
+            _threadsPerCpu = CommonHelper.DivRoundUp(_validGroupDeviceCount, 1);
 
             // Countdown of running items. It must be set before anything is queued, because the
             // first item to finish decrements it.

@@ -115,7 +115,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _opDone = doneEvent;
             // Divides by one, so this is one work item per enabled group. Each item's index
             // selects its group from _requestGroupsEnabled.
-            _opsCount = SellaVel.DivRoundUp(_requestGroupsEnabled.Count, 1);
+            _opsCount = CommonHelper.DivRoundUp(_requestGroupsEnabled.Count, 1);
             _opsToComplete = _opsCount;
 
             if (_opsCount == 0) return;
@@ -340,7 +340,7 @@ namespace ManagementToolbox.Managers.DeviceGroups
             _opDone = new ManualResetEvent(false);
             // Divides by one, so this is one work item per camera. The loop below indexes
             // _requestModels directly.
-            _opsCount = SellaVel.DivRoundUp(_requestModelsCount, 1);
+            _opsCount = CommonHelper.DivRoundUp(_requestModelsCount, 1);
             _opsToComplete = _opsCount;
 
             GroupingValueDelegate groupingDelegate;

@@ -81,12 +81,12 @@ namespace ManagementToolbox.Managers.Drivers
 				// overwritten, even when it lacks fields.
 				if (!File.Exists(haloConfigFilePath))
 				{
-					string value = JsonConvert.SerializeObject(halodrv, Formatting.Indented, SellaVel.GetJsonSerializeSettings());
+					string value = JsonConvert.SerializeObject(halodrv, Formatting.Indented, CommonHelper.GetJsonSerializeSettings());
 					File.WriteAllText(haloConfigFilePath, value);
 				}
 				// This reads back the file just written on first run, so both paths go through the
 				// same deserialize and ApplyDefaults steps.
-				HaloDriverConfig = JsonConvert.DeserializeObject<HaloDriver>(SellaVel.ReadJsonFromFile(haloConfigFilePath), SellaVel.GetJsonSerializeSettings());
+				HaloDriverConfig = JsonConvert.DeserializeObject<HaloDriver>(CommonHelper.ReadJsonFromFile(haloConfigFilePath), CommonHelper.GetJsonSerializeSettings());
 				// If the file deserializes to null, this call throws and the error is logged
 				// below, leaving HaloDriverConfig null.
 				ApplyDefaults(halodrv);

@@ -314,11 +314,11 @@ namespace ManagementToolbox.Managers.Hardwares
                     }
                 }
 
-                var configuration = JsonConvert.SerializeObject(model.HaloModel, SellaVel.GetJsonSerializeSettings());
+                var configuration = JsonConvert.SerializeObject(model.HaloModel, CommonHelper.GetJsonSerializeSettings());
                 var response = digestAuthHeaderProvider.ExecuteRequest(header, configuration);
                 // The model is replaced by the device's response to the PUT, so later steps use
                 // what the device reports back.
-                model.HaloModel = JsonConvert.DeserializeObject<HaloResponseModel>(response, SellaVel.GetJsonSerializeSettings());
+                model.HaloModel = JsonConvert.DeserializeObject<HaloResponseModel>(response, CommonHelper.GetJsonSerializeSettings());
                 model.SaveStatus = NotificationType.MessageSuccess;
 
             }
@@ -416,7 +416,7 @@ namespace ManagementToolbox.Managers.Hardwares
             try
             {
                 var header = digestAuthHeaderProvider.GetDigestHeaderModel(model.IpAddress, model.Username, model.Password, driverConfiguration.HaloDriverConfig.ApiPath, "GET");
-                return JsonConvert.DeserializeObject<HaloResponseModel>(digestAuthHeaderProvider.ExecuteRequest(header), SellaVel.GetJsonSerializeSettings());
+                return JsonConvert.DeserializeObject<HaloResponseModel>(digestAuthHeaderProvider.ExecuteRequest(header), CommonHelper.GetJsonSerializeSettings());
             }
             catch(Exception e)
             {
@@ -436,12 +436,12 @@ namespace ManagementToolbox.Managers.Hardwares
             try
             {
                 var header = digestAuthHeaderProvider.GetDigestHeaderModel(model.IpAddress, model.Username, model.Password, driverConfiguration.HaloDriverConfig.ConfigApiPath, "GET");
-                haloConfig = JsonConvert.DeserializeObject<HaloConfigResponseModel>(digestAuthHeaderProvider.ExecuteRequest(header), SellaVel.GetJsonSerializeSettings());
+                haloConfig = JsonConvert.DeserializeObject<HaloConfigResponseModel>(digestAuthHeaderProvider.ExecuteRequest(header), CommonHelper.GetJsonSerializeSettings());
                 // The first 4 characters of the serial are dropped, and the rest is converted to
                 // bytes and back again. A serial shorter than 4 characters throws here, and the
                 // exception is logged.
-                var temp = SellaVel.GetStringToBytes(haloConfig.Versions.Finfo.Serial.Substring(4, haloConfig.Versions.Finfo.Serial.Length - 4));
-                haloConfig.Versions.Finfo.Serial = SellaVel.GetBytesToString(temp);
+                var temp = CommonHelper.GetStringToBytes(haloConfig.Versions.Finfo.Serial.Substring(4, haloConfig.Versions.Finfo.Serial.Length - 4));
+                haloConfig.Versions.Finfo.Serial = CommonHelper.GetBytesToString(temp);
             }
             catch(Exception e)
             {

@@ -55,7 +55,7 @@ namespace ManagementToolbox.Managers.Hardwares
 
                 // DivRoundUp by 1 keeps the item count, so one pool work item is queued per
                 // hardware entry; for example, 5 entries give 5 work items with indexes 0 to 4.
-                _itemsPerThread = SellaVel.DivRoundUp(_hardwareList.Count, 1);
+                _itemsPerThread = CommonHelper.DivRoundUp(_hardwareList.Count, 1);
 
                 _result = new ResultModel(siteId, _milestoneDataProvider.Sites[siteId].Name, _privoRio);
 

@@ -274,7 +274,7 @@ namespace ManagementToolbox.Managers.Hardwares
 
 		private ConfigurationItem GetConfigurationItem(Guid siteId, NodeType type, string name)
 		{
-			string path = SellaVel.GetItemPathByType(type, name);
+			string path = CommonHelper.GetItemPathByType(type, name);
 			return _data.Sites[siteId].LoginModel.MilestoneApiClient.GetItemByPath(path);
 		}
 
@@ -581,7 +581,7 @@ namespace ManagementToolbox.Managers.Hardwares
 							d.ProvidingVideo = false;
 						}
 
-						SellaVel.ApplyModelAndDriver(d);
+						CommonHelper.ApplyModelAndDriver(d);
 					});
 
 					hardware.Devices.AddRange(otherDevices);
@@ -594,12 +594,12 @@ namespace ManagementToolbox.Managers.Hardwares
 				for (var index = 0; index < hardware.Devices.Count; index++)
 				{
 					DeviceModel d = hardware.Devices[index];
-					d.DeviceType = SellaVel.GetDeviceType(d.InputType);
+					d.DeviceType = CommonHelper.GetDeviceType(d.InputType);
 
 					if (!_isGetCameraOnly
 					    || d.DeviceType == NodeType.Camera)
 					{
-						SellaVel.ApplyModelAndDriver(d);
+						CommonHelper.ApplyModelAndDriver(d);
 
 						CustomRadTreeNode item = _nodes.GetDeviceNode(d);
 						// In camera-only mode, disabled cameras are added but hidden.

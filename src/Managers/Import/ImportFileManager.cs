@@ -271,7 +271,7 @@ namespace ManagementToolbox.Managers.Import
             lock (_sheet)
             {
                 _sheet.Cell($"A{row}").Value = dev.MacAddress;
-                _sheet.Cell($"B{row}").Value = SellaVel.GetIpAddressFromUri(dev.Uri);
+                _sheet.Cell($"B{row}").Value = CommonHelper.GetIpAddressFromUri(dev.Uri);
             }
         }
 

@@ -123,7 +123,7 @@ namespace ManagementToolbox.Managers.Passwords
             _workerString = PasswordManagerText.ChangingHardwarePasswords;
             _workTotal = passwordUpdateModels.Count;
             // Dividing by 1 yields the item count, so there is exactly one work item per model.
-            _threadCount = SellaVel.DivRoundUp(_workTotal, 1);
+            _threadCount = CommonHelper.DivRoundUp(_workTotal, 1);
             resultModel = new ResultModel(siteId, _dataProvider.Sites[siteId].Name, _settingsProvider);
             resultModel.GroupingColumnName = MainWindowText.RecordingServerHostname;
             resultModel.TotalRecords = _workTotal;
@@ -155,7 +155,7 @@ namespace ManagementToolbox.Managers.Passwords
             _worker = workerThread;
             _workerString = PasswordManagerText.GettingHardwarePasswords;
             _workTotal = passwordUpdateModels.Count;
-            _threadCount = SellaVel.DivRoundUp(_workTotal, 1);
+            _threadCount = CommonHelper.DivRoundUp(_workTotal, 1);
 
             if (_threadCount == 0)
             { return; }
@@ -407,7 +407,7 @@ namespace ManagementToolbox.Managers.Passwords
                         var isSslParsed = int.TryParse(childProperties.GetValue("SSLPort"), out var port);
                         if (sslEnabled)
                         {
-                            var hostAddress = SellaVel.GetIpAddressFromUri(address);
+                            var hostAddress = CommonHelper.GetIpAddressFromUri(address);
                             address = "https://" + hostAddress + ":" + port + "/";
                         }
                     }
@@ -480,12 +480,12 @@ namespace ManagementToolbox.Managers.Passwords
                             username = model.Username,
                             password = model.PasswordUpdated,
                             role = "Admin"
-                        }, SellaVel.GetJsonSerializeSettings());
+                        }, CommonHelper.GetJsonSerializeSettings());
 
                     var haloResponse = _digestProvider.ExecuteRequest(digestHeaderModel, json);
 
                     // Success only when the response deserializes to the string "ok" in any case.
-                    result = JsonConvert.DeserializeObject<string>(haloResponse, SellaVel.GetJsonSerializeSettings())
+                    result = JsonConvert.DeserializeObject<string>(haloResponse, CommonHelper.GetJsonSerializeSettings())
                         .ToLower()
                         .Equals("ok");
                 }

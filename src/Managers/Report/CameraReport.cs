@@ -353,8 +353,8 @@ namespace ManagementToolbox.Managers.Report
             try
             {
                 var compact = (resolution ?? string.Empty).Replace(" ", string.Empty);
-                int x = SellaVel.GetResolutionX(compact);
-                int y = SellaVel.GetResolutionY(compact);
+                int x = CommonHelper.GetResolutionX(compact);
+                int y = CommonHelper.GetResolutionY(compact);
                 return x < 0 || y < 0 ? -1 : (long)x * y;
             }
             catch (FormatException)

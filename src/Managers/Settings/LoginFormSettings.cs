@@ -129,7 +129,7 @@ namespace ManagementToolbox.Managers.Settings
                 Config.UpdatedDate = DateTime.UtcNow;
 
                 string jsonValue = Newtonsoft.Json.JsonConvert.SerializeObject(Config,
-                    SellaVel.GetJsonSerializeSettings());
+                    CommonHelper.GetJsonSerializeSettings());
 
                 var encrypted = _provider.Encrypt(jsonValue);
 
@@ -191,9 +191,9 @@ namespace ManagementToolbox.Managers.Settings
                     Save();
                 }
 
-                string encrypted = SellaVel.ReadJsonFromFile(SettingsFilePath);
+                string encrypted = CommonHelper.ReadJsonFromFile(SettingsFilePath);
                 Config = Newtonsoft.Json.JsonConvert.DeserializeObject<LoginConfiguration>(_provider.Decrypt(encrypted),
-                    SellaVel.GetJsonSerializeSettings());
+                    CommonHelper.GetJsonSerializeSettings());
 
                 if (!WindowsUserMatch())
                 {

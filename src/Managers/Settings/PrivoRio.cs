@@ -107,7 +107,7 @@ namespace ManagementToolbox.Managers.Settings
                 }
 
                 string jsonValue = JsonConvert.SerializeObject(settings, Formatting.Indented,
-                    SellaVel.GetJsonSerializeSettings());
+                    CommonHelper.GetJsonSerializeSettings());
                 File.WriteAllText(SettingsFilePath, jsonValue);
 
                 //Populate Settings Configuration with new settings
@@ -169,8 +169,8 @@ namespace ManagementToolbox.Managers.Settings
                 {
                     Save(Config, null) ;
                 }
-                Config = JsonConvert.DeserializeObject<SettingsConfiguration>(SellaVel.ReadJsonFromFile(SettingsFilePath),
-                    SellaVel.GetJsonSerializeSettings());
+                Config = JsonConvert.DeserializeObject<SettingsConfiguration>(CommonHelper.ReadJsonFromFile(SettingsFilePath),
+                    CommonHelper.GetJsonSerializeSettings());
 
                 UpdateEmailserverConfigFromFile();
             }
@@ -274,8 +274,8 @@ namespace ManagementToolbox.Managers.Settings
                     return;
                 }
 
-                var config = JsonConvert.DeserializeObject<SettingsConfiguration>(SellaVel.ReadJsonFromFile(SettingsFilePath),
-                    SellaVel.GetJsonSerializeSettings());
+                var config = JsonConvert.DeserializeObject<SettingsConfiguration>(CommonHelper.ReadJsonFromFile(SettingsFilePath),
+                    CommonHelper.GetJsonSerializeSettings());
                 UpdateSettingsConfigFromFile(config);
             }
             catch (Exception exc)

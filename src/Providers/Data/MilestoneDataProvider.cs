@@ -251,7 +251,7 @@ namespace ManagementToolbox.Providers.Data
 				}
 				// PadNumbers sorts names with embedded numbers in natural order, so a name ending
 				// in 2 comes before one ending in 10.
-				servers = servers.OrderBy(o => SellaVel.PadNumbers(o.Name)).ToList();
+				servers = servers.OrderBy(o => CommonHelper.PadNumbers(o.Name)).ToList();
 				SiteModel site = Sites[siteId];
 				// Storage statistics and web service status come from separate calls. They are
 				// carried over from the previous server list by Id so a hardware reload does not

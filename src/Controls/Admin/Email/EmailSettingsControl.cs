@@ -157,11 +157,11 @@ namespace ManagementToolbox.Controls.Admin.Email
                 {
                     // The default is the fallback if the address helper returns null; when From is
                     // not editable, the stored sender is kept as loaded.
-                    _configuration.AddressFrom = SellaVel.GetEmailAddresses(txt_AddressFrom.Text) ?? GetDefaultAddressFrom();
+                    _configuration.AddressFrom = CommonHelper.GetEmailAddresses(txt_AddressFrom.Text) ?? GetDefaultAddressFrom();
                 }
-                _configuration.AddressTo = SellaVel.GetEmailAddresses(txt_AddressTo.Text) ?? GetDefaultAddressTo();
-                _configuration.AddressCc = SellaVel.GetEmailAddresses(txt_AddressCc.Text);
-                _configuration.AddressBcc = SellaVel.GetEmailAddresses(txt_AddressBcc.Text);
+                _configuration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text) ?? GetDefaultAddressTo();
+                _configuration.AddressCc = CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
+                _configuration.AddressBcc = CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
                 _configuration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
                 if ((bool)toggle_CustomSmtp.Value)
                 {
@@ -206,11 +206,11 @@ namespace ManagementToolbox.Controls.Admin.Email
                 if ((bool)radtoggle_EmailNotifications.Value)
                 {
                     testConfiguration.AddressFrom = txt_AddressFrom.Text;
-                    testConfiguration.AddressTo = SellaVel.GetEmailAddresses(txt_AddressTo.Text);
+                    testConfiguration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text);
                     // An empty Cc or Bcc box becomes null, unlike GetConfiguration, which passes
                     // the empty text to the helper.
-                    testConfiguration.AddressCc = string.IsNullOrEmpty(txt_AddressCc.Text) ? null : SellaVel.GetEmailAddresses(txt_AddressCc.Text);
-                    testConfiguration.AddressBcc = string.IsNullOrEmpty(txt_AddressBcc.Text) ? null : SellaVel.GetEmailAddresses(txt_AddressBcc.Text);
+                    testConfiguration.AddressCc = string.IsNullOrEmpty(txt_AddressCc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
+                    testConfiguration.AddressBcc = string.IsNullOrEmpty(txt_AddressBcc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
                 }
                 testConfiguration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
                 if ((bool)toggle_CustomSmtp.Value)

@@ -92,15 +92,15 @@ namespace ManagementToolbox.Controls.Admin.General
         private void SetupComponents()
         {
             cboDefaultDashboardCameraCount.ShowItemToolTips = true;
-            cboDefaultDashboardCameraCount.Items.AddRange(DorreVia.CameraStorageTopCount());
+            cboDefaultDashboardCameraCount.Items.AddRange(DropdownLists.CameraStorageTopCount());
             // Selection is matched by value; if the stored count is not among the listed items, no
             // item is selected.
             cboDefaultDashboardCameraCount.SelectedValue = _configuration.CameraStorageDefaultTopCount;
 
-            cboDefaultDashboardHealthThreshold.Items.AddRange(DorreVia.RecorderStorageThreshold());
+            cboDefaultDashboardHealthThreshold.Items.AddRange(DropdownLists.RecorderStorageThreshold());
             cboDefaultDashboardHealthThreshold.SelectedValue = _configuration.StorageHealthDefaultThreshold;
 
-            cboDefaultDashboardHealthStorageType.Items.AddRange(DorreVia.RecorderStorageTypes());
+            cboDefaultDashboardHealthStorageType.Items.AddRange(DropdownLists.RecorderStorageTypes());
             // Casts the enum straight to an index, so the item order returned by
             // RecorderStorageTypes must match the FilterStorageType values the switch in Save
             // expects.

@@ -441,7 +441,7 @@ namespace ManagementToolbox.Controls.Global.Notifications
 				Id = cameraState.CameraId,
 				ServerName = cameraState.ServerName,
 				Name = cameraState.CameraName,
-				Address = SellaVel.ResolveAddress(cameraState.HardwareIpAddress).ToString(),
+				Address = CommonHelper.ResolveAddress(cameraState.HardwareIpAddress).ToString(),
 				ItemType = eventType,
 				Status = eventState,
 				Resolution = (eventState == NotificationItemModel.EventStatus.Online) ? NotificationItemModel.ResolutionStatus.Resolved : NotificationItemModel.ResolutionStatus.Pending,

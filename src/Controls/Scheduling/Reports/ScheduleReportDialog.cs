@@ -456,7 +456,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             // The list values read "h:mm tt" (for example "1:30 AM"), so "01:30" is matched without its leading zero.
             cboTimeOfDay.SelectedItem = cboTimeOfDay.Items.FirstOrDefault(i => i.Value.ToString().StartsWith(value.TrimStart('0') + " "));
 
-            // If the time is not in the list (the list is built from DorreVia.TimeOfDay(30)), the
+            // If the time is not in the list (the list is built from DropdownLists.TimeOfDay(30)), the
             // selection falls back to the first entry.
             if (cboTimeOfDay.SelectedItem == null)
             {
@@ -483,9 +483,9 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
         {
             var mappings = new List<RadListDataItem>();
 
-            mappings.Add(SellaVel.GetMenuItem("Daily", RecurrenceType.Daily));
-            mappings.Add(SellaVel.GetMenuItem("Weekly", RecurrenceType.Weekly));
-            mappings.Add(SellaVel.GetMenuItem("Monthly", RecurrenceType.Monthly));
+            mappings.Add(CommonHelper.GetMenuItem("Daily", RecurrenceType.Daily));
+            mappings.Add(CommonHelper.GetMenuItem("Weekly", RecurrenceType.Weekly));
+            mappings.Add(CommonHelper.GetMenuItem("Monthly", RecurrenceType.Monthly));
 
             cboScheduleTypePicker.DataSource = mappings;
             cboScheduleTypePicker.SelectedIndex = 0;
@@ -493,7 +493,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
         private void PopulateTimezones()
         {
-            var timeZones = DorreVia.TimezoneList();
+            var timeZones = DropdownLists.TimezoneList();
             // When the local time zone id is missing from the list (Mono lists no "Etc/..." zones),
             // the first zone with the local offsets now and in half a year is chosen.
             var mapping = timeZones.FirstOrDefault(x => x.Value.ToString().Equals(TimeZoneInfo.Local.Id))
@@ -509,7 +509,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
         private void PopulateDayOfMonthDropdown()
         {
-            var data = DorreVia.DaysOfMonth();
+            var data = DropdownLists.DaysOfMonth();
 
             cboWeeklyDaysOfMonth.DisplayMember = "Text";
             cboWeeklyDaysOfMonth.ValueMember = "Value";
@@ -519,7 +519,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 
         private void PopulateTimeOfDay()
         {
-            var data = DorreVia.TimeOfDay(30);
+            var data = DropdownLists.TimeOfDay(30);
 
             cboTimeOfDay.DisplayMember = "Text";
             cboTimeOfDay.ValueMember = "Value";
@@ -534,7 +534,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             rddl_MultiSelect_Camera.DropDownStyle = RadDropDownStyle.DropDownList;
             rddl_MultiSelect_Camera.ValueMember = "Id";
             rddl_MultiSelect_Camera.DisplayMember = "Name";
-            rddl_MultiSelect_Camera.DataSource = DorreVia.ServerList(_controller.Data.Sites[_siteId].Servers);
+            rddl_MultiSelect_Camera.DataSource = DropdownLists.ServerList(_controller.Data.Sites[_siteId].Servers);
             rddl_MultiSelect_Camera.AddMultipleSelectionElement("Select Recording Server", TaltaVo.Resources.Constants.Common.ALL_LABEL);
         }
 
@@ -544,7 +544,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             rddl_MultiSelect_DeviceType.DropDownListElement.ItemHeight = 25;
             rddl_MultiSelect_DeviceType.DropDownStyle = RadDropDownStyle.DropDownList;
             rddl_MultiSelect_DeviceType.DisplayMember = "Description";
-            rddl_MultiSelect_DeviceType.DataSource = DorreVia.DeviceTypeList();
+            rddl_MultiSelect_DeviceType.DataSource = DropdownLists.DeviceTypeList();
             rddl_MultiSelect_DeviceType.AddMultipleSelectionElement("Select Device Type", ALL_DEVICE_TYPE_LBL);
         }
 
@@ -1030,7 +1030,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
             }
 
             options.RunTime = GetTimeSpan();
-            options.EmailTo = SellaVel.GetEmailAddresses(txtEmailTo.Text);
+            options.EmailTo = CommonHelper.GetEmailAddresses(txtEmailTo.Text);
             options.RunTimeZone = cboTimeZone.SelectedValue.ToString();
             // Dates are sent as Unspecified so the value is not converted between time zones. The
             // time zone travels separately in RunTimeZone.
@@ -1105,14 +1105,14 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
                     ? rddl_CameraCodec.SelectedItem.ToString()
                     : null;
 
-                // A resolution entry other than "All" is text such as "1920 x 1080". SellaVel
+                // A resolution entry other than "All" is text such as "1920 x 1080". CommonHelper
                 // splits it into its X and Y parts.
                 var resolution = rddl_CameraResolution.SelectedItem.ToString();
                 options.RunOptions.StreamResolution = rddl_CameraResolution.SelectedIndex > 0
                     ? new StreamResolutionFilter()
                     {
-                        HorizontalPixels = SellaVel.GetResolutionX(resolution),
-                        VerticalPixels = SellaVel.GetResolutionY(resolution),
+                        HorizontalPixels = CommonHelper.GetResolutionX(resolution),
+                        VerticalPixels = CommonHelper.GetResolutionY(resolution),
                         Operator = GetResolutionOperator()
                     }
                     : null;

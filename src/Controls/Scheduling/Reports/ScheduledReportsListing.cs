@@ -275,11 +275,11 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 			switch (number)
 			{
 				case 1:
-					return ManagementToolbox.Helpers.SellaVel.AddOrdinal(1) + @" day";
+					return ManagementToolbox.Helpers.CommonHelper.AddOrdinal(1) + @" day";
 				case 31:
 					return "last day";
 				default:
-					return ManagementToolbox.Helpers.SellaVel.AddOrdinal(number) + @" day";
+					return ManagementToolbox.Helpers.CommonHelper.AddOrdinal(number) + @" day";
 			}
 		}
 

@@ -10,7 +10,7 @@ using VideoOS.Platform.ConfigurationItems;
 
 namespace ManagementToolbox.Helpers
 {
-    public class DorreVia
+    public class DropdownLists
     {
         /// <summary>
         /// Get a clean list of servers for getting hardware from the environment
@@ -29,12 +29,12 @@ namespace ManagementToolbox.Helpers
 
         public static List<RadListDataItem> DeviceTypeList()
         {
-            var camera = SellaVel.GetMenuItem("Cameras", NodeType.Camera);
-            var mic = SellaVel.GetMenuItem("Audio (input)", NodeType.Microphone);
-            var speaker = SellaVel.GetMenuItem("Audio (output)", NodeType.Speaker);
-            var input = SellaVel.GetMenuItem("Inputs", NodeType.Input);
-            var output = SellaVel.GetMenuItem("Outputs", NodeType.Output);
-            var metadata = SellaVel.GetMenuItem("Metadata", NodeType.Metadata);
+            var camera = CommonHelper.GetMenuItem("Cameras", NodeType.Camera);
+            var mic = CommonHelper.GetMenuItem("Audio (input)", NodeType.Microphone);
+            var speaker = CommonHelper.GetMenuItem("Audio (output)", NodeType.Speaker);
+            var input = CommonHelper.GetMenuItem("Inputs", NodeType.Input);
+            var output = CommonHelper.GetMenuItem("Outputs", NodeType.Output);
+            var metadata = CommonHelper.GetMenuItem("Metadata", NodeType.Metadata);
             return new List<RadListDataItem>() { camera, mic, speaker, input, output, metadata };
         }
 
@@ -94,29 +94,29 @@ namespace ManagementToolbox.Helpers
         /// </summary>
         public static List<RadListDataItem> CameraStorageTopCount()
         {
-            var ten = SellaVel.GetMenuItem("10", 10);
-            var twenty = SellaVel.GetMenuItem("20", 20);
-            var thirty = SellaVel.GetMenuItem("30", 30);
-            var fourty = SellaVel.GetMenuItem("40", 40);
-            var fifty = SellaVel.GetMenuItem("50", 50);
+            var ten = CommonHelper.GetMenuItem("10", 10);
+            var twenty = CommonHelper.GetMenuItem("20", 20);
+            var thirty = CommonHelper.GetMenuItem("30", 30);
+            var fourty = CommonHelper.GetMenuItem("40", 40);
+            var fifty = CommonHelper.GetMenuItem("50", 50);
             return new List<RadListDataItem>() { ten, twenty, thirty, fourty, fifty };
         }
 
         public static List<RadListDataItem> RecorderStorageThreshold()
         {
-            var fifteen = SellaVel.GetMenuItem("15%", 15);
-            var twentyFive = SellaVel.GetMenuItem("25%", 25);
-            var thirtyFive = SellaVel.GetMenuItem("35%", 35);
-            var fourtyFive = SellaVel.GetMenuItem("45%", 45);
+            var fifteen = CommonHelper.GetMenuItem("15%", 15);
+            var twentyFive = CommonHelper.GetMenuItem("25%", 25);
+            var thirtyFive = CommonHelper.GetMenuItem("35%", 35);
+            var fourtyFive = CommonHelper.GetMenuItem("45%", 45);
             return new List<RadListDataItem>() { fifteen, twentyFive, thirtyFive, fourtyFive};
         }
 
         public static List<RadListDataItem> RecorderStorageTypes()
         {
-            var all = SellaVel.GetMenuItem("All", FilterStorageType.All);
-            var live = SellaVel.GetMenuItem("Live", FilterStorageType.Live);
-            var archive = SellaVel.GetMenuItem("Archive", FilterStorageType.Archive);
-            var other = SellaVel.GetMenuItem("Other", FilterStorageType.Other);
+            var all = CommonHelper.GetMenuItem("All", FilterStorageType.All);
+            var live = CommonHelper.GetMenuItem("Live", FilterStorageType.Live);
+            var archive = CommonHelper.GetMenuItem("Archive", FilterStorageType.Archive);
+            var other = CommonHelper.GetMenuItem("Other", FilterStorageType.Other);
             return new List<RadListDataItem>() { all, live, archive, other};
         }
     }

@@ -15,7 +15,7 @@ using VideoOS.Platform;
 
 namespace ManagementToolbox.Helpers
 {
-    public class SellaVel
+    public class CommonHelper
     {
         /// <summary>
         /// Get Email Addresses
