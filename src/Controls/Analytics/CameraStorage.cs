@@ -225,7 +225,7 @@ namespace ManagementToolbox.Controls.Analytics
                 toolTip.SetToolTip(statusLabelServers, offlineServers.ToString());
             }
 
-            CyvoTix.RaiseCameraStorageLoadedComplete();
+            CameraStorageEventMessenger.RaiseCameraStorageLoadedComplete();
             manageCheckServersTimer();
         }
 

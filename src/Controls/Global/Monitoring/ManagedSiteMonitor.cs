@@ -831,8 +831,8 @@ namespace ManagementToolbox.Controls.Global.Monitoring
 
         private void lblOpenSite_Click(object sender, EventArgs e)
         {
-            BralaDexMessenger.RaiseOpenManagedSiteTab(
-                new BralaDexEventArgs(_managedSiteModel.DataSource.ServerAddress));
+            ManagedSiteTabMessenger.RaiseOpenManagedSiteTab(
+                new ManagedSiteTabEventArgs(_managedSiteModel.DataSource.ServerAddress));
         }
 
         /// <summary>

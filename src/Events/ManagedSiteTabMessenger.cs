@@ -3,9 +3,9 @@ namespace ManagementToolbox.Events
     /// <summary>
     /// Requests from the managed-site tiles. They go to the main window through BoringTabMessenger.
     /// </summary>
-    public static class BralaDexMessenger
+    public static class ManagedSiteTabMessenger
     {
-        public static void RaiseOpenManagedSiteTab(BralaDexEventArgs e) =>
+        public static void RaiseOpenManagedSiteTab(ManagedSiteTabEventArgs e) =>
             BoringTabMessenger.RaiseOpenManagedSiteTab(new BoringTabEventArgs(e.ServerAddress));
     }
 }

@@ -5,9 +5,9 @@ namespace ManagementToolbox.Events
     /// <summary>
     /// Carries the server address of the managed site to open in a new tab.
     /// </summary>
-    public class BralaDexEventArgs : EventArgs
+    public class ManagedSiteTabEventArgs : EventArgs
     {
-        public BralaDexEventArgs(Uri serverAddress)
+        public ManagedSiteTabEventArgs(Uri serverAddress)
         {
             ServerAddress = serverAddress;
         }

@@ -3,7 +3,7 @@ namespace ManagementToolbox.Events
     /// <summary>
     /// Dashboard camera-storage events.
     /// </summary>
-    public static class CyvoTix
+    public static class CameraStorageEventMessenger
     {
         public static readonly TaskWorkerEvent CameraStorageLoadedEvent = new TaskWorkerEvent();
 
