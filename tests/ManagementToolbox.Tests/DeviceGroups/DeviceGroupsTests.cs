@@ -16,7 +16,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.DeviceGroups
 {
     /// <summary>
-    /// Device groups (J13, J14, the group side of J19): each change goes to the stand-in VMS
+    /// Device groups (browsing, automatic groups and group renames): each change goes to the stand-in VMS
     /// content through the screen or its controller, and shows once the groups are loaded again.
     /// </summary>
     [Collection("SiteStore")]

@@ -17,7 +17,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Hardware
 {
     /// <summary>
-    /// The hardware listing (J15 to J19): the site's tree and its filters, the details pane, the
+    /// The hardware listing: the site's tree and its filters, the details pane, the
     /// video window's camera commands and snapshot, and the actions on the checked items, each checked in the
     /// stand-in VMS content.
     /// </summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J22: the address scan pings each address of the range on this machine.</summary>
+    /// <summary>The address scan pings each address of the range on this machine.</summary>
     [Collection("SiteStore")]
     public class AddressScanTests : IDisposable
     {

@@ -15,7 +15,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J20: bulk edit of stream settings in the device settings dialog.</summary>
+    /// <summary>Bulk edit of stream settings in the device settings dialog.</summary>
     [Collection("SiteStore")]
     public class DeviceSettingsTests : IDisposable
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J22: adding a Halo sensor: address scan, login, VMS add, sensor set-up, event registration.</summary>
+    /// <summary>Adding a Halo sensor: address scan, login, VMS add, sensor set-up, event registration.</summary>
     [Collection("SiteStore")]
     public class HardwareAddTests : IDisposable
     {
@@ -73,7 +73,7 @@ namespace ManagementToolbox.Tests.HardwareEdit
             Assert.Equal("00:0f:7c:00:00:81", hardware.MacAddress);
             Assert.True(SpinWait.SpinUntil(() => _site.Connector.GetAll(_site.SiteId).Any(e => e.MacAddress == "00:0f:7c:00:00:81"), 5000));
 
-            // J21 on the added sensor: the import template lists it and a changed address is applied.
+            // The IP address import on the added sensor: the import template lists it and a changed address is applied.
             _site.LoadDevices();
             var file = Path.Combine(Path.GetTempPath(), "hw-add-" + Guid.NewGuid().ToString("N") + ".xlsx");
             var template = _site.SettingsDialog.Import.GetSampleTemplate(_site.Devices.Where(d => string.Equals(d.HardwareId, hardware.Id.ToString(), StringComparison.OrdinalIgnoreCase)).Take(1).ToList());

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J23: deleting hardware from its recording server.</summary>
+    /// <summary>Deleting hardware from its recording server.</summary>
     [Collection("SiteStore")]
     public class HardwareDeleteTests : IDisposable
     {

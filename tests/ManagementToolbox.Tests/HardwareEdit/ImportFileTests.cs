@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J21: the Excel import of new IP addresses: template, validation, apply.</summary>
+    /// <summary>The Excel import of new IP addresses: template, validation, apply.</summary>
     [Collection("SiteStore")]
     public class ImportFileTests : IDisposable
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>J33: the result dialog after a bulk write and its export of the failures.</summary>
+    /// <summary>The result dialog after a bulk write and its export of the failures.</summary>
     public class ResultDialogTests
     {
         [Fact]

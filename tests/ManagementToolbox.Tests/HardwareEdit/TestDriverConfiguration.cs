@@ -4,7 +4,7 @@ using ManagementToolbox.Models.Drivers.Halo;
 
 namespace ManagementToolbox.Tests.HardwareEdit
 {
-    /// <summary>The Halo driver file's settings (J01 reads them from disk).</summary>
+    /// <summary>The Halo driver file's settings (the program's start reads them from disk).</summary>
     public sealed class TestDriverConfiguration : IDriverConfiguration
     {
         public HaloDriver HaloDriverConfig { get; } = new HaloDriver

@@ -24,12 +24,12 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.MainWindow
 {
-    /// <summary>J03 to J07 through the main window, and J30's entry in the site's toolbox.</summary>
+    /// <summary>Login, site tabs, settings, about and live status through the main window, and the alarms' entry in the site's toolbox.</summary>
     [Collection("SiteStore")]
     public class MainWindowTests
     {
         [Fact]
-        public void J03_AWrongPasswordShowsTheMessageThenTheLoginAndAManagedSiteOpenTabs()
+        public void AWrongPasswordShowsTheMessageThenTheLoginAndAManagedSiteOpenTabs()
         {
             using (var site = new MainWindowSite())
             {
@@ -63,7 +63,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J04_TabsSwitchAndCloseAndTheServerGoesWithTheLastTabOfItsSite()
+        public void TabsSwitchAndCloseAndTheServerGoesWithTheLastTabOfItsSite()
         {
             using (var site = new MainWindowSite())
             {
@@ -109,7 +109,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J05_SettingsAreSavedToTheSettingsFileAndTheTestMailGoesOut()
+        public void SettingsAreSavedToTheSettingsFileAndTheTestMailGoesOut()
         {
             using (var smtp = new SmtpListener())
             using (var site = new MainWindowSite(c => c.Register<IPrivoRio, PrivoRio>(Lifestyle.Singleton)))
@@ -163,7 +163,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J06_AboutShowsThatNoLicenceIsActivated()
+        public void AboutShowsThatNoLicenceIsActivated()
         {
             using (var site = new MainWindowSite(c => c.Register<ILicenseProvider, LicenseProvider>(Lifestyle.Singleton)))
             {
@@ -181,7 +181,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J07_TheOverviewShowsATileWithTheLiveStatusOfEachLoggedInSite()
+        public void TheOverviewShowsATileWithTheLiveStatusOfEachLoggedInSite()
         {
             using (var site = new MainWindowSite())
             {
@@ -205,7 +205,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J30_TheSidebarEntryShowsTheSiteAlarmsAndTwoActionsInARowReachTheSite()
+        public void TheSidebarEntryShowsTheSiteAlarmsAndTwoActionsInARowReachTheSite()
         {
             using (var site = new MainWindowSite())
             {

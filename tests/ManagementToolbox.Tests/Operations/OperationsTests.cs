@@ -24,7 +24,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.Operations
 {
-    /// <summary>J09 notification centre export, J10 global report, J29 services.</summary>
+    /// <summary>The notification centre export, the global report and the services.</summary>
     [Collection("SiteStore")]
     public class OperationsTests
     {

@@ -15,7 +15,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Passwords
 {
     /// <summary>
-    /// J25: hardware ticked on the password screen (its counter following the ticks) get a new
+    /// Hardware ticked on the password screen (its counter following the ticks) get a new
     /// password in the password form; a password the rules refuse is not taken and its reason shows
     /// in the Status column, an accepted one reaches the stand-in VMS content.
     /// </summary>

@@ -14,7 +14,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Reports
 {
     /// <summary>
-    /// J26: the camera report screen exports the cameras of the chosen recording server, with their
+    /// The camera report screen exports the cameras of the chosen recording server, with their
     /// passwords, snapshots and retention, to an .xlsx file that is read back.
     /// </summary>
     [Collection("SiteStore")]

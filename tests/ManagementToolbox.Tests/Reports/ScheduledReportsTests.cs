@@ -14,7 +14,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Reports
 {
     /// <summary>
-    /// J27: a report schedule is created, listed, changed and deleted on the stand-in site's API, and
+    /// A report schedule is created, listed, changed and deleted on the stand-in site's API, and
     /// its finished run is downloaded from the scheduled reports screen as an .xlsx file.
     /// </summary>
     [Collection("SiteStore")]

@@ -11,7 +11,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.Sites
 {
-    /// <summary>J08: the tile of a managed site, its monitoring started and stopped, and the site opened in a tab.</summary>
+    /// <summary>The tile of a managed site, its monitoring started and stopped, and the site opened in a tab.</summary>
     [Collection("SiteStore")]
     public class ManagedSiteMonitorTests : IDisposable
     {

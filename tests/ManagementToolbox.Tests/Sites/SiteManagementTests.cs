@@ -14,7 +14,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.Sites
 {
-    /// <summary>J28: the parent site and a managed site added, listed, edited and removed.</summary>
+    /// <summary>The parent site and a managed site added, listed, edited and removed.</summary>
     [Collection("SiteStore")]
     public class SiteManagementTests : IDisposable
     {

@@ -13,11 +13,11 @@ using Xunit;
 namespace ManagementToolbox.Tests.Start
 {
     /// <summary>
-    /// J01 and J02: the licence gate at the program's start, and the licence provider's answers with no licence stored.
+    /// The licence gate at the program's start, and the licence provider's answers with no licence stored.
     /// </summary>
     public class LicenceGateTests
     {
-        #region J01: start
+        #region Start
 
         [Fact]
         public void StartWithoutLicenceShowsTheLicenceFormAndItsCancelEndsTheStart()
@@ -68,7 +68,7 @@ namespace ManagementToolbox.Tests.Start
 
         #endregion
 
-        #region J02: activation
+        #region Activation
 
         [Fact]
         public void NothingIsStoredAndEveryActivationIsRefused()

@@ -4,7 +4,7 @@ using ManagementToolbox.Models.UserSettings;
 
 namespace ManagementToolbox.Tests.Support
 {
-    /// <summary>The user's settings with their defaults (the program reads and writes them in a file, J05).</summary>
+    /// <summary>The user's settings with their defaults (the program reads and writes them in a file).</summary>
     public sealed class TestSettings : IPrivoRio
     {
         public SettingsConfiguration Config { get; } = new SettingsConfiguration();

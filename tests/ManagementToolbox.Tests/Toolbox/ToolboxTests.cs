@@ -20,7 +20,7 @@ using Xunit;
 namespace ManagementToolbox.Tests.Toolbox
 {
     /// <summary>
-    /// J11, J12, J31 and J32 on the stand-in main site: the per-site toolbox, its system overview,
+    /// On the stand-in main site: the per-site toolbox, its system overview,
     /// the live-status feed and the login-session warning.
     /// </summary>
     [Collection("SiteStore")]
