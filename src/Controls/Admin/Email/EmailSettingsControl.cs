@@ -152,7 +152,7 @@ namespace ManagementToolbox.Controls.Admin.Email
             // cannot tell a failed save from a good one except by the log.
             try
             {
-                _configuration.EmailNotificationsEnabled = (bool)radtoggle_EmailNotifications.Value;
+                _configuration.EmailNotificationsEnabled = radtoggle_EmailNotifications.Value;
                 if (_addressFromEditable)
                 {
                     // The default is the fallback if the address helper returns null; when From is
@@ -162,11 +162,11 @@ namespace ManagementToolbox.Controls.Admin.Email
                 _configuration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text) ?? GetDefaultAddressTo();
                 _configuration.AddressCc = CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
                 _configuration.AddressBcc = CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
-                _configuration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
-                if ((bool)toggle_CustomSmtp.Value)
+                _configuration.CustomSmtpServer = toggle_CustomSmtp.Value;
+                if (toggle_CustomSmtp.Value)
                 {
                     _configuration.ServerAddress = txt_ServerAddress.Text;
-                    _configuration.Port = ValidatePort((string)ddl_Port.Text);
+                    _configuration.Port = ValidatePort(ddl_Port.Text);
                     _configuration.ConnectionType = GetConnectionType();
                     _configuration.Username = txt_Username.Text;
                     // Callers that pass false get the plain password stored in the shared
@@ -200,10 +200,10 @@ namespace ManagementToolbox.Controls.Admin.Email
                 // Works on a clone so a test send never changes the saved configuration before the
                 // user saves.
                 EmailConfiguration testConfiguration = _configuration.Clone();
-                testConfiguration.EmailNotificationsEnabled = (bool)radtoggle_EmailNotifications.Value;
+                testConfiguration.EmailNotificationsEnabled = radtoggle_EmailNotifications.Value;
                 // Addresses are only copied when notifications are on; otherwise the clone keeps
                 // the stored addresses.
-                if ((bool)radtoggle_EmailNotifications.Value)
+                if (radtoggle_EmailNotifications.Value)
                 {
                     testConfiguration.AddressFrom = txt_AddressFrom.Text;
                     testConfiguration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text);
@@ -212,15 +212,15 @@ namespace ManagementToolbox.Controls.Admin.Email
                     testConfiguration.AddressCc = string.IsNullOrEmpty(txt_AddressCc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
                     testConfiguration.AddressBcc = string.IsNullOrEmpty(txt_AddressBcc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
                 }
-                testConfiguration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
-                if ((bool)toggle_CustomSmtp.Value)
+                testConfiguration.CustomSmtpServer = toggle_CustomSmtp.Value;
+                if (toggle_CustomSmtp.Value)
                 {
                     testConfiguration.ServerAddress = txt_ServerAddress.Text;
                     testConfiguration.Username = txt_Username.Text;
                     // The test configuration always carries the encrypted password, matching what
                     // the email provider gets from saved settings.
                     testConfiguration.Password = Encrypt(txt_Password.Text);
-                    testConfiguration.Port = ValidatePort((string)ddl_Port.Text);
+                    testConfiguration.Port = ValidatePort(ddl_Port.Text);
                     testConfiguration.ConnectionType = GetConnectionType();
                 }
 
@@ -351,7 +351,7 @@ namespace ManagementToolbox.Controls.Admin.Email
             Extensions.InputValidation.IsValid(txt_ServerAddress, valid);
 
             // Port
-            var port = ValidatePort((string)ddl_Port.Text);
+            var port = ValidatePort(ddl_Port.Text);
             // ValidatePort returns 0 for anything invalid, so 0 means invalid.
             var portValid = port > 0;
             Extensions.InputValidation.IsValid(ddl_Port, portValid);
@@ -383,7 +383,7 @@ namespace ManagementToolbox.Controls.Admin.Email
         {
             // Compares against the display text; renaming the drop-down entry would silently map
             // every choice to None.
-            if ((string)ddl_ConnectionType.Text == "StartTlsWhenAvailable")
+            if (ddl_ConnectionType.Text == "StartTlsWhenAvailable")
             {
                 return SecureSocketOptions.StartTls;
             }
