@@ -120,7 +120,7 @@ namespace ManagementToolbox.Managers
                     return first && second;
                 }
 
-                var property = SellaVel.GetProperty(item.Properties, typeId, streamId ?? string.Empty);
+                var property = CommonHelper.GetProperty(item.Properties, typeId, streamId ?? string.Empty);
                 if (property == null)
                 {
                     Logger.Warn($"Setting {typeId} of stream {streamId} not found for {device?.Name}");
@@ -160,7 +160,13 @@ namespace ManagementToolbox.Managers
                 }
 
                 property.Value = isEnabled ? SettingOn : SettingOff;
-                client.SetItem(settings);
+                var saved = client.SetItem(settings);
+                if (saved == null || !saved.ValidatedOk)
+                {
+                    Logger.Warn($"HTTPS of {hardware.Name} ({hardware.Id}) was not accepted");
+                    return false;
+                }
+
                 Logger.Info($"HTTPS of {hardware.Name} turned {(isEnabled ? "on" : "off")}");
                 return true;
             }

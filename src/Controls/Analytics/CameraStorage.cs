@@ -85,7 +85,10 @@ namespace ManagementToolbox.Controls.Analytics
         {
             loadCountToolStripComboBox.Items.Clear();
             loadCountMax = DashboardViewController.Settings.Config.CameraStorageDefaultTopCount;
+            var removedEntries = cameraStorageFlowLayoutPanel.Controls.Cast<Control>().ToList();
             cameraStorageFlowLayoutPanel.Controls.Clear();
+            foreach (var removedEntry in removedEntries)
+                removedEntry.Dispose();
 
             // Dropping the timer stops further retries for the previous site's offline servers.
             intervalTimer?.Stop();
@@ -124,7 +127,7 @@ namespace ManagementToolbox.Controls.Analytics
         private void LookupCameraGroups()
         {
             loadCountToolStripComboBox.ShowItemToolTips = true;
-            loadCountToolStripComboBox.Items.AddRange(DorreVia.CameraStorageTopCount());
+            loadCountToolStripComboBox.Items.AddRange(DropdownLists.CameraStorageTopCount());
             serverListToolStripComboBox.Invoke(new MethodInvoker(() => { loadCountToolStripComboBox.Text = $"{DashboardViewController.Settings.Config.CameraStorageDefaultTopCount}"; }));
         }
         
@@ -134,13 +137,13 @@ namespace ManagementToolbox.Controls.Analytics
         private void PopulateCameraGroups()
         {
             serverListToolStripComboBox.ShowItemToolTips = true;
-            serverListToolStripComboBox.Items.Add(SellaVel.GetMenuItem(AllServersText, string.Empty));
+            serverListToolStripComboBox.Items.Add(CommonHelper.GetMenuItem(AllServersText, string.Empty));
 
             // Items are added in the same order as the site's Servers list, after the "All
             // Servers" entry.
             foreach (ServerModel server in DashboardViewController.Data.Sites[currentSiteId].Servers)
             {
-                serverListToolStripComboBox.Items.Add(SellaVel.GetMenuItem(server.Name, server.Id));
+                serverListToolStripComboBox.Items.Add(CommonHelper.GetMenuItem(server.Name, server.Id));
             }
 
             serverListToolStripComboBox.Invoke(new MethodInvoker(() => { serverListToolStripComboBox.Text = AllServersText; }));
@@ -195,7 +198,7 @@ namespace ManagementToolbox.Controls.Analytics
             // example, 25 servers with a batch of 10 gives 3 buckets. With no servers the result
             // is 0. In that case bucket 1 computes zero items, sets the stop event and returns
             // without waiting.
-            threadCount = SellaVel.DivRoundUp(threadServerCount, _maxBatch);
+            threadCount = CommonHelper.DivRoundUp(threadServerCount, _maxBatch);
             // completedServerLoads now holds 1, which is the number of the first bucket to run.
             // Each thread-pool bucket that completes moves it forward by one.
             completedServerLoads++;
@@ -222,7 +225,7 @@ namespace ManagementToolbox.Controls.Analytics
                 toolTip.SetToolTip(statusLabelServers, offlineServers.ToString());
             }
 
-            CyvoTix.RaiseCameraStorageLoadedComplete();
+            CameraStorageEventMessenger.RaiseCameraStorageLoadedComplete();
             manageCheckServersTimer();
         }
 
@@ -456,6 +459,7 @@ namespace ManagementToolbox.Controls.Analytics
                     serverListToolStripComboBox.Enabled = !serverFilter.Equals(string.Empty);
                     dateLabel.Visible = true;
                     dateLabel.BringToFront();
+                    updateMaximumCells(false);
                     return;
                 }
                 
@@ -467,7 +471,10 @@ namespace ManagementToolbox.Controls.Analytics
                     dateLabel.Visible = false;
                     dateLabel.SendToBack();
                     cameraStorageFlowLayoutPanel.SuspendLayout();
+                    var removedEntries = cameraStorageFlowLayoutPanel.Controls.Cast<Control>().ToList();
                     cameraStorageFlowLayoutPanel.Controls.Clear();
+                    foreach (var removedEntry in removedEntries)
+                        removedEntry.Dispose();
                 }));
 
                 var i = 0;

@@ -123,7 +123,7 @@ namespace ManagementToolbox.Managers.Passwords
             _workerString = PasswordManagerText.ChangingHardwarePasswords;
             _workTotal = passwordUpdateModels.Count;
             // Dividing by 1 yields the item count, so there is exactly one work item per model.
-            _threadCount = SellaVel.DivRoundUp(_workTotal, 1);
+            _threadCount = CommonHelper.DivRoundUp(_workTotal, 1);
             resultModel = new ResultModel(siteId, _dataProvider.Sites[siteId].Name, _settingsProvider);
             resultModel.GroupingColumnName = MainWindowText.RecordingServerHostname;
             resultModel.TotalRecords = _workTotal;
@@ -155,7 +155,7 @@ namespace ManagementToolbox.Managers.Passwords
             _worker = workerThread;
             _workerString = PasswordManagerText.GettingHardwarePasswords;
             _workTotal = passwordUpdateModels.Count;
-            _threadCount = SellaVel.DivRoundUp(_workTotal, 1);
+            _threadCount = CommonHelper.DivRoundUp(_workTotal, 1);
 
             if (_threadCount == 0)
             { return; }
@@ -315,7 +315,8 @@ namespace ManagementToolbox.Managers.Passwords
                             // server-side change. A false result stops the change for that model.
                             currentPasswordIsSynchronized = _checkHardwarePassword(passwordUpdateModel);
                             if (currentPasswordIsSynchronized)
-                                UpdatedHardwarePasswords.Add(passwordUpdateModel);
+                                lock (UpdatedHardwarePasswords)
+                                    UpdatedHardwarePasswords.Add(passwordUpdateModel);
                         }
                     }
 
@@ -335,8 +336,9 @@ namespace ManagementToolbox.Managers.Passwords
                             Interlocked.Increment(ref _totalComplete);
                             // The model may already have been added after a successful check. The
                             // test avoids listing it twice.
-                            if (!UpdatedHardwarePasswords.Contains(passwordUpdateModel))
-                                UpdatedHardwarePasswords.Add(passwordUpdateModel);
+                            lock (UpdatedHardwarePasswords)
+                                if (!UpdatedHardwarePasswords.Contains(passwordUpdateModel))
+                                    UpdatedHardwarePasswords.Add(passwordUpdateModel);
                         }
                         else if (task.State == StateEnum.Error)
                         {
@@ -405,7 +407,7 @@ namespace ManagementToolbox.Managers.Passwords
                         var isSslParsed = int.TryParse(childProperties.GetValue("SSLPort"), out var port);
                         if (sslEnabled)
                         {
-                            var hostAddress = SellaVel.GetIpAddressFromUri(address);
+                            var hostAddress = CommonHelper.GetIpAddressFromUri(address);
                             address = "https://" + hostAddress + ":" + port + "/";
                         }
                     }
@@ -455,7 +457,7 @@ namespace ManagementToolbox.Managers.Passwords
                 {
                     url = $"{address}Admin_Password.cgi" +
                           $"?authuser={hardware.UserName}" +
-                          $"&oldpwd={model.Username}" +
+                          $"&oldpwd={WebUtility.UrlEncode(plainText)}" +
                           $"&pwd1={newPassword}" +
                           $"&pwd2={newPassword}";
                 }
@@ -467,7 +469,7 @@ namespace ManagementToolbox.Managers.Passwords
                     var digestHeaderModel = _digestProvider.GetDigestHeaderModel(
                         model.IpAddress, 
                         model.Username, 
-                        model.PasswordPlainText,
+                        plainText,
                         "Security/users?format=json", 
                         "POST");
 
@@ -475,15 +477,15 @@ namespace ManagementToolbox.Managers.Passwords
                     var json = JsonConvert.SerializeObject(
                         new HaloPasswordModel()
                         {
-                            username = "username",
-                            password = newPassword,
+                            username = model.Username,
+                            password = model.PasswordUpdated,
                             role = "Admin"
-                        }, SellaVel.GetJsonSerializeSettings());
+                        }, CommonHelper.GetJsonSerializeSettings());
 
                     var haloResponse = _digestProvider.ExecuteRequest(digestHeaderModel, json);
 
                     // Success only when the response deserializes to the string "ok" in any case.
-                    result = JsonConvert.DeserializeObject<string>(haloResponse, SellaVel.GetJsonSerializeSettings())
+                    result = JsonConvert.DeserializeObject<string>(haloResponse, CommonHelper.GetJsonSerializeSettings())
                         .ToLower()
                         .Equals("ok");
                 }

@@ -9,13 +9,14 @@ using ManagementToolbox.Enum;
 using ManagementToolbox.Extensions;
 using ManagementToolbox.Views;
 using TaltaVo.Models;
+using TaltaVo.Models.Request;
 using Xunit;
 using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.DeviceGroups
 {
     /// <summary>
-    /// Device groups (J13, J14, the group side of J19): each change goes to the stand-in VMS
+    /// Device groups (browsing, automatic groups and group renames): each change goes to the stand-in VMS
     /// content through the screen or its controller, and shows once the groups are loaded again.
     /// </summary>
     [Collection("SiteStore")]
@@ -33,10 +34,14 @@ namespace ManagementToolbox.Tests.DeviceGroups
         {
             var parent = _site.Group("Building A");
             var id = _site.Controller.Grouping.SaveCameraGroup(new DeviceGroupModel { Name = "Stairs", SiteId = _site.SiteId, ParentId = parent.Id, Path = parent.Path });
+            // A parent that is no longer in its path gets no group.
+            var orphan = _site.Controller.Grouping.SaveCameraGroup(new DeviceGroupModel { Name = "Roof", SiteId = _site.SiteId, Path = parent.Path + @"\" + Guid.NewGuid() });
 
             _site.Reload();
             Assert.Equal(parent.Id, _site.Group("Stairs").ParentId);
             Assert.Equal(id, _site.Group("Stairs").Id);
+            Assert.True(string.IsNullOrEmpty(orphan));
+            Assert.Null(_site.Group("Roof"));
         }
 
         [Fact]
@@ -141,6 +146,21 @@ namespace ManagementToolbox.Tests.DeviceGroups
             var halo = _site.Site.Devices.First(d => d.Name == "Halo Sensor 1");
             var group = _site.Group("Model-" + halo.ModelName);
             Assert.Equal(new[] { "Halo Sensor 1", "Halo Sensor 2" }, group.Members.Select(m => m.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void SavesAutoGroupMembersWithNoCameraSelected()
+        {
+            var dock = _site.Site.Devices.Single(d => d.Name == "Dock");
+            var group = (DeviceGroupModel)_site.Group("Floor 1").Clone();
+            group.Members.Add(new DeviceMemberModel { Id = dock.DeviceId, Name = dock.Name, SiteId = _site.SiteId });
+            var request = new UpdateDeviceGroupsRequest { SiteId = _site.SiteId, SelectionCount = 0 };
+            request.DeviceGroups.Add(group);
+            using (var done = new System.Threading.ManualResetEvent(false))
+                _site.Controller.Grouping.SaveDeviceGroupsWorker(request, 0, Worker(), done);
+
+            _site.Reload();
+            Assert.Contains(_site.Group("Floor 1").Members, m => m.Name == "Dock");
         }
 
         [Fact]

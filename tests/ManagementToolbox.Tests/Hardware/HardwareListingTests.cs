@@ -17,7 +17,7 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 namespace ManagementToolbox.Tests.Hardware
 {
     /// <summary>
-    /// The hardware listing (J15 to J19): the site's tree and its filters, the details pane, the
+    /// The hardware listing: the site's tree and its filters, the details pane, the
     /// video window's camera commands and snapshot, and the actions on the checked items, each checked in the
     /// stand-in VMS content.
     /// </summary>
@@ -148,6 +148,27 @@ namespace ManagementToolbox.Tests.Hardware
             PumpUntil(() => dock.IsEnabled, "Dock is enabled", 30);
             Assert.True(_site.Stored("Dock").Enabled);
             Assert.True(_site.Site.Devices.Single(d => d.HardwareName == "Dock").Enabled);
+        });
+
+        [Fact]
+        public void CameraStatesAreUpdatedPastACameraTheTreeDoesNotShow() => Run(window =>
+        {
+            var listing = _site.OpenListing(window);
+            var lobby = _site.Site.Devices.Single(d => d.Name == "Lobby" && d.Type == ManagementToolbox.Enumerations.DeviceType.CAMERA);
+            var added = new TaltaVo.Models.DeviceModel { ServerId = Guid.NewGuid().ToString(), HardwareId = Guid.NewGuid().ToString(), DeviceId = Guid.NewGuid().ToString(), Type = ManagementToolbox.Enumerations.DeviceType.CAMERA };
+            _site.Site.Devices.Insert(0, added);
+            lobby.HardwareEnabled = false;
+            try
+            {
+                Call(listing, "UpdateCameraStates", _site.SiteId);
+                Assert.Equal(ThemeConstants.Navy, Node(listing, "Lobby", NodeType.Camera).ForeColor);
+            }
+            finally
+            {
+                _site.Site.Devices.Remove(added);
+                lobby.HardwareEnabled = true;
+                Call(listing, "UpdateCameraStates", _site.SiteId);
+            }
         });
 
         [Fact]

@@ -24,12 +24,12 @@ using static ManagementToolbox.Tests.Support.WinFormsThread;
 
 namespace ManagementToolbox.Tests.MainWindow
 {
-    /// <summary>J03 to J07 through the main window, and J30's entry in the site's toolbox.</summary>
+    /// <summary>Login, site tabs, settings, about and live status through the main window, and the alarms' entry in the site's toolbox.</summary>
     [Collection("SiteStore")]
     public class MainWindowTests
     {
         [Fact]
-        public void J03_AWrongPasswordShowsTheMessageThenTheLoginAndAManagedSiteOpenTabs()
+        public void AWrongPasswordShowsTheMessageThenTheLoginAndAManagedSiteOpenTabs()
         {
             using (var site = new MainWindowSite())
             {
@@ -63,7 +63,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J04_TabsSwitchAndCloseAndTheServerGoesWithTheLastTabOfItsSite()
+        public void TabsSwitchAndCloseAndTheServerGoesWithTheLastTabOfItsSite()
         {
             using (var site = new MainWindowSite())
             {
@@ -91,6 +91,15 @@ namespace ManagementToolbox.Tests.MainWindow
                     Assert.True(VideoOS.Platform.SDK.Environment.IsLoggedIn(MainAddress));
                     Assert.Equal(new[] { main }, site.SiteTabs);
 
+                    // A new tab whose login is cancelled goes, and leaves no handler to build a toolbox at the next login.
+                    var cancelled = new RadTabbedFormControlTab("New Tab");
+                    site.Tabs.Tabs.Add(cancelled);
+                    site.Tabs.SelectedTab = cancelled;
+                    site.Wait(() => site.LoginDialog?.Visible == true, "the login shows in the new tab");
+                    Field<Button>(site.LoginDialog, "btn_Cancel").PerformClick();
+                    site.Wait(() => !site.Tabs.Tabs.Contains(cancelled), "the cancelled tab goes");
+                    Assert.Null(Field<EventHandler>(BoringLoginEvent.InitServerContentEvent, "TaskComplete"));
+
                     // Exit: the window closes and every server is let go.
                     site.App.Close();
                     Assert.True(site.App.IsDisposed);
@@ -100,7 +109,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J05_SettingsAreSavedToTheSettingsFileAndTheTestMailGoesOut()
+        public void SettingsAreSavedToTheSettingsFileAndTheTestMailGoesOut()
         {
             using (var smtp = new SmtpListener())
             using (var site = new MainWindowSite(c => c.Register<IPrivoRio, PrivoRio>(Lifestyle.Singleton)))
@@ -154,7 +163,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J06_AboutShowsThatNoLicenceIsActivated()
+        public void AboutShowsThatNoLicenceIsActivated()
         {
             using (var site = new MainWindowSite(c => c.Register<ILicenseProvider, LicenseProvider>(Lifestyle.Singleton)))
             {
@@ -172,7 +181,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J07_TheOverviewShowsATileWithTheLiveStatusOfEachLoggedInSite()
+        public void TheOverviewShowsATileWithTheLiveStatusOfEachLoggedInSite()
         {
             using (var site = new MainWindowSite())
             {
@@ -196,7 +205,7 @@ namespace ManagementToolbox.Tests.MainWindow
         }
 
         [Fact]
-        public void J30_TheSidebarEntryShowsTheSiteAlarmsAndTwoActionsInARowReachTheSite()
+        public void TheSidebarEntryShowsTheSiteAlarmsAndTwoActionsInARowReachTheSite()
         {
             using (var site = new MainWindowSite())
             {

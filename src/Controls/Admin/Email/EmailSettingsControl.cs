@@ -152,21 +152,21 @@ namespace ManagementToolbox.Controls.Admin.Email
             // cannot tell a failed save from a good one except by the log.
             try
             {
-                _configuration.EmailNotificationsEnabled = (bool)radtoggle_EmailNotifications.Value;
+                _configuration.EmailNotificationsEnabled = radtoggle_EmailNotifications.Value;
                 if (_addressFromEditable)
                 {
                     // The default is the fallback if the address helper returns null; when From is
                     // not editable, the stored sender is kept as loaded.
-                    _configuration.AddressFrom = SellaVel.GetEmailAddresses(txt_AddressFrom.Text) ?? GetDefaultAddressFrom();
+                    _configuration.AddressFrom = CommonHelper.GetEmailAddresses(txt_AddressFrom.Text) ?? GetDefaultAddressFrom();
                 }
-                _configuration.AddressTo = SellaVel.GetEmailAddresses(txt_AddressTo.Text) ?? GetDefaultAddressTo();
-                _configuration.AddressCc = SellaVel.GetEmailAddresses(txt_AddressCc.Text);
-                _configuration.AddressBcc = SellaVel.GetEmailAddresses(txt_AddressBcc.Text);
-                _configuration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
-                if ((bool)toggle_CustomSmtp.Value)
+                _configuration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text) ?? GetDefaultAddressTo();
+                _configuration.AddressCc = CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
+                _configuration.AddressBcc = CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
+                _configuration.CustomSmtpServer = toggle_CustomSmtp.Value;
+                if (toggle_CustomSmtp.Value)
                 {
                     _configuration.ServerAddress = txt_ServerAddress.Text;
-                    _configuration.Port = ValidatePort((string)ddl_Port.Text);
+                    _configuration.Port = ValidatePort(ddl_Port.Text);
                     _configuration.ConnectionType = GetConnectionType();
                     _configuration.Username = txt_Username.Text;
                     // Callers that pass false get the plain password stored in the shared
@@ -200,27 +200,27 @@ namespace ManagementToolbox.Controls.Admin.Email
                 // Works on a clone so a test send never changes the saved configuration before the
                 // user saves.
                 EmailConfiguration testConfiguration = _configuration.Clone();
-                testConfiguration.EmailNotificationsEnabled = (bool)radtoggle_EmailNotifications.Value;
+                testConfiguration.EmailNotificationsEnabled = radtoggle_EmailNotifications.Value;
                 // Addresses are only copied when notifications are on; otherwise the clone keeps
                 // the stored addresses.
-                if ((bool)radtoggle_EmailNotifications.Value)
+                if (radtoggle_EmailNotifications.Value)
                 {
                     testConfiguration.AddressFrom = txt_AddressFrom.Text;
-                    testConfiguration.AddressTo = SellaVel.GetEmailAddresses(txt_AddressTo.Text);
+                    testConfiguration.AddressTo = CommonHelper.GetEmailAddresses(txt_AddressTo.Text);
                     // An empty Cc or Bcc box becomes null, unlike GetConfiguration, which passes
                     // the empty text to the helper.
-                    testConfiguration.AddressCc = string.IsNullOrEmpty(txt_AddressCc.Text) ? null : SellaVel.GetEmailAddresses(txt_AddressCc.Text);
-                    testConfiguration.AddressBcc = string.IsNullOrEmpty(txt_AddressBcc.Text) ? null : SellaVel.GetEmailAddresses(txt_AddressBcc.Text);
+                    testConfiguration.AddressCc = string.IsNullOrEmpty(txt_AddressCc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressCc.Text);
+                    testConfiguration.AddressBcc = string.IsNullOrEmpty(txt_AddressBcc.Text) ? null : CommonHelper.GetEmailAddresses(txt_AddressBcc.Text);
                 }
-                testConfiguration.CustomSmtpServer = (bool)toggle_CustomSmtp.Value;
-                if ((bool)toggle_CustomSmtp.Value)
+                testConfiguration.CustomSmtpServer = toggle_CustomSmtp.Value;
+                if (toggle_CustomSmtp.Value)
                 {
                     testConfiguration.ServerAddress = txt_ServerAddress.Text;
                     testConfiguration.Username = txt_Username.Text;
                     // The test configuration always carries the encrypted password, matching what
                     // the email provider gets from saved settings.
                     testConfiguration.Password = Encrypt(txt_Password.Text);
-                    testConfiguration.Port = ValidatePort((string)ddl_Port.Text);
+                    testConfiguration.Port = ValidatePort(ddl_Port.Text);
                     testConfiguration.ConnectionType = GetConnectionType();
                 }
 
@@ -351,7 +351,7 @@ namespace ManagementToolbox.Controls.Admin.Email
             Extensions.InputValidation.IsValid(txt_ServerAddress, valid);
 
             // Port
-            var port = ValidatePort((string)ddl_Port.Text);
+            var port = ValidatePort(ddl_Port.Text);
             // ValidatePort returns 0 for anything invalid, so 0 means invalid.
             var portValid = port > 0;
             Extensions.InputValidation.IsValid(ddl_Port, portValid);
@@ -383,7 +383,7 @@ namespace ManagementToolbox.Controls.Admin.Email
         {
             // Compares against the display text; renaming the drop-down entry would silently map
             // every choice to None.
-            if ((string)ddl_ConnectionType.Text == "StartTlsWhenAvailable")
+            if (ddl_ConnectionType.Text == "StartTlsWhenAvailable")
             {
                 return SecureSocketOptions.StartTls;
             }
@@ -500,9 +500,9 @@ namespace ManagementToolbox.Controls.Admin.Email
         /// <param name="e">Key press events</param>
         private void port_textbox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Blocks every non-digit key, including control keys such as Backspace, so the port
-            // can only be typed into.
-            e.Handled = !System.Char.IsDigit(e.KeyChar);
+            // Blocks every non-digit key except control keys such as Backspace, so the port
+            // holds only digits but can still be edited.
+            e.Handled = !System.Char.IsDigit(e.KeyChar) && !System.Char.IsControl(e.KeyChar);
         }
         /// <summary>
         /// Returns the default from address
