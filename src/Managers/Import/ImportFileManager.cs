@@ -156,12 +156,12 @@ namespace ManagementToolbox.Managers.Import
         {
             var macRegex = new Regex(@"^([0-9A-Fa-f]{2}[\.:-]?){5}([0-9A-Fa-f]{2})$");
             var cells = column.Cells(true).Skip(1).ToList();
-            int row = 2;
 
             foreach (var c in cells)
             {
                 bool isValid = true;
                 var v = c.Value.ToString();
+                int row = c.Address.RowNumber;
 
                 if (!string.IsNullOrEmpty(v))
                 {
@@ -189,13 +189,11 @@ namespace ManagementToolbox.Managers.Import
                         else
                         {
                             // This records MACs that passed format validation and exist as a
-                            // device, keyed by their position. ValidateColumnTwo matches against
+                            // device, keyed by their sheet row. ValidateColumnTwo matches against
                             // these.
                             _invalids.Add(new KeyValuePair<int, string>(row, val));
                         }
                     }
-
-                    row++;
                 }
             }
 
@@ -204,13 +202,13 @@ namespace ManagementToolbox.Managers.Import
 
         private bool ValidateColumnTwo(IXLColumn column)
         {
-            int row = 2;
             var cells = column.Cells(true).Skip(1).ToList();
 
             foreach (var c in cells)
             {
                 bool isValid = true;
                 var v = c.Value.ToString();
+                int row = c.Address.RowNumber;
 
                 if (!string.IsNullOrEmpty(v))
                 {
@@ -224,14 +222,13 @@ namespace ManagementToolbox.Managers.Import
                         isValid = false;
                     }
 
-                    // The MAC and IP columns are paired by this running position. With an empty
-                    // cell in only one column, each later IP is matched to a different MAC than
-                    // the one on its sheet row.
+                    // The MAC and IP columns are paired by sheet row, so an empty cell in one
+                    // column leaves the other rows' pairs as written.
                     if (isValid)
                     {
                         var match = _invalids.FirstOrDefault(x => x.Key.Equals(row));
 
-                        // When no MAC was recorded at this position, FirstOrDefault returns a
+                        // When no MAC was recorded at this row, FirstOrDefault returns a
                         // default pair whose Value is null. That IP is then skipped without being
                         // counted as failed.
                         if (match.Value != null)
@@ -241,8 +238,6 @@ namespace ManagementToolbox.Managers.Import
                             _results.TotalComplete++;
                         }
                     }
-
-                    row++;
                 }
             }
 

@@ -59,6 +59,11 @@ namespace ManagementToolbox.Tests.HardwareEdit
 
             var address = Store.Read(d => d.SiteById(_site.SiteId).AllHardware.First(h => h.Name == "Entrance").Address);
             Assert.Equal("http://10.0.9.11/", address);
+
+            // A row left without an address does not hand the next row's address to its MAC.
+            sheet.Cell("B3").Clear();
+            template.SaveAs(_file);
+            Assert.Equal("10.0.9.11", Assert.Single((List<KeyValuePair<string, string>>)_site.SettingsDialog.Import.ValidateImport(_site.SiteId, _file).Values).Value);
         }
 
         [Fact]
