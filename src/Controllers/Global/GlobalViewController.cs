@@ -16,12 +16,13 @@ namespace ManagementToolbox.Controllers.Global
     public class GlobalViewController : IGlobalViewController
     {
         /// <summary>
-        /// Six dependencies arrive through the constructor and are stored as given. Because all
+        /// Eleven dependencies arrive through the constructor and are stored as given. Because all
         /// properties are get-only, swapping a child controller needs a new instance.
         /// </summary>
         public GlobalViewController(ISiteLiveMonitorController siteController, INotificationsController notificationCenter,
                                     IMilestoneDataProvider data, IGlobalReport report, ISettingsDialogController settings,
-                                    IManagedSiteMonitorController managedSiteMonitor)
+                                    IManagedSiteMonitorController managedSiteMonitor, ITreeNodeProvider nodes, ICacheManager cache,
+                                    IHardwareManager hardware, IRecorderManager recorder, IPasswordManager passwords)
         {
             // The parameter names differ from the properties they fill, so siteController goes to
             // SiteMonitor and notificationCenter goes to Notifications.
@@ -31,6 +32,11 @@ namespace ManagementToolbox.Controllers.Global
             Report = report;
             Settings = settings;
             ManagedSiteMonitor = managedSiteMonitor;
+            Nodes = nodes;
+            Cache = cache;
+            Hardware = hardware;
+            Recorder = recorder;
+            Passwords = passwords;
         }
 
         public IMilestoneDataProvider Data { get; }

@@ -26,7 +26,8 @@ namespace ManagementToolbox.Controllers.Site
         public SiteDialogController(
             ILoginManager login, ILoginFormSettings loginSettings, IEmailProvider email, ILicenseProvider license,
             IEncryptionProvider encryption, IMilestoneDataSourceManager milestoneDataSource,
-            ISiteConfigurationManager siteConfiguration, IConnectionProvider connection, IMilestoneDataProvider data)
+            ISiteConfigurationManager siteConfiguration, IConnectionProvider connection, IMilestoneDataProvider data,
+            IPrivoRio settings)
         {
             // Assignment order does not matter: the constructor only stores references and calls
             // nothing on them.
@@ -39,6 +40,7 @@ namespace ManagementToolbox.Controllers.Site
             SiteConfiguration = siteConfiguration;
             Connection = connection;
             Data = data;
+            Settings = settings;
         }
 
         public IPrivoRio Settings { get; }
