@@ -218,11 +218,7 @@ namespace ManagementToolbox.Controls.Analytics
 
             // X values advance exactly one second per tick, not by wall-clock time.
             _dateTime = _dateTime.AddSeconds(1);
-            // Readings below 10 are plotted and shown 10 higher, e.g. 4 becomes 14; 10 and above
-            // pass through unchanged.
-            var cpuValue = _serverPerformance.CpuUsagePercent < 10
-                ? _serverPerformance.CpuUsagePercent + 10
-                : _serverPerformance.CpuUsagePercent;
+            var cpuValue = _serverPerformance.CpuUsagePercent;
             var dtrow = _statisticsCpu.Rows.Add(cpuValue, _dateTime);
             chart_statl.DataBind();
 

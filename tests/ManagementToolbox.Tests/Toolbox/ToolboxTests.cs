@@ -13,6 +13,7 @@ using ManagementToolbox.Providers.Client;
 using ManagementToolbox.Providers.Security;
 using ManagementToolbox.Providers.Utils;
 using ManagementToolbox.Tests.Support;
+using SiteStore;
 using TaltaVo.Models;
 using VideoOS.Platform.Login;
 using Xunit;
@@ -79,6 +80,8 @@ namespace ManagementToolbox.Tests.Toolbox
 
                         // The management server's CPU (23%) and the cameras using most storage.
                         WinFormsThread.PumpUntil(() => WinFormsThread.Shows(toolbox, "23%"), "the CPU figure shows");
+                        Store.Write(d => d.SiteById(site.SiteId).ManagementServer.CpuUsagePercent = 4);
+                        WinFormsThread.PumpUntil(() => WinFormsThread.Shows(toolbox, "4%"), "a CPU figure under 10% shows as read");
                         WinFormsThread.PumpUntil(() => Descendants<CameraStorageEntry>(toolbox).Any(), "the camera storage shows", 30);
                     }
                     finally
