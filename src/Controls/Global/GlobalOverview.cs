@@ -389,8 +389,9 @@ namespace ManagementToolbox.Controls.Global
         private void ManagedSiteOnline_LiveStatusChange(object sender, ManagedSiteChangeEventArgs e)
         {
             // Online events are acted on only for managed sites currently being monitored.
-            if (!_monitoringSites.Any(c => c.Equals(e.ManagedSiteId)))
-                return;
+            lock (_monitoringSites)
+                if (!_monitoringSites.Any(c => c.Equals(e.ManagedSiteId)))
+                    return;
             UpdateLiveInformation();
         }
 
@@ -444,6 +445,7 @@ namespace ManagementToolbox.Controls.Global
 
             // Only managed sites whose site is online contribute their offline servers, so a site
             // that is down does not also count all its servers.
+            lock (_monitoringSites)
             foreach (var monitoringSite in _monitoringSites)
             {
                 var control = GetMonitoringSite(monitoringSite);
@@ -483,6 +485,7 @@ namespace ManagementToolbox.Controls.Global
         {
             var liveNotRespondingCameraCount = 0;
             
+            lock (_monitoringSites)
             foreach (var monitoringSite in _monitoringSites)
             {
                 var control = GetMonitoringSite(monitoringSite);
@@ -520,6 +523,7 @@ namespace ManagementToolbox.Controls.Global
         private int GetOfflineManagedSiteCount()
         {
             int count = 0;
+            lock (_monitoringSites)
             foreach (var monitoringSite in _monitoringSites)
             {
                 var control = GetMonitoringSite(monitoringSite);
