@@ -48,7 +48,8 @@ namespace ManagementToolbox.Managers.Report {
 
         private void WorkOnGlobalReport() {
             _doneEvent = new ManualResetEvent(false);
-            var queued = ThreadPool.QueueUserWorkItem(GenerateExcel, 1);
+            // A failure on the pool thread ends the report with no workbook and releases the wait.
+            var queued = ThreadPool.QueueUserWorkItem(s => { try { GenerateExcel(s); } catch (Exception ex) { Logger.Error(ex); _excel = null; _doneEvent.Set(); } }, 1);
             // Blocks the caller until GenerateExcel sets the event, so CreateReport returns only
             // after both sheets are filled, even though the work runs on a pool thread.
             var signaled = _doneEvent.WaitOne();
@@ -78,6 +79,8 @@ namespace ManagementToolbox.Managers.Report {
                         // malformed id makes Guid.Parse throw, which ends this site's rows at the
                         // per-site catch.
                         var deviceModel = site.Devices.FirstOrDefault(d => Guid.Parse(d.DeviceId).Equals(hard));
+                        // A camera no longer among the site's devices has no row.
+                        if (deviceModel == null) continue;
                         AddHardwareInfo(wsHardware, site.Name, deviceModel, hardwareRow++);
                     }
 

@@ -44,13 +44,17 @@ namespace ManagementToolbox.Tests.Operations
                     try
                     {
                         var args = new LiveStatusChangeEventArgs { SiteId = MainSiteId, ItemIds = { Guid.Parse(camera.DeviceId) } };
+                        // Then a batch where that camera repeats its state: the other camera's alert is still drawn.
+                        var other = site.Site.Devices.First(d => d.DeviceType == NodeType.Camera && d.DeviceId != camera.DeviceId);
+                        var batch = new LiveStatusChangeEventArgs { SiteId = MainSiteId, ItemIds = { Guid.Parse(camera.DeviceId), Guid.Parse(other.DeviceId) } };
                         var raised = Task.Run(() =>
                         {
                             LiveStatusMessenger.CameraNotRespondingEvent.Raise(args);
                             LiveStatusMessenger.CameraRespondingEvent.Raise(args);
+                            LiveStatusMessenger.CameraRespondingEvent.Raise(batch);
                         });
-                        PumpUntil(() => raised.IsCompleted, "both camera events are shown");
-                        Assert.Equal(2, center.Controls.Find(DateTime.Now.ToString("yyyy-MM-dd"), true).Single().Controls[0].Controls.Count);
+                        PumpUntil(() => raised.IsCompleted, "the camera events are shown");
+                        Assert.Equal(3, center.Controls.Find(DateTime.Now.ToString("yyyy-MM-dd"), true).Single().Controls[0].Controls.Count);
 
                         AnswerSaveDialog(form, path);
                         Click(center.Controls.Find("exportMenuItem", true).Single());
@@ -81,6 +85,8 @@ namespace ManagementToolbox.Tests.Operations
                 var camera = site.Site.Devices.First(d => d.DeviceType == NodeType.Camera);
                 var server = site.Site.Servers.First();
                 site.Site.CamerasRespondingList.Add(Guid.Parse(camera.DeviceId));
+                // A camera no longer among the devices costs no other row.
+                site.Site.CamerasRespondingList.Add(Guid.NewGuid());
                 site.Site.ServersRespondingList.Add(Guid.Parse(server.Id));
 
                 var path = Path.Combine(Path.GetTempPath(), $"ops15b-global-{Guid.NewGuid():N}.xlsx");

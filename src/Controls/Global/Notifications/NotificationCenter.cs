@@ -177,6 +177,7 @@ namespace ManagementToolbox.Controls.Global.Notifications
 
 			int eventCount = eventIds.Count;
 			int siteEventCounter = 0;
+			NotificationItemModel accepted = null;
 
 			// Locks the id list for the whole loop so a sender that locks the same list cannot
 			// change it during enumeration.
@@ -197,8 +198,8 @@ namespace ManagementToolbox.Controls.Global.Notifications
 						int total = Interlocked.Increment(ref _eventCounter);
 
 						// A batch of exactly one id delivers that alert directly and skips the
-						// summary. In larger batches the single alerts are queued and counted but
-						// not drawn; only the group alert is shown.
+						// summary. In larger batches the single alerts are queued and counted, and
+						// only the group alert is drawn when two or more were accepted.
 						if (eventCount == 1)
 						{
 							DeliverEvent(notification);
@@ -206,13 +207,18 @@ namespace ManagementToolbox.Controls.Global.Notifications
 						}
 
 						siteEventCounter++;
+						accepted = notification;
 					}
 				}
 			}
 
 			// A live-status batch needs at least two newly accepted items to get a summary row.
 			// With three ids where one repeats a known state, the two others are drawn as one
-			// group alert saying 2 items changed.
+			// group alert saying 2 items changed. A single newly accepted item is drawn alone.
+			if (siteEventCounter == 1)
+			{
+				DeliverEvent(accepted);
+			}
 			if (siteEventCounter <= 1 || eventCount == 1)
 			{
 				return;
