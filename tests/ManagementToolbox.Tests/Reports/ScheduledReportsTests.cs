@@ -72,6 +72,13 @@ namespace ManagementToolbox.Tests.Reports
                         });
                         Click(run);
                         PumpUntil(() => File.Exists(file) && new FileInfo(file).Length > 0, "the run is saved");
+
+                        // Deleted meanwhile on the site: the screen keeps the row and says the delete failed.
+                        Assert.Equal(string.Empty, manager.Delete(site.SiteId, stored.SubscriptionId));
+                        WhenOpen(f => f.GetType().Name == "NotificationForm", f => f.DialogResult = DialogResult.Yes);
+                        Call(screen, "editLink_Click", screen, EventArgs.Empty);
+                        Assert.Equal(1, grid.Rows.Count);
+                        Assert.Contains(Application.OpenForms.Cast<Form>(), f => Shows(f, "Failed to delete report!"));
                     });
 
                     using (var workbook = new XLWorkbook(file))
@@ -81,7 +88,6 @@ namespace ManagementToolbox.Tests.Reports
                         Assert.Contains("Warehouse", text);
                     }
 
-                    Assert.Equal(string.Empty, manager.Delete(site.SiteId, stored.SubscriptionId));
                     Assert.Empty(manager.GetAll(site.SiteId));
                 }
             }

@@ -367,8 +367,17 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 					args.Result = _controller.ScheduledReports.Delete(selectedRow.SiteId, selectedRow.Id);
 				};
 
-				deleteWorker.RunWorkerCompleted += delegate
+				deleteWorker.RunWorkerCompleted += delegate(object workerSender, RunWorkerCompletedEventArgs args)
 				{
+					// Delete returns an error description when the server did not delete it.
+					if (!string.IsNullOrEmpty(args.Result as string))
+					{
+						LoadingHelper.HideLoadingDialog(this, true);
+						Notification.ShowAlert(this, (string)args.Result, selectedRow.Name,
+							NotificationType.MessageError, NotificationPosition.BottomRight);
+						return;
+					}
+
 					// The row is removed from both the bound list and the site's cached list, so a
 					// later LoadReportScheduleModel over the cache agrees with the grid.
 					gridView.BeginUpdate();
@@ -530,6 +539,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 									catch (Exception exception)
 									{
 										Logger.Fatal(exception.Message);
+										throw;
 									}
 									Notification.ShowAlert(
 										this,
@@ -610,7 +620,7 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 			{
 				_backroundUpdater.DoWork += delegate
 				{
-					FilterGridRows();
+					Invoke((MethodInvoker)FilterGridRows);
 				};
 
 				_backroundUpdater.RunWorkerCompleted += delegate
@@ -621,6 +631,12 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 						gridView.EndUpdate();
 						_backroundUpdater = null;
 						Cursor = Cursors.Default;
+						// A query typed while this filter ran is applied now.
+						if (!query.Equals(_currentQuery))
+						{
+							_currentQuery = null;
+							textBoxFilterRecorders_Inline_Click(sender, e);
+						}
 					}
 				};
 
