@@ -64,6 +64,10 @@ namespace ManagementToolbox.Controls.SiteManagement
         /// because several pool threads decrement it at once.
         /// </summary>
         private int _tasksRemaining;
+        /// <summary>
+        /// Counts the data source deletes of the current delete run that failed.
+        /// </summary>
+        private int _deleteFailures;
 
         #endregion
         //-----------------------------------------------------
@@ -933,10 +937,12 @@ namespace ManagementToolbox.Controls.SiteManagement
                 {
                     // A child deletes only itself. Any other target, the parent included, falls
                     // through to delete all entries.
+                    _deleteFailures = 0;
                     if (channelManToDelete.DataSource.ParentSourceId != Guid.Empty)
                     {
                         deletedChannels.Add(channelManToDelete.DataSource.SiteId);
                         var delete = _controller.DataSource.DeleteDataSource(_siteId, channelManToDelete.DataSource);
+                        if (!string.IsNullOrEmpty(delete)) _deleteFailures++;
                         return;
                     }
 
@@ -963,14 +969,18 @@ namespace ManagementToolbox.Controls.SiteManagement
                 worker.RunWorkerCompleted += (o, args) =>
                 {
                     // Removal events are raised on the UI thread, in RunWorkerCompleted, for every
-                    // captured id, whether or not the individual delete succeeded.
+                    // captured id, whether or not the individual delete succeeded; the reload below
+                    // adds back any site that is still there.
                     foreach (var c in deletedChannels)
                     {
                         ManagedSiteEventMessenger.RaiseSiteRemovedEvent(new ManagedSiteEventArgs(_siteId, c));
                     }
 
                     LoadingHelper.HideAllLoadingDialogs(this);
-                    this.ShowAlert($"{channelManToDelete?.DataSource?.Name} successfully deleted", string.Empty, NotificationType.MessageSuccess, NotificationPosition.BottomRight);
+                    if (_deleteFailures > 0 || args.Error != null)
+                        this.ShowAlert($"{channelManToDelete?.DataSource?.Name} could not be deleted", string.Empty, NotificationType.MessageError, NotificationPosition.BottomRight);
+                    else
+                        this.ShowAlert($"{channelManToDelete?.DataSource?.Name} successfully deleted", string.Empty, NotificationType.MessageSuccess, NotificationPosition.BottomRight);
                     LoadChannelsManSetup(false, true);
                 };
 
@@ -989,7 +999,7 @@ namespace ManagementToolbox.Controls.SiteManagement
                 Logger.Error("An error occured while deleting");
                 Logger.Error(exception.Message);
 
-                this.ShowAlert("Error Occured", string.Empty, NotificationType.MessageSuccess, NotificationPosition.BottomRight);
+                this.ShowAlert("Error Occured", string.Empty, NotificationType.MessageError, NotificationPosition.BottomRight);
                 LoadingHelper.HideAllLoadingDialogs(this);
             }
         }
@@ -1001,10 +1011,12 @@ namespace ManagementToolbox.Controls.SiteManagement
                 var dataSource = o as MilestoneDataSourceResource;
 
                 var c = _controller.DataSource.DeleteDataSource(_siteId, dataSource);
+                if (!string.IsNullOrEmpty(c)) Interlocked.Increment(ref _deleteFailures);
             }
             catch (Exception e)
             {
                 Logger.Error(e);
+                Interlocked.Increment(ref _deleteFailures);
             }
             finally
             {

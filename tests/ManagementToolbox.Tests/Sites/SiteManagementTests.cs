@@ -67,6 +67,19 @@ namespace ManagementToolbox.Tests.Sites
                 });
                 ManagedSiteEventMessenger.RaiseDeleteSiteEvent(new ManagedSiteEventArgs(MainSiteId, BranchSiteId));
                 PumpUntil(() => !Shows(view, "Branch Site East") && Shows(view, "Main Site"), "the managed site is gone");
+
+                // A delete that the site refuses, of a site removed meanwhile, is reported as failed.
+                _context.SaveNewSite(Guid.Empty, "Branch Site", BranchAddress, parent, 4);
+                view.Initialize(MainSiteId, _context.SiteManager);
+                PumpUntil(() => Shows(view, "Branch Site"), "the site is listed again");
+                Assert.Equal(string.Empty, _context.DataSources.DeleteDataSource(MainSiteId, _context.Site.ManagedSites[BranchSiteId].DataSource));
+                WhenOpen(f => f is RemoveSiteDialog, dialog =>
+                {
+                    SelfAndDescendants(dialog).OfType<TextBox>().Single().Text = "branch site";
+                    SelfAndDescendants(dialog).OfType<Button>().Single(b => b.Text == "Delete").PerformClick();
+                });
+                ManagedSiteEventMessenger.RaiseDeleteSiteEvent(new ManagedSiteEventArgs(MainSiteId, BranchSiteId));
+                PumpUntil(() => Application.OpenForms.Cast<Form>().Any(f => Shows(f, "Branch Site could not be deleted")), "the failure shows");
             });
             Assert.InRange(message.Width, plain.Width - 8, plain.Width + 8);
             Assert.Equal(plain.Height, message.Height);
