@@ -54,6 +54,10 @@ namespace ManagementToolbox.Views
         private PreviewDeviceGroupsRequest _previewRequest;
         private UpdateDeviceGroupsRequest _updateDeviceGroupsRequest;
         private List<CustomRadTreeNode> _updatedGroupNodes;
+        /// <summary>
+        /// Set by a pooled save item whose group tree failed, so the finished save says so.
+        /// </summary>
+        private bool _groupSaveFailed;
         private int totalTicksComplete = 0;
         private Dictionary<String, List<VideoOS.Platform.ConfigurationItems.Camera>> _allCameras;
         /// <summary>
@@ -382,11 +386,18 @@ namespace ManagementToolbox.Views
                 loadPreviewGroups.WorkerReportsProgress = true;
                 loadPreviewGroups.DoWork += (c, d) => { d.Result = _manager.Grouping.GetPreview(_previewRequest); };
                 loadPreviewGroups.ProgressChanged += (s, ev) => { LoadingHelper.UpdateLoadingStatus(this, ev.UserState.ToString()); };
-                // Runs on the UI thread, so the result can be merged into folderTree here.
-                // ev.Result is read without checking ev.Error, so an exception inside GetPreview
-                // shows up at this point.
+                // Runs on the UI thread, so the result can be merged into folderTree here. An
+                // exception inside GetPreview is reported instead.
                 loadPreviewGroups.RunWorkerCompleted += (s, ev) =>
                 {
+                    if (ev.Error != null)
+                    {
+                        Logger.Error(ev.Error);
+                        this.Cursor = Cursors.Default;
+                        this.btnPreview.Enabled = true;
+                        Extensions.Notification.ShowDialog(this, "Update Failed", "Please ensure you have elevated user rights and there are no lost connections then try again.", NotificationType.MessageError);
+                        return;
+                    }
                     Dictionary<String, List<DeviceModel>> previewGroups = (Dictionary<String, List<DeviceModel>>)ev.Result;
 
                     LoadPreviewData(previewGroups);
@@ -808,6 +819,7 @@ namespace ManagementToolbox.Views
                 _backgroundWorker.WorkerReportsProgress = true;
                 this.TotalSelectedGroups = this._selectedCameras.Count;
                 this.totalTicksComplete = 0;
+                _groupSaveFailed = false;
 
                 // Process Selected Nodes
                 var selectedNodes = this.selectedCamerasTv.Nodes[0].Nodes.Cast<CustomRadTreeNode>().Where(c => c.Visible).ToList();
@@ -842,6 +854,8 @@ namespace ManagementToolbox.Views
                     Logger.Info("SaveCameraGroups RunWorkerCompleted");
                     LoadingHelper.HideLoadingDialog(this, true);
                     this.Cursor = Cursors.Default;
+                    if (_groupSaveFailed)
+                        Extensions.Notification.ShowDialog(this, "Update Failed", "Please ensure you have elevated user rights and there are no lost connections then try again.", NotificationType.MessageError);
                     this.DialogResult = DialogResult.OK;
                     CloseAutoGroupMenu();
                 };
@@ -915,6 +929,7 @@ namespace ManagementToolbox.Views
             catch (Exception oE)
             {
                 Logger.Fatal(oE);
+                _groupSaveFailed = true;
             }
             finally
             {
