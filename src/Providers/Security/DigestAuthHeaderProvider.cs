@@ -99,7 +99,10 @@ namespace ManagementToolbox.Providers.Security
                     throw;
                 }
                 Logger.Info("First response to get the authentication infos");
-                digestHeader = ReceiveResponse(header, (HttpWebResponse)ex.Response);
+                using (var challenge = (HttpWebResponse)ex.Response)
+                {
+                    digestHeader = ReceiveResponse(header, challenge);
+                }
                 result = Request(header, digestHeader, jsonContent);
             }
             return result;
