@@ -49,7 +49,15 @@ namespace ManagementToolbox.Managers.Report {
         private void WorkOnGlobalReport() {
             _doneEvent = new ManualResetEvent(false);
             // A failure on the pool thread ends the report with no workbook and releases the wait.
-            var queued = ThreadPool.QueueUserWorkItem(s => { try { GenerateExcel(s); } catch (Exception ex) { Logger.Error(ex); _excel = null; _doneEvent.Set(); } }, 1);
+            var queued = ThreadPool.QueueUserWorkItem(state => {
+                try {
+                    GenerateExcel(state);
+                } catch (Exception ex) {
+                    Logger.Error(ex);
+                    _excel = null;
+                    _doneEvent.Set();
+                }
+            }, 1);
             // Blocks the caller until GenerateExcel sets the event, so CreateReport returns only
             // after both sheets are filled, even though the work runs on a pool thread.
             var signaled = _doneEvent.WaitOne();

@@ -73,7 +73,19 @@ namespace ManagementToolbox.Managers.Report
         {
             _resetEvent = new ManualResetEvent(false);
             // A failure on the pool thread ends the report with no workbook and releases the wait.
-            var ret = ThreadPool.QueueUserWorkItem(s => { try { FillWorkSheeet(s); } catch (Exception ex) { Logger.Error(ex); _workbook = null; _resetEvent.Set(); } }, 1);
+            var ret = ThreadPool.QueueUserWorkItem(state =>
+            {
+                try
+                {
+                    FillWorkSheeet(state);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex);
+                    _workbook = null;
+                    _resetEvent.Set();
+                }
+            }, 1);
             // Blocks the caller until the pool thread sets the event at the end of FillWorkSheeet,
             // so CreateReport returns only after the sheet is filled.
             _resetEvent.WaitOne();
