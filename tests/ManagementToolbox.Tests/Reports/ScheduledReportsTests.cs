@@ -77,7 +77,7 @@ namespace ManagementToolbox.Tests.Reports
                         Assert.Equal(string.Empty, manager.Delete(site.SiteId, stored.SubscriptionId));
                         WhenOpen(f => f.GetType().Name == "NotificationForm", f => f.DialogResult = DialogResult.Yes);
                         Call(screen, "editLink_Click", screen, EventArgs.Empty);
-                        Assert.Equal(1, grid.Rows.Count);
+                        Assert.Single(grid.Rows);
                         Assert.Contains(Application.OpenForms.Cast<Form>(), f => Shows(f, "Failed to delete report!"));
                     });
 
