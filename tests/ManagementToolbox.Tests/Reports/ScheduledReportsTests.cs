@@ -79,6 +79,12 @@ namespace ManagementToolbox.Tests.Reports
                         Call(screen, "editLink_Click", screen, EventArgs.Empty);
                         Assert.Single(grid.Rows);
                         Assert.Contains(Application.OpenForms.Cast<Form>(), f => Shows(f, "Failed to delete report!"));
+
+                        // A site the loaded data does not hold: the failed load is shown.
+                        var unknown = new ScheduledReportsListing();
+                        host.Controls.Add(unknown);
+                        unknown.Initialize(Guid.NewGuid(), controller);
+                        PumpUntil(() => Application.OpenForms.Cast<Form>().Any(f => Shows(f, "Unable to retrieve schedules")), "the failed load is shown");
                     });
 
                     using (var workbook = new XLWorkbook(file))

@@ -102,18 +102,21 @@ namespace ManagementToolbox.Controls.Scheduling.Reports
 						bindinglist = LoadReportScheduleModel(_controller.Data.Sites[SiteId].ScheduledReports);
 					};
 
-				bgWorker.RunWorkerCompleted += delegate
+				bgWorker.RunWorkerCompleted += delegate(object workerSender, RunWorkerCompletedEventArgs args)
 				{
 					// bindinglist stays null when DoWork throws, because such an exception goes to
-					// RunWorkerCompleted and not to the catch below; the grid then keeps its old
-					// data.
+					// RunWorkerCompleted and not to the catch below; it is logged and shown, and
+					// the grid keeps its old data.
 					if (bindinglist == null)
 					{
+						Logger.Error(@"LoadGridData : Unable to retrieve schedules", args.Error);
 						SetLoadingState(false);
 						if (isUpdated)
 						{
 							LoadingHelper.HideAllLoadingDialogs(this);
 						}
+						Notification.ShowAlert(this, @"Unable to retrieve schedules", string.Empty,
+							NotificationType.MessageError, NotificationPosition.BottomRight);
 						return;
 					}
 
